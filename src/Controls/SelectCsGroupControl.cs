@@ -44,7 +44,7 @@ namespace EvdaNor.Controls
          }
       }
 
-      readonly string _languageId = Settings.Default.CurrentLanguageID;
+      readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
       CRSDataSet _crs;
       CRSDataSet.CoordinateSystemGroupsRow _coordinateSystemGroup = null;
       PictureBox _picture = null;

@@ -129,7 +129,7 @@ namespace EvdaNor.Controls
         /// switch to the longitude or latitude mask; other angle units stay numeric with 7 or 11
         /// decimals.
         /// </summary>
-        public void Set(CRSDataSet.UnitOfMeasureRow uom, bool shortFormat, bool bLongitude)
+        public void Set(CRSDataSet.UnitOfMeasureRow uom, bool shortFormat = false, bool bLongitude = false)
         {
             if (uom != null)
             {

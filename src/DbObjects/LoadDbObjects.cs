@@ -214,7 +214,7 @@ namespace EvdaNor.DbObjects
         /// source or target. The system is looked up again for each row and each check; the result
         /// does not change inside the loop.
         /// </summary>
-        public IEnumerable<TransProjItemData> GetTransformationsList(string coordinateSystemId,
+        public List<TransProjItemData> GetTransformationsList(string coordinateSystemId,
                                                                      string coordinateSystemZn)
         {
             var projectionNames = new List<TransProjItemData>();
@@ -323,7 +323,7 @@ namespace EvdaNor.DbObjects
         /// horizontal source and a vertical target, with a model other than VERTCON or a script.
         /// Matching is on ID only, with no zone, and the list is not sorted.
         /// </summary>
-        public IEnumerable<TransProjItemData> GetGeoidsList(string coordinateSystemId)
+        public List<TransProjItemData> GetGeoidsList(string coordinateSystemId)
         {
             var projectionNames = (from transRow in _crsDataSet.Transformations
                                    where

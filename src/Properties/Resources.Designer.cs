@@ -70,6 +70,26 @@ namespace EvdaNor.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap blueback {
+            get {
+                object obj = ResourceManager.GetObject("blueback", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap blueback1 {
+            get {
+                object obj = ResourceManager.GetObject("blueback1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap Calculator_16x16 {
             get {
                 object obj = ResourceManager.GetObject("Calculator_16x16", resourceCulture);

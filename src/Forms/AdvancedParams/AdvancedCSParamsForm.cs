@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -8,8 +9,6 @@ using EvdaNor.Commands;
 using EvdaNor.Controls;
 using EvdaNor.DbObjects;
 using EvdaNor.Forms.BaseForm;
-using EvdaNor.Forms.Prime_Meridian;
-using EvdaNor.Forms.Area;
 using EvdaNor.Common;
 using Telerik.WinControls;
 using Telerik.WinControls.UI.Data;

@@ -1,5 +1,6 @@
 namespace EvdaNor.Forms.AdvancedParams {
 	using System;
+	using System.Globalization;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Telerik.WinControls.UI;
@@ -20,7 +21,7 @@ namespace EvdaNor.Forms.AdvancedParams {
 		/// <summary>
 		/// Read once per form, so later changes to the language setting are not seen here.
 		/// </summary>
-		private readonly string _languageId = Settings.Default.CurrentLanguageID;
+		private readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
 		#endregion
 
 		#region Components

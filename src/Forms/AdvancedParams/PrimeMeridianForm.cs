@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Windows.Forms;
 using EvdaNor.Commands;

@@ -12,6 +12,7 @@ using EvdaNor.Forms.AdvancedParams;
 using EvdaNor.Forms.BaseForm;
 using EvdaNor.Properties;
 using C1.Win.C1Input;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Dict = System.Globalization.Dict;
 
@@ -47,7 +48,7 @@ namespace EvdaNor.Forms.CsForms
         private string _infoSrc = string.Empty;
         private string _areaId = "ARE_WORLD";
         private string _primeMeridianId = "PRM_GREENWICH";
-        private readonly string _languageId = Settings.Default.CurrentLanguageID;
+        private readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
         #endregion
         #region Overrides of Form
         protected override void Dispose(bool disposing)

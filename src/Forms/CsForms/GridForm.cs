@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -55,7 +56,7 @@ namespace EvdaNor.Forms.CsForms
 		/// Default area used until the advanced dialog sets another one.
 		/// </summary>
 		private string _areaId = "ARE_WORLD";
-		private readonly string _languageId = Settings.Default.CurrentLanguageID;
+		private readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
 		private ParameterContext _parameterContext;
 		#endregion
 
@@ -364,7 +365,7 @@ namespace EvdaNor.Forms.CsForms
 			// Without a projection type there is no parameter form to open.
 			if (_cbxProjType.SelectedItem == null) return;
 			// The form has to implement IProjection, because the cast below depends on it.
-			BaseForm.BaseForm projForm = CreateProjForm();
+			BaseForm.BaseForm projForm = CreateProjForm(((CRSDataSet.TransformationModelsRow)_cbxProjType.SelectedItem.Value).TransformationModelID);
 			((IProjection)projForm).SetParameters(_parameterContext, _csRow, trRow, _formMode, this);
 			// Only OK replaces the working values; Cancel leaves them untouched.
 			if (projForm.ShowDialog() == DialogResult.OK)
@@ -375,10 +376,10 @@ namespace EvdaNor.Forms.CsForms
 		/// Each supported projection model ID maps to its parameter form. Several models share one
 		/// form class through different factory methods.
 		/// </summary>
-		private BaseForm.BaseForm CreateProjForm()
+		internal static BaseForm.BaseForm CreateProjForm(string projectionModelId)
 		{
 			BaseForm.BaseForm form;
-			switch (((CRSDataSet.TransformationModelsRow)_cbxProjType.SelectedItem.Value).TransformationModelID)
+			switch (projectionModelId)
 			{
 				case "MPR_LAMBERT_CONIC_CONFORMAL_1SP":
 					form = LambertConf1SpForm.CreateLambertConf1SpForm();

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -50,7 +51,7 @@ namespace EvdaNor.Forms.CsForms
 
 		private string _areaId = "ARE_WORLD";
 
-		private readonly string _languageId = Settings.Default.CurrentLanguageID;
+		private readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
 
 		public VertForm(ParameterContext parameterContext, CRSDataSet.CoordinateSystemsRow csRow, FormMode formMode, string curGroupId)
 		{

@@ -1,4 +1,3 @@
-using EvdaNor.Resources;
 
 namespace EvdaNor.Forms.EllipsoidForms
 {

@@ -1,11 +1,11 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Windows.Forms;
 
 using EvdaNor.Commands;
 using EvdaNor.Common;
 using EvdaNor.DbObjects;
-using EvdaNor.Resources;
 
 namespace EvdaNor.Forms.EllipsoidForms
 {

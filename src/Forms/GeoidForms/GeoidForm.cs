@@ -33,7 +33,7 @@ namespace EvdaNor.Forms.GeoidForms
         private VerificationFile.TypeSyst _csType = VerificationFile.TypeSyst.All;
         private VerificationFile.TypeTrans _transType = VerificationFile.TypeTrans.All;
         private VerificationFile.FormatFl _fileFormat = VerificationFile.FormatFl.All;
-        readonly string _languageId = Settings.Default.CurrentLanguageID;
+        readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
 
         /// <summary>
         /// Information source and area stay at these defaults unless the advanced dialog is

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SQLite;
@@ -15,7 +16,7 @@ namespace EvdaNor.Forms.PathForm
     /// Dialog that picks the coordinate system database and the bin files folder, checks them, and
     /// stores both paths under the current user's registry key.
     /// </summary>
-    public sealed class PathsForm : BaseForm
+    public sealed class PathsForm : BaseForm.BaseForm
     {
         private const string REGISTRY_KEY = @"Software\DRAVIRIX GNSS\Coordinate System Editor";
         private const string CRS_VALUE_NAME = "CrsDbPath";

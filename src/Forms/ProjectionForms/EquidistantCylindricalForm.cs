@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using EvdaNor.Common;
 using EvdaNor.Controls;
 using EvdaNor.Exceptions;
-using CRSDataSet;
+using static EvdaNor.CRSDataSet;
 using EvdaNor.Interfaces;
 using Telerik.WinControls.UI;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 using EvdaNor.Controls;
@@ -46,6 +47,8 @@ namespace EvdaNor.Forms.ProjectionForms
         #endregion
 
         #region Public interface
+
+        public System.Collections.Generic.List<CRSDataSet.TransformationValuesRow> TransformationValuesRows { get; private set; }
 
         /// <summary>
         /// Sets the parameters.

@@ -2,9 +2,9 @@ using EvdaNor.Common;
 
 using EvdaNor.Exceptions;
 
-using EvdaNor.Utilities;
 
 using System;
+using Globalization = System.Globalization;
 
 using System.Collections.Generic;
 

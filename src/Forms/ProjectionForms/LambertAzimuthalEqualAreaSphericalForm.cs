@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -6,7 +7,6 @@ using EvdaNor.Common;
 using EvdaNor.Exceptions;
 using EvdaNor.Forms.BaseForm;
 using EvdaNor.Interfaces;
-using CRSDataSet = CSTransLibNet.CRSDataSet;
 
 namespace EvdaNor.Forms.ProjectionForms
 {

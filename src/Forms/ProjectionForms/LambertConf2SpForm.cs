@@ -1,5 +1,4 @@
 using EvdaNor.Common;
-using EvdaNor.Framework;
 using EvdaNor.Geodesy;
 using EvdaNor.Interfaces;
 using log4net.Repository.Hierarchy;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,7 +12,6 @@ using log4net;
 using EvdaNor.Common;
 using EvdaNor.Controls;
 using EvdaNor.Exceptions;
-using EvdaNor.Geodesy.Projections;
 using EvdaNor.Geodesy;
 using Settings = EvdaNor.Properties.Settings;
 

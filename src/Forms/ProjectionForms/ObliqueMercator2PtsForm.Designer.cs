@@ -153,7 +153,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtNorthingProjCenter.DataType = typeof(double);
             this._txtNorthingProjCenter.FieldPrecision = 3;
             this._txtNorthingProjCenter.FieldValue = 0;
-            this._txtNorthingProjCenter.MaskType = Controls.UniEditBox.MaskTypeEnum.numeric;
+            this._txtNorthingProjCenter.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.numeric;
             this._txtNorthingProjCenter.Name = "_txtNorthingProjCenter";
             this._txtNorthingProjCenter.Tag = null;
             this._txtNorthingProjCenter.TextDetached = true;
@@ -166,7 +166,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtEastingProjCenter.DataType = typeof(double);
             this._txtEastingProjCenter.FieldPrecision = 3;
             this._txtEastingProjCenter.FieldValue = 0;
-            this._txtEastingProjCenter.MaskType = Controls.UniEditBox.MaskTypeEnum.numeric;
+            this._txtEastingProjCenter.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.numeric;
             this._txtEastingProjCenter.Name = "_txtEastingProjCenter";
             this._txtEastingProjCenter.Tag = null;
             this._txtEastingProjCenter.TextDetached = true;
@@ -179,7 +179,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtScale.DataType = typeof(double);
             this._txtScale.FieldPrecision = 8;
             this._txtScale.FieldValue = 0;
-            this._txtScale.MaskType = Controls.UniEditBox.MaskTypeEnum.numeric;
+            this._txtScale.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.numeric;
             this._txtScale.Name = "_txtScale";
             this._txtScale.Tag = null;
             this._txtScale.TextDetached = true;
@@ -192,7 +192,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtLon2ndPt.DataType = typeof(double);
             this._txtLon2ndPt.FieldPrecision = 5;
             this._txtLon2ndPt.FieldValue = 0;
-            this._txtLon2ndPt.MaskType = Controls.UniEditBox.MaskTypeEnum.longitude;
+            this._txtLon2ndPt.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.longitude;
             this._txtLon2ndPt.Name = "_txtLon2ndPt";
             this._txtLon2ndPt.Tag = null;
             this._txtLon2ndPt.TextDetached = true;
@@ -205,7 +205,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtLat2ndPt.DataType = typeof(double);
             this._txtLat2ndPt.FieldPrecision = 5;
             this._txtLat2ndPt.FieldValue = 0;
-            this._txtLat2ndPt.MaskType = Controls.UniEditBox.MaskTypeEnum.latitude;
+            this._txtLat2ndPt.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.latitude;
             this._txtLat2ndPt.Name = "_txtLat2ndPt";
             this._txtLat2ndPt.Tag = null;
             this._txtLat2ndPt.TextDetached = true;
@@ -218,7 +218,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtLon1stPt.DataType = typeof(double);
             this._txtLon1stPt.FieldPrecision = 5;
             this._txtLon1stPt.FieldValue = 0;
-            this._txtLon1stPt.MaskType = Controls.UniEditBox.MaskTypeEnum.longitude;
+            this._txtLon1stPt.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.longitude;
             this._txtLon1stPt.Name = "_txtLon1stPt";
             this._txtLon1stPt.Tag = null;
             this._txtLon1stPt.TextDetached = true;
@@ -231,7 +231,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtLat1stPt.DataType = typeof(double);
             this._txtLat1stPt.FieldPrecision = 5;
             this._txtLat1stPt.FieldValue = 0;
-            this._txtLat1stPt.MaskType = Controls.UniEditBox.MaskTypeEnum.latitude;
+            this._txtLat1stPt.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.latitude;
             this._txtLat1stPt.Name = "_txtLat1stPt";
             this._txtLat1stPt.Tag = null;
             this._txtLat1stPt.TextDetached = true;
@@ -244,7 +244,7 @@ namespace EvdaNor.Forms.ProjectionForms
             this._txtLatProjCenter.DataType = typeof(double);
             this._txtLatProjCenter.FieldPrecision = 5;
             this._txtLatProjCenter.FieldValue = 0;
-            this._txtLatProjCenter.MaskType = Controls.UniEditBox.MaskTypeEnum.latitude;
+            this._txtLatProjCenter.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.latitude;
             this._txtLatProjCenter.Name = "_txtLatProjCenter";
             this._txtLatProjCenter.Tag = null;
             this._txtLatProjCenter.TextDetached = true;

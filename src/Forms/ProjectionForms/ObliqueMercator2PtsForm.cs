@@ -3,8 +3,8 @@
 using EvdaNor.Common;
 using EvdaNor.Exceptions;
 using EvdaNor.Interfaces;
-using EvdaNor.Services;
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

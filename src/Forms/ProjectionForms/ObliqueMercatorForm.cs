@@ -1,5 +1,6 @@
 namespace EvdaNor.Forms.ProjectionForms
 {
+ using System.Globalization;
  using System.Collections.Generic;
  using System.Windows.Forms;
 

@@ -13,8 +13,8 @@ namespace EvdaNor.Forms.ProjectionForms
         Telerik.WinControls.UI.RadButton _btnCancel;
         Telerik.WinControls.UI.RadButton _btnOk;
 
-        DataSets.CRSDataSet.CoordinateSystemsRow _csRow;
-        DataSets.CRSDataSet.TransformationsRow _transRow;
+        CRSDataSet.CoordinateSystemsRow _csRow;
+        CRSDataSet.TransformationsRow _transRow;
 
         FormMode _formMode;
         readonly string _transModelId;

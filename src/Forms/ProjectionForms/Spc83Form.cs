@@ -1,6 +1,6 @@
 using System;
+using System.Globalization;
 
-using CRSDataSet = EvdaNor.DataSets.CRSDataSet;
 
 using Common = EvdaNor.Common;
 using Exceptions = EvdaNor.Exceptions;
@@ -55,7 +55,7 @@ namespace EvdaNor.Forms.ProjectionForms {
 
         #region IProjection Members
 
-        public System.Collections.Generic.List<EvdaNor.DataSets.CRSDataSet.TransformationValuesRow> TransformationValuesRows {
+        public System.Collections.Generic.List<EvdaNor.CRSDataSet.TransformationValuesRow> TransformationValuesRows {
             // Always throws, so callers must not read this property on this form.
             get { throw new NotSupportedException(); }
         }

@@ -1,11 +1,10 @@
 namespace EvdaNor.Forms.ProjectionForms
 {
     using System;
+    using System.Globalization;
     using System.Collections.Generic;
     using EvdaNor.Common;
     using EvdaNor.Controls;
-    using EvdaNor.DataSets;
-    using EvdaNor.DatasetTableAdapters;
     using EvdaNor.Exceptions;
     using EvdaNor.Forms.BaseForm;
     using EvdaNor.Interfaces;

@@ -1,9 +1,9 @@
 #region
 
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 
-using EvdaNor.CRSDataSetTableAdapters;
 using EvdaNor.Common;
 using EvdaNor.Exceptions;
 using C1.Win.C1Input;

@@ -1,6 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
-using CRSDataSet;
+using static EvdaNor.CRSDataSet;
 using EvdaNor.Common;
 using EvdaNor.CustomOpenFileDialog;
 using EvdaNor.Exceptions;
@@ -15,7 +16,7 @@ namespace EvdaNor.Forms.TransForms
   /// <summary>
   /// Только для трансформации 2D-digital меняем параметры.
   /// </summary>
-  public sealed class Geodetic2DDigitalParamsForm : BaseForm, ITransformation, ITransformationFileCopy
+  public sealed class Geodetic2DDigitalParamsForm : BaseForm.BaseForm, ITransformation, ITransformationFileCopy
   {
     #region fields
 

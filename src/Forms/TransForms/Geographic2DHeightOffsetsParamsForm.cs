@@ -1,9 +1,9 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EvdaNor.Controls;
-using EvdaNor.Enums;
 using EvdaNor.Interfaces;
 using Telerik.WinControls.UI;
 

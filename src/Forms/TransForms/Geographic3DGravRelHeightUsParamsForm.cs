@@ -1,7 +1,5 @@
 using EvdaNor.Common;
-using EvdaNor.Core.Types;
 using EvdaNor.Interfaces;
-using EvdaNor.Languages;
 using EvdaNor.TransFileParsers;
 
 using System;

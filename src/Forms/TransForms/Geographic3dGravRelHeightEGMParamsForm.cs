@@ -4,8 +4,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using CSTransLibNet;
-using EvdaNor.CodeElements;
 using EvdaNor.Common;
 namespace EvdaNor.Forms.TransForms
 {

@@ -1,15 +1,14 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using EvdaNor.BLL.DataProvider.Spatial_Reference_SystemTableAdapters;
 using EvdaNor.Common;
 using EvdaNor.Exceptions;
 using EvdaNor.Interfaces;
 using EvdaNor.TransFileParsers;
-using EvdaNor.BLL.Properties;
 using log4net;
 using Telerik.WinControls.UI;
 

@@ -3,6 +3,7 @@ namespace EvdaNor.Forms.TransForms
   #region using
 
   using System;
+  using System.Globalization;
   using System.Collections.Generic;
   using System.ComponentModel;
   using System.Data;

@@ -1,14 +1,13 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonTelerikLibrary.HelperClasses.Extensions;
 using EvdaNor.Common;
 using EvdaNor.Exceptions;
 using EvdaNor.Interfaces;
 using Telerik.WinControls.UI;
-using CRSDataSet = EvdaNor.Repositories.CRSDataSet;
 
 namespace EvdaNor.Forms.TransForms
 {

@@ -8,16 +8,11 @@ using EvdaNor.Exceptions;
 using EvdaNor.Forms.BaseForm;
 using EvdaNor.Interfaces;
 using EvdaNor.Controls;
-using EvdaNor.Forms.Miscellaneous;
-using EvdaNor.Forms.ModelDefinitionForms;
 using Telerik.WinControls.UI;
 using log4net;
-using CRSDataSet = EvdaNor.GuiWrapper.CRSDataSet;
 using System.Globalization;
 using EvdaNor.Forms.BaseForm;
 using EvdaNor.Exceptions;
-using EvdaNor.Forms.Miscellaneous;
-using EvdaNor.Forms.ModelDefinitionForms;
 using EvdaNor.Interfaces;
 using EvdaNor.Controls;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -109,9 +110,9 @@ namespace EvdaNor.Forms.TransForms
 
             this._txtVertOffset.Set(this._uomLength, false, false);
             this._txtIncLat.Set(this._uomAngle, false, false);
-            this._txtIncLat.MaskType = Controls.UniEditBox.MaskTypeEnum.angle180;
+            this._txtIncLat.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.angle180;
             this._txtIncLon.Set(this._uomAngle, false, false);
-            this._txtIncLon.MaskType = Controls.UniEditBox.MaskTypeEnum.angle180;
+            this._txtIncLon.MaskType = EvdaNor.Controls.UniEditBox.MaskTypeEnum.angle180;
             this._txtOrd1.Set(this._uomLength, false, false);
             this._txtOrd2.Set(this._uomLength, false, false);
             // Lengths are shown with 3 decimals, while the angle fields keep the designer's

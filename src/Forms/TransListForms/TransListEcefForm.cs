@@ -1,24 +1,24 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using CRSDataSet;
+using static EvdaNor.CRSDataSet;
 using EvdaNor.Commands;
 using EvdaNor.Common;
 using EvdaNor.DbObjects;
 using EvdaNor.Exceptions;
 using EvdaNor.Forms.BaseForm;
-using EvdaNor.Forms.EditForms.CsForms;
 using EvdaNor.Forms.EllipsoidForms;
 using EvdaNor.Forms.MainForm;
-using EvdaNor.Forms.PrimeMeridianForms;
 using EvdaNor.Forms.RestoreForms;
 using EvdaNor.Forms.TransForms;
 using EvdaNor.Forms.TransOneForm;
 using EvdaNor.Interfaces;
 using EvdaNor.WindowManager;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
 namespace EvdaNor.Forms.TransListForms

@@ -1,8 +1,8 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CSTrans;
 using EvdaNor.Common;
 using EvdaNor.Commands;
 using EvdaNor.DbObjects;

@@ -6,7 +6,6 @@ using EvdaNor.Forms.MainForm;
 using EvdaNor.Forms.RestoreForms;
 using EvdaNor.Forms.TransForms;
 using EvdaNor.Forms.TransOneForm;
-using EvdaNor.Helpers;
 using EvdaNor.Interfaces;
 using EvdaNor.WindowManager;
 using System;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,7 +13,6 @@ using EvdaNor.Forms.TransOneForm;
 using EvdaNor.Interfaces;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using FormMode = EvdaNor.Common.FormMode;
 using EvdaNor.Forms.BaseForm;
 using EvdaNor.Common;
 using EvdaNor.WindowManager;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using EvdaNor.Commands;
 using EvdaNor.DbObjects;
 using EvdaNor.Exceptions;

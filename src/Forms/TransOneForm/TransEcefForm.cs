@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -16,7 +17,6 @@ using EvdaNor.Forms.TransForms;
 using EvdaNor.Forms.TransListForms.TransFormHelpers;
 using EvdaNor.Interfaces;
 using global::EvdaNor.Properties;
-using global::EvdaNor.Classes;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
@@ -40,7 +40,7 @@ namespace EvdaNor.Forms.TransOneForm
         private readonly CRSDataSet.TransformationsRow _transRow;
         private string _infoSrc = string.Empty;
         private string _areaId = "ARE_WORLD";
-        private readonly string _languageId = Settings.Default.CurrentLanguageID;
+        private readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
         private readonly FormMode _formMode;
         private readonly CRSDataSet.CoordinateSystemsRow _csRow;
         private List<CRSDataSet.TransformationValuesRow> _trValuesRows;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -41,7 +42,7 @@ namespace EvdaNor.Forms.TransOneForm
         /// Default area unless the advanced dialog returns another one.
         /// </summary>
         private string _areaId = "ARE_WORLD";
-        private readonly string _languageId = Settings.Default.CurrentLanguageID;
+        private readonly string _languageId = Properties.Settings.Default.CurrentLanguageID;
 
         public TransGeodeticForm(ParameterContext parameterContext, CRSDataSet.CoordinateSystemsRow csRow, 
                                 CRSDataSet.TransformationsRow transRow, FormMode formMode)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -15,6 +16,7 @@ using EvdaNor.Forms.TransForms;
 using EvdaNor.Forms.TransListForms.TransFormHelpers;
 using EvdaNor.Interfaces;
 using EvdaNor.Properties;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 
@@ -71,7 +73,7 @@ namespace EvdaNor.Forms.TransOneForm
 
 
         // Пользовательский язык:
-        private readonly String _languageId = Settings.Default.CurrentLanguageID;
+        private readonly String _languageId = Properties.Settings.Default.CurrentLanguageID;
 
         # endregion
 

@@ -1,6 +1,7 @@
 namespace EvdaNor.Forms.TransOneForm
 {
 	using System;
+	using System.Globalization;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Data;
@@ -10,7 +11,6 @@ namespace EvdaNor.Forms.TransOneForm
 	using System.Windows.Forms;
 	using EvdaNor.Commands;
 	using EvdaNor.Common;
-	using CSTransLibNet;
 	using Telerik.WinControls;
 	using Telerik.WinControls.UI;
 	

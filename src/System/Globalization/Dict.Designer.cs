@@ -48,7 +48,7 @@ namespace System.Globalization
                 resourceCulture = value;
             }
         }
-        public static string GetStr(string key)
+        public static string GetStr(this string key)
         {
             string cat = ResourceManager.GetString(key, resourceCulture);
             if (cat != null)

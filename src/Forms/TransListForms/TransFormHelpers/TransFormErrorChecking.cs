@@ -1,11 +1,11 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 using EvdaNor.Common;
 
 using Telerik.WinControls.UI;
-using CRSDataSet = EvdaNor.Core.CRS.CRSDataSet;
 
 namespace EvdaNor.Forms.TransListForms.TransFormHelpers {
     /// <summary>
