@@ -154,6 +154,7 @@ namespace C1.Win.C1List
         private readonly GridLines rowDivider = new GridLines();
         private readonly SplitsCollection splits;
         private ComboStyleEnum comboStyle;
+        private string shownText = "";
 
         public C1Combo()
         {
@@ -295,6 +296,23 @@ namespace C1.Win.C1List
                 if (GetItemText(i, col).StartsWith(text ?? "", true, CultureInfo.CurrentCulture))
                     return i;
             return -1;
+        }
+
+        /// <summary>
+        /// The text follows the selected row, and TextChanged comes with each change of it; Mono's
+        /// ComboBox raises no TextChanged for a drop-down list.
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (Text != shownText)
+                OnTextChanged(EventArgs.Empty);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            shownText = Text;
+            base.OnTextChanged(e);
         }
 
         /// <summary>

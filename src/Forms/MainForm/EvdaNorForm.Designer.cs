@@ -38,6 +38,7 @@ namespace EvdaNor.Forms.MainForm
             this._btnTransformations = new Telerik.WinControls.UI.RadButton();
             this._btnGeoids = new Telerik.WinControls.UI.RadButton();
             this._btnProjection = new Telerik.WinControls.UI.RadButton();
+            this._btnTransformPoint = new Telerik.WinControls.UI.RadButton();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
             // 
@@ -68,6 +69,7 @@ namespace EvdaNor.Forms.MainForm
             InitButton(this._btnTransformations, "_btnTransformations", "Transformations", 5, new System.EventHandler(this._btnTransformations_Click));
             InitButton(this._btnGeoids, "_btnGeoids", "Geoids", 6, new System.EventHandler(this._btnGeoids_Click));
             InitButton(this._btnProjection, "_btnProjection", "Projection", 6, new System.EventHandler(this._btnProjection_Click));
+            InitButton(this._btnTransformPoint, "_btnTransformPoint", "Transform point", 7, new System.EventHandler(this._btnTransformPoint_Click));
             // 
             // EvdaNorForm
             // 
@@ -125,5 +127,6 @@ namespace EvdaNor.Forms.MainForm
         private Telerik.WinControls.UI.RadButton _btnTransformations;
         private Telerik.WinControls.UI.RadButton _btnGeoids;
         private Telerik.WinControls.UI.RadButton _btnProjection;
+        private Telerik.WinControls.UI.RadButton _btnTransformPoint;
     }
 }

@@ -391,6 +391,15 @@ namespace EvdaNor.Forms.MainForm
             WindowManagerHelpers.ShowIfNotExist(form);
         }
 
+        /// <summary>
+        /// Opens the one-point transformation window on the loaded systems, in metres and degrees.
+        /// </summary>
+        private void _btnTransformPoint_Click(object sender, EventArgs e)
+        {
+            new BRINORIO.CSTransformationForm(_crsDataSet, new SpacialReferencing.CSTransFactory(_crsDataSet),
+                _crsDataSet.UnitOfMeasure.FindByUnitID("UOM_METRE"), _crsDataSet.UnitOfMeasure.FindByUnitID("UOM_DMS")).Show();
+        }
+
         private static void ToolForm_Closing(object sender, CancelEventArgs e)
         {
             WindowManagerHelpers.UnRegister((RadForm)sender);
