@@ -1,9 +1,14 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using EvdaNor.Common;
 using EvdaNor.Controls;
+using EvdaNor.DbObjects;
 using EvdaNor.Forms.CsForms;
 using EvdaNor.Forms.MainForm;
+using EvdaNor.Forms.RestoreForms;
 using EvdaNor.Forms.TransForms;
 using EvdaNor.Forms.TransListForms;
 using EvdaNor.Forms.TransOneForm;
@@ -88,6 +93,110 @@ namespace EvdaNor.Tests
             });
         }
 
+        /// <summary>
+        /// A second geodetic system and two vertical systems, saved as the dialogs save them.
+        /// </summary>
+        private static void Seed(TestDatabase db)
+        {
+            var save = new SaveDbObjects(db.Read());
+            Func<string, string, CsDbItem> cs = (type, name) => new CsDbItem
+            {
+                CoordinateSystemType = type, LocalizedName = name, LanguageId = "en-US", CoordinateSystemZn = string.Empty, Editable = true,
+                GroupId = "GRP_WORLD", AreaId = "ARE_WORLD", InformationSource = string.Empty, Remarks = string.Empty
+            };
+            var geodetic = cs("GEODETIC", "Geodetic B");
+            geodetic.BaseSystemId = "CSE_WGS84";
+            geodetic.BaseSystemZn = string.Empty;
+            geodetic.EllipsoidId = "ELL_WGS84";
+            geodetic.PrimeMeridianId = "PRM_GREENWICH";
+            save.SaveCs(geodetic);
+            save.SaveCs(cs("VERTICAL", "Height A"));
+            save.SaveCs(cs("VERTICAL", "Height B"));
+        }
+
+        /// <summary>
+        /// Answers the next open-file dialog (Mono's OpenFileDialog, shown by the stand-in) with path.
+        /// </summary>
+        private static void PickFile(string path)
+        {
+            Ui.When(f => f.GetType().Namespace == "System.Windows.Forms" && All(f).OfType<Button>().Any(b => b.Text.Contains("Open")), f =>
+            {
+                foreach (var box in All(f).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+                    box.Text = path;
+                All(f).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+            });
+        }
+
+        private static Control[] All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray();
+        }
+
+        private static string WriteFile(string dir, string name, Action<BinaryWriter> write)
+        {
+            string path = Path.Combine(dir, name);
+            using (var writer = new BinaryWriter(File.Create(path)))
+                write(writer);
+            return path;
+        }
+
+        /// <summary>
+        /// Fills TransGeodeticForm with model, name and target, runs the parameters dialog through
+        /// fill, then presses OK.
+        /// </summary>
+        private static void FillGeodetic(string model, string name, string target, Action<Form> fill, Action<Form> more = null)
+        {
+            Ui.When<TransGeodeticForm>(f =>
+            {
+                Choose(f, "_cbxTransType", Dict.GetStr(model));
+                Ui.Find<RadTextBox>(f, "_txtName").Text = name;
+                Choose(f, "_cbxTarget", target);
+                more?.Invoke(f);
+                if (fill != null)
+                {
+                    Ui.When(p => p is Interfaces.ITransformation, fill);
+                    Ui.Click(f, "_btnParams");
+                }
+                Ui.Click(f, "_btnOk");
+            });
+        }
+
+        private static double Value(CRSDataSet.TransformationsRow row, string parameter)
+        {
+            return row.GetTransformationValuesRows().Single(v => v.TransformationParameterID == parameter).DoubleValue;
+        }
+
+        private static string Text(CRSDataSet.TransformationsRow row, string parameter)
+        {
+            return row.GetTransformationValuesRows().Single(v => v.TransformationParameterID == parameter).StringValue;
+        }
+
+        /// <summary>
+        /// Edits the named transformation of the list: its parameters through fill, then OK.
+        /// </summary>
+        private static void Edit(Form list, string name, Action<Form> fill)
+        {
+            SelectTrans(list, name);
+            Ui.When(f => f.Modal && f.Controls.Find("_cbxTransType", true).Any(), f =>
+            {
+                Ui.When(p => p is Interfaces.ITransformation, fill);
+                Ui.Click(f, "_btnParams");
+                Ui.Click(f, "_btnOk");
+            });
+            Ui.Click(list, "_btnEditTrans");
+        }
+
+        /// <summary>
+        /// Opens the parameters of the named transformation read-only, as the list shows them.
+        /// </summary>
+        private static T View<T>(Form list, string name) where T : Form
+        {
+            SelectTrans(list, name);
+            Ui.Click(list, "_btnParams");
+            Ui.Pump();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
         [Fact]
         public void EcefSevenParameterAndHelmertAreAddedEditedViewedAndDeleted()
         {
@@ -140,6 +249,103 @@ namespace EvdaNor.Tests
                 list.Close();
                 main.Close();
             }
+        }
+
+        [Fact]
+        public void GeodeticLocalizationAndIdenticalAreAddedEditedViewedAndDeleted()
+        {
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                Seed(db);
+                main.Show();
+                Ui.Pump();
+                var list = OpenList<TransListGeodeticForm>(main, EvdaNorForm.ItemTypes.Geodetic, "WGS 84 geographic");
+
+                FillGeodetic("MDL_GEODETIC_LOCALIZATION", "Local to B", "Geodetic B", p =>
+                {
+                    Ui.Find<UniEditBox>(p, "_txtVertOffset").FieldValue = 4.5;
+                    Ui.Click(p, "_btnOk");
+                });
+                Ui.Click(list, "_btnNewTrans");
+                FillGeodetic("MDL_IDENTICAL", "Same as B", "Geodetic B", null);
+                Ui.Click(list, "_btnNewTrans");
+                Assert.Equal(4.5, Value(Saved(db, "Local to B"), "PAR_VERTICAL_OFFSET"));
+                Assert.Equal("MDL_IDENTICAL", Saved(db, "Same as B").TransformationModelID);
+
+                Edit(list, "Local to B", p =>
+                {
+                    Ui.Find<UniEditBox>(p, "_txtVertOffset").FieldValue = 7.0;
+                    Ui.Click(p, "_btnOk");
+                });
+                Assert.Equal(7.0, Value(Saved(db, "Local to B"), "PAR_VERTICAL_OFFSET"));
+                var view = View<GeodeticLocalizationParamsForm>(list, "Local to B");
+                Assert.Equal(7.0, (double)Ui.Find<UniEditBox>(view, "_txtVertOffset").FieldValue);
+                view.Close();
+
+                SelectTrans(list, "Same as B");
+                Ui.AnswerMessageBox(DialogResult.OK);
+                Ui.Click(list, "_btnDeleteTrans");
+                Assert.Null(Saved(db, "Same as B"));
+                list.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void NadconAndVertconTakeTheirFilesThroughTheFileDialog()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tj_" + Guid.NewGuid().ToString("N"))).FullName;
+            EvdaNorPaths.BinFilesPath = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName;
+            Action<BinaryWriter> nadcon = w => VerificationFileTests.WriteNadconStyle(w, "NADCON EXTRACTED REGION", "NADGRD", 25, 3, -131f, 0.25f, 20f, 0.25f);
+            string las = WriteFile(dir, "grid.las", nadcon), los = WriteFile(dir, "grid.los", nadcon);
+            string las2 = WriteFile(dir, "next.las", nadcon), los2 = WriteFile(dir, "next.los", nadcon);
+            string vertcon = WriteFile(dir, "vertconw.94", w => VerificationFileTests.WriteNadconStyle(w, "VERTCON WEST", "VERTCON", 461, 3, -125f, 0.05f, 24f, 0.05f));
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                Seed(db);
+                main.Show();
+                Ui.Pump();
+                var list = OpenList<TransListGeodeticForm>(main, EvdaNorForm.ItemTypes.Geodetic, "WGS 84 geographic");
+                Action<string, string> nadconFiles = (lat, lon) => Ui.When<NadconParamsForm>(p =>
+                {
+                    PickFile(lat);
+                    Ui.Click(p, "_btnBrowseLat");
+                    PickFile(lon);
+                    Ui.Click(p, "_btnBrowseLon");
+                    Ui.Click(p, "_btnOk");
+                });
+
+                FillGeodetic("MDL_NADCON", "Nadcon to B", "Geodetic B", p => nadconFiles(las, los));
+                Ui.Click(list, "_btnNewTrans");
+                FillGeodetic("MDL_VERTCON", "Vertcon A to B", "Height B", p =>
+                {
+                    PickFile(vertcon);
+                    Ui.Click(p, "_btnBrowse");
+                    Ui.Click(p, "_btnOk");
+                }, f => Choose(f, "_cbxSrcVertCs", "Height A"));
+                Ui.Click(list, "_btnNewTrans");
+
+                var nad = Saved(db, "Nadcon to B");
+                Assert.Equal(new[] { "grid.las", "grid.los" }, new[] { Text(nad, "PAR_LATITUDE_DIFFERENCE_FILE"), Text(nad, "PAR_LONGITUDE_DIFFERENCE_FILE") });
+                Assert.True(File.Exists(Path.Combine(EvdaNorPaths.BinFilesPath, "grid.los")));
+                var ver = Saved(db, "Vertcon A to B");
+                Assert.Equal("vertconw.94", Text(ver, "PAR_HEIGHT_DIFFERENCE_FILE"));
+                Assert.Equal(new[] { "Height A", "Height B" }, new[] { ver.SourceVerticalSystemID, ver.TargetVerticalSystemID }.Select(id => db.Read().LocalizedNames.Single(n => n.ObjectID == id).LocalizedName));
+
+                Edit(list, "Nadcon to B", p => nadconFiles(las2, los2));
+                Assert.Equal("next.las", Text(Saved(db, "Nadcon to B"), "PAR_LATITUDE_DIFFERENCE_FILE"));
+                var view = View<NadconParamsForm>(list, "Nadcon to B");
+                Assert.Equal("next.los", Ui.Find<RadTextBox>(view, "_txtLonDifFilePath").Text);
+                view.Close();
+                var vview = View<VertconParamsForm>(list, "Vertcon A to B");
+                Assert.Equal("vertconw.94", Ui.Find<RadTextBox>(vview, "_txtHeightDifFilePath").Text);
+                vview.Close();
+                list.Close();
+                main.Close();
+            }
+            Directory.Delete(dir, true);
         }
     }
 }

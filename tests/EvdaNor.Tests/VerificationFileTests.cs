@@ -134,7 +134,7 @@ namespace EvdaNor.Tests
         /// NADCON/VERTCON layout: a header record, then one record per row; every record holds a
         /// leading int32 and nc float32 values, so it is (nc + 1) * 4 bytes long.
         /// </summary>
-        private static void WriteNadconStyle(BinaryWriter writer, string ident, string pgm, int nc, int nr,
+        internal static void WriteNadconStyle(BinaryWriter writer, string ident, string pgm, int nc, int nr,
             float xMin, float dx, float yMin, float dy)
         {
             writer.Write(Encoding.ASCII.GetBytes(ident.PadRight(56)));
@@ -160,7 +160,7 @@ namespace EvdaNor.Tests
         /// NTv2 with one sub-file: 11 overview records, 11 sub-file records, 3 x 4 shift records and
         /// the END record; each record is 16 bytes.
         /// </summary>
-        private static void WriteNtv2(BinaryWriter writer)
+        internal static void WriteNtv2(BinaryWriter writer)
         {
             Action<string, int> intRecord = (label, value) => { writer.Write(Encoding.ASCII.GetBytes(label.PadRight(8))); writer.Write(value); writer.Write(0); };
             Action<string, double> doubleRecord = (label, value) => { writer.Write(Encoding.ASCII.GetBytes(label.PadRight(8))); writer.Write(value); };
