@@ -197,6 +197,19 @@ namespace EvdaNor.Tests
             return Application.OpenForms.OfType<T>().Single();
         }
 
+        /// <summary>
+        /// Notes the text of the next message box (Mono's MessageBoxForm keeps it in msgbox_text)
+        /// and answers it.
+        /// </summary>
+        private static void Answer(System.Collections.Generic.List<string> seen, DialogResult answer = DialogResult.OK)
+        {
+            Ui.When(f => f.GetType().Name.Contains("MessageBox"), f =>
+            {
+                seen.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                f.Controls.OfType<Button>().First(b => b.Text == answer.ToString()).PerformClick();
+            });
+        }
+
         [Fact]
         public void EcefSevenParameterAndHelmertAreAddedEditedViewedAndDeleted()
         {
@@ -342,6 +355,82 @@ namespace EvdaNor.Tests
                 var vview = View<VertconParamsForm>(list, "Vertcon A to B");
                 Assert.Equal("vertconw.94", Ui.Find<RadTextBox>(vview, "_txtHeightDifFilePath").Text);
                 vview.Close();
+                list.Close();
+                main.Close();
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void MistakesAreReportedAndNothingIsSaved()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tj_" + Guid.NewGuid().ToString("N"))).FullName;
+            EvdaNorPaths.BinFilesPath = dir;
+            WriteFile(dir, "bad.las", VerificationFileTests.WriteNtv2);
+            WriteFile(dir, "bad.los", VerificationFileTests.WriteNtv2);
+            string gsb = WriteFile(dir, "shift.gsb", VerificationFileTests.WriteNtv2);
+            var seen = new System.Collections.Generic.List<string>();
+            bool refused = false;
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                Seed(db);
+                main.Show();
+                Ui.Pump();
+                var list = OpenList<TransListGeodeticForm>(main, EvdaNorForm.ItemTypes.Geodetic, "WGS 84 geographic");
+                FillGeodetic("MDL_IDENTICAL", "Taken", "Geodetic B", null);
+                Ui.Click(list, "_btnNewTrans");
+                int count = db.Read().Transformations.Count;
+
+                Ui.When<TransGeodeticForm>(f =>
+                {
+                    Choose(f, "_cbxTransType", Dict.GetStr("MDL_IDENTICAL"));
+                    Ui.Find<RadTextBox>(f, "_txtName").Text = "Taken";
+                    Choose(f, "_cbxTarget", "WGS 84 geographic");
+                    Answer(seen);
+                    Ui.Click(f, "_btnOk");
+                    Choose(f, "_cbxTarget", "Geodetic B");
+                    Answer(seen, DialogResult.No);
+                    Ui.Click(f, "_btnOk");
+
+                    Choose(f, "_cbxTransType", Dict.GetStr("MDL_NADCON"));
+                    Ui.When<NadconParamsForm>(p =>
+                    {
+                        Ui.Find<RadTextBox>(p, "_txtLatDifFilePath").Text = "bad.las";
+                        Ui.Find<RadTextBox>(p, "_txtLonDifFilePath").Text = "bad.los";
+                        Answer(seen);
+                        Ui.Click(p, "_btnOk");
+                        p.Close();
+                    });
+                    Ui.Click(f, "_btnParams");
+                    Answer(seen);
+                    Ui.Click(f, "_btnOk");
+
+                    // The vendor's 2D digital model format is not recognised: the file dialog
+                    // stays open on any file, and OK without a file is reported.
+                    Choose(f, "_cbxTransType", Dict.GetStr("MDL_GEODETIC_2D_DIGITAL_MODEL"));
+                    Ui.When<Geodetic2DDigitalParamsForm>(p =>
+                    {
+                        Ui.When(d => d.GetType().Namespace == "System.Windows.Forms" && All(d).OfType<Button>().Any(b => b.Text.Contains("Open")), d =>
+                        {
+                            All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = gsb;
+                            All(d).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                            refused = d.Visible;
+                            All(d).OfType<Button>().First(b => b.Text.Contains("Cancel")).PerformClick();
+                        });
+                        Ui.Click(p, "_btnBrowse");
+                        Answer(seen);
+                        Ui.Click(p, "_btnOk");
+                        p.Close();
+                    });
+                    Ui.Click(f, "_btnParams");
+                    f.Close();
+                });
+                Ui.Click(list, "_btnNewTrans");
+
+                Assert.Equal(new[] { "TransFormErrorChecking.MB2", "TransEcefForm.MB1", "NadconParamsForm.MB6", "TransFormErrorChecking.MB3", "Geodetic2DDigitalParamsForm.MB1" }.Select(Dict.GetStr), seen);
+                Assert.True(refused);
+                Assert.Equal(count, db.Read().Transformations.Count);
                 list.Close();
                 main.Close();
             }
