@@ -11,6 +11,7 @@ using EvdaNor.Forms.MainForm;
 using EvdaNor.Forms.RestoreForms;
 using EvdaNor.Forms.TransForms;
 using EvdaNor.Forms.TransListForms;
+using EvdaNor.Forms.TransListForms.TransFormHelpers;
 using EvdaNor.Forms.TransOneForm;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -435,6 +436,139 @@ namespace EvdaNor.Tests
                 main.Close();
             }
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void Ntv2AndScriptTransformationsShowTheirParameters()
+        {
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                Seed(db);
+                var crs = db.Read();
+                var save = new SaveDbObjects(crs);
+                string target = crs.LocalizedNames.Single(n => n.LocalizedName == "Geodetic B").ObjectID;
+                foreach (var model in new[] { "MDL_NTV2:PAR_LATITUDE_AND_LONGITUDE_DIFFERENCE_FILE:shift.gsb", "MDL_SCRIPT:PAR_SCRIPT:x = 1" })
+                {
+                    var part = model.Split(':');
+                    var value = crs.TransformationValues.NewTransformationValuesRow();
+                    value.TransformationModelID = part[0];
+                    value.TransformationParameterID = part[1];
+                    value.StringValue = part[2];
+                    value.Editable = true;
+                    var item = new TrDbItem
+                    {
+                        TransformationModelId = part[0], SourceCoordinateSystemId = "CSG_WGS84", SourceCoordinateSystemZn = string.Empty,
+                        SourceVerticalSystemId = string.Empty, SourceVerticalSystemZn = string.Empty, TargetCoordinateSystemId = target,
+                        TargetCoordinateSystemZn = string.Empty, TargetVerticalSystemId = string.Empty, TargetVerticalSystemZn = string.Empty,
+                        AreaId = "ARE_WORLD", Editable = true, InformationSource = string.Empty, Remarks = string.Empty, LanguageId = "en-US",
+                        LocalizedName = part[0], TrValuesRows = new System.Collections.Generic.List<CRSDataSet.TransformationValuesRow> { value }
+                    };
+                    save.SaveTransformation(ref item, false);
+                }
+                main.Show();
+                Ui.Pump();
+                var list = OpenList<TransListGeodeticForm>(main, EvdaNorForm.ItemTypes.Geodetic, "WGS 84 geographic");
+
+                var ntv2 = View<Ntv2ParamsForm>(list, "MDL_NTV2");
+                Assert.Equal("shift.gsb", Ui.Find<RadTextBox>(ntv2, "_txtLatLonDifFilePath").Text);
+                ntv2.Close();
+                var script = View<ScriptParamsForm>(list, "MDL_SCRIPT");
+                Assert.False(Ui.Find<Control>(list, "_btnEditTrans").Enabled);
+                Assert.Equal("x = 1", Ui.Find<RadTextBox>(script, "_txtScript").Text);
+                script.Close();
+                list.Close();
+                main.Close();
+            }
+        }
+
+        /// <summary>
+        /// Removing a system in the main window hides its transformations from the list; restoring
+        /// it brings them back.
+        /// </summary>
+        [Fact]
+        public void RemovedSystemTakesItsTransformationsAndRestoreBringsThemBack()
+        {
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                Seed(db);
+                main.Show();
+                Ui.Pump();
+                RemoveDbObjects.Instance().RemovedItems.Clear();
+                var list = OpenList<TransListGeodeticForm>(main, EvdaNorForm.ItemTypes.Geodetic, "WGS 84 geographic");
+                FillGeodetic("MDL_IDENTICAL", "Same as B", "Geodetic B", null);
+                Ui.Click(list, "_btnNewTrans");
+                Func<string[]> listed = () =>
+                {
+                    Ui.When<RestoreForm>(r => r.Close());
+                    Ui.Click(list, "_btnRestoreTrans");
+                    return Ui.Find<RadListControl>(list, "_lstTransform").Items.Select(i => i.Text).ToArray();
+                };
+
+                Select(main, EvdaNorForm.ItemTypes.Geodetic, "Geodetic B");
+                Ui.AnswerMessageBox(DialogResult.OK);
+                Ui.Click(main, "_btnRemove");
+                Assert.Empty(listed());
+
+                Ui.When<RestoreForm>(r =>
+                {
+                    var removed = Ui.Find<RadListControl>(r, "_lstLocal");
+                    removed.SelectedIndex = 0;
+                    Ui.AnswerMessageBox(DialogResult.OK);
+                    Ui.Click(r, "_btnRestore");
+                    r.Close();
+                });
+                Ui.Click(main, "_btnRestore");
+                Assert.Equal(new[] { "Same as B" }, listed());
+                Assert.NotNull(Saved(db, "Same as B"));
+                list.Close();
+                main.Close();
+            }
+        }
+
+        /// <summary>
+        /// TransFormErrorChecking: the first failing check reports its message and returns false;
+        /// the identical model needs no parameter values; an empty list passes the selection checks.
+        /// </summary>
+        [Fact]
+        public void ErrorCheckingReportsTheFirstFailure()
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            Func<string[], int, RadDropDownList> list = (items, selected) =>
+            {
+                var l = new RadDropDownList();
+                foreach (var item in items)
+                    l.Items.Add(new RadListDataItem(item) { Value = item });
+                l.SelectedIndex = selected;
+                return l;
+            };
+            var ab = new[] { "A", "B" };
+            var values = new System.Collections.Generic.List<CRSDataSet.TransformationValuesRow> { new CRSDataSet().TransformationValues.NewTransformationValuesRow() };
+            Action<bool, string, string, int, System.Collections.Generic.List<CRSDataSet.TransformationValuesRow>> check = (expected, model, name, target, rows) =>
+            {
+                if (!expected)
+                    Answer(seen);
+                Assert.Equal(expected, TransFormErrorChecking.InputErrorChecking(model, list(ab, 0), list(ab, target), new RadTextBox { Text = name }, rows));
+            };
+            Action<Func<RadDropDownList, bool>> unselected = rule =>
+            {
+                Answer(seen);
+                Assert.False(rule(list(ab, -1)));
+            };
+
+            check(false, "MDL_HELMERT", "", 0, null);
+            check(false, "MDL_HELMERT", "T", 0, values);
+            check(false, "MDL_HELMERT", "T", 1, null);
+            check(true, "MDL_IDENTICAL", "T", 1, null);
+            check(true, "MDL_HELMERT", "T", 1, values);
+            unselected(TransFormErrorChecking.CheckSrcVertCs);
+            unselected(TransFormErrorChecking.CheckTransType);
+            unselected(TransFormErrorChecking.CheckGeodeticGrid);
+            Assert.True(TransFormErrorChecking.CheckSrcVertCs(list(new string[0], -1)));
+
+            Assert.Equal(new[] { "TransFormErrorChecking.MB1", "TransFormErrorChecking.MB2", "TransFormErrorChecking.MB3", "TransFormErrorChecking.MB4",
+                "TransFormErrorChecking.MB5", "TransFormErrorChecking_Error_you_should_select_geodetic_grid_system" }.Select(Dict.GetStr), seen);
         }
     }
 }
