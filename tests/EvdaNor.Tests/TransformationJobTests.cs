@@ -314,6 +314,7 @@ namespace EvdaNor.Tests
             Action<BinaryWriter> nadcon = w => VerificationFileTests.WriteNadconStyle(w, "NADCON EXTRACTED REGION", "NADGRD", 25, 3, -131f, 0.25f, 20f, 0.25f);
             string las = WriteFile(dir, "grid.las", nadcon), los = WriteFile(dir, "grid.los", nadcon);
             string las2 = WriteFile(dir, "next.las", nadcon), los2 = WriteFile(dir, "next.los", nadcon);
+            bool overlap = true;
             string vertcon = WriteFile(dir, "vertconw.94", w => VerificationFileTests.WriteNadconStyle(w, "VERTCON WEST", "VERTCON", 461, 3, -125f, 0.05f, 24f, 0.05f));
             using (var db = new TestDatabase())
             using (var main = new EvdaNorForm())
@@ -338,8 +339,13 @@ namespace EvdaNor.Tests
                     PickFile(vertcon);
                     Ui.Click(p, "_btnBrowse");
                     Ui.Click(p, "_btnOk");
-                }, f => Choose(f, "_cbxSrcVertCs", "Height A"));
+                }, f =>
+                {
+                    Choose(f, "_cbxSrcVertCs", "Height A");
+                    overlap = Ui.Find<Control>(f, "_cbxTransType").Bounds.IntersectsWith(Ui.Find<Control>(f, "_txtName").Bounds);
+                });
                 Ui.Click(list, "_btnNewTrans");
+                Assert.False(overlap);
 
                 var nad = Saved(db, "Nadcon to B");
                 Assert.Equal(new[] { "grid.las", "grid.los" }, new[] { Text(nad, "PAR_LATITUDE_DIFFERENCE_FILE"), Text(nad, "PAR_LONGITUDE_DIFFERENCE_FILE") });

@@ -532,7 +532,7 @@ namespace EvdaNor.Forms.TransOneForm
 
                         _txtSrc.Text = _parameterContext.LoadDbObjects.GetNameById(_csRow.CoordinateSystemID);
                         _txtSrc.Location = _pbxSrcCs.Location + new Size(_pbxSrcCs.Size.Width, 0);
-                        _cbxTransType.Location = new Point(_txtSrc.Location.X, _txtName.Location.Y);
+                        _cbxTransType.Location = new Point(_txtSrc.Location.X, _cbxTransType.Location.Y);
                         _cbxTarget.Location = new Point(_txtSrc.Location.X, _cbxTarget.Location.Y);
                         _pbxSrcCs.Visible = true;
 
