@@ -197,6 +197,12 @@ INSERT INTO LocalizedAbbreviations VALUES ('UOM_DMS', 'en-US', '°');
 INSERT INTO LocalizedAbbreviations VALUES ('UOM_COEFFICIENT', 'en-US', '');
 INSERT INTO LocalizedAbbreviations VALUES ('UOM_PARTS_PER_MILLION', 'en-US', 'ppm');
 
+-- The transformation window's unit menus show the units by name.
+INSERT INTO LocalizedNames VALUES ('UOM_METRE', 'en-US', 'Metre');
+INSERT INTO LocalizedNames VALUES ('UOM_DMS', 'en-US', 'Degree (DMS)');
+INSERT INTO LocalizedNames VALUES ('UOM_COEFFICIENT', 'en-US', 'Coefficient');
+INSERT INTO LocalizedNames VALUES ('UOM_PARTS_PER_MILLION', 'en-US', 'Parts per million');
+
 -- The default area of every dialog, picked by its localized name.
 INSERT INTO GeographicAreas (AreaID, SouthBoundLat, NorthBoundLat, WestBoundLon, EastBoundLon, Editable, InformationSource)
     VALUES ('ARE_WORLD', -1.5707963267948966, 1.5707963267948966, -3.141592653589793, 3.141592653589793, 0, '');
