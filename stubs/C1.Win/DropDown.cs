@@ -105,8 +105,11 @@ namespace C1.Win.C1Input
             if (owner != null && form.Owner != owner)
                 form.Owner = owner;
             form.StartPosition = FormStartPosition.Manual;
-            form.Location = Parent != null ? Parent.PointToScreen(new Point(Left, Bottom)) : PointToScreen(new Point(0, Height));
+            Point location = PointToScreen(new Point(0, Height));
+            form.Location = location;
             form.Show();
+            // Mono places a newly shown window itself; the place is set again once it is shown.
+            form.Location = location;
             form.Activate();
             if (form.FocusControl != null)
                 form.FocusControl.Focus();
