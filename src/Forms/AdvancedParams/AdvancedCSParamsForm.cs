@@ -545,7 +545,6 @@ namespace EvdaNor.Forms.AdvancedParams
             // _btnNewPM
             //
             resources.ApplyResources(_btnNewPM, "_btnNewPM");
-            _btnNewPM.DialogResult = DialogResult.OK;
             _btnNewPM.Name = "_btnNewPM";
             _btnNewPM.ThemeName = "Office2007Silver";
             _btnNewPM.Click += _btnNewPM_Click;
@@ -553,7 +552,6 @@ namespace EvdaNor.Forms.AdvancedParams
             // _btnNewArea
             //
             resources.ApplyResources(_btnNewArea, "_btnNewArea");
-            _btnNewArea.DialogResult = DialogResult.OK;
             _btnNewArea.Name = "_btnNewArea";
             _btnNewArea.ThemeName = "Office2007Silver";
             _btnNewArea.Click += _btnNewArea_Click;
@@ -566,7 +564,6 @@ namespace EvdaNor.Forms.AdvancedParams
             //
             resources.ApplyResources(_btnDeleteArea, "_btnDeleteArea");
             _btnDeleteArea.Cmd = null;
-            _btnDeleteArea.DialogResult = DialogResult.OK;
             _btnDeleteArea.Name = "_btnDeleteArea";
             _btnDeleteArea.ThemeName = "Office2007Silver";
             //
@@ -574,7 +571,6 @@ namespace EvdaNor.Forms.AdvancedParams
             //
             resources.ApplyResources(_btnDeletePM, "_btnDeletePM");
             _btnDeletePM.Cmd = null;
-            _btnDeletePM.DialogResult = DialogResult.OK;
             _btnDeletePM.Name = "_btnDeletePM";
             _btnDeletePM.ThemeName = "Office2007Silver";
             //

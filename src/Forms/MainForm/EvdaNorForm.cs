@@ -140,6 +140,9 @@ namespace EvdaNor.Forms.MainForm
 
             var tree = TreeOf(itemType);
             tree.BeginUpdate();
+            // Mono's Nodes.Clear keeps a selected node that sits inside a group, so a deleted
+            // system would stay selected.
+            tree.SelectedNode = null;
             tree.Nodes.Clear();
             var groupNodes = new Dictionary<string, TreeNode>();
             var groups = _parameterContext.LoadDbObjects.GetGroups().ToList();
