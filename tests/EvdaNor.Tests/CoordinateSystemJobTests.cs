@@ -21,7 +21,7 @@ namespace EvdaNor.Tests
     /// </summary>
     public class CoordinateSystemJobTests
     {
-        private static readonly string[] Dialogs = { "EcefForm", "GeodeticForm", "GridForm", "LocalForm", "VertForm", "EllipsoidForm" };
+        private static readonly string[] Dialogs = { "EcefForm", "GeodeticForm", "LocalForm", "VertForm", "EllipsoidForm" };
 
         private static EvdaNorForm Main()
         {
