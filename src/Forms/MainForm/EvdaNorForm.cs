@@ -103,6 +103,8 @@ namespace EvdaNor.Forms.MainForm
         {
             var tree = TreeOf(ItemTypes.Ellipsoid);
             tree.BeginUpdate();
+            // Mono keeps SelectedNode through Nodes.Clear, and its row may just have been deleted.
+            tree.SelectedNode = null;
             tree.Nodes.Clear();
             foreach (var ellipsoid in _parameterContext.LoadDbObjects.GetEllipsoids())
             {
@@ -140,6 +142,8 @@ namespace EvdaNor.Forms.MainForm
 
             var tree = TreeOf(itemType);
             tree.BeginUpdate();
+            // Mono keeps SelectedNode through Nodes.Clear, and its row may just have been deleted.
+            tree.SelectedNode = null;
             tree.Nodes.Clear();
             var groupNodes = new Dictionary<string, TreeNode>();
             var groups = _parameterContext.LoadDbObjects.GetGroups().ToList();
