@@ -13,13 +13,13 @@ namespace EvdaNor.Tests
     /// </summary>
     public class MainWindowTests
     {
-        private static string[] Names(Form form, EvdaNorForm.ItemTypes itemType)
+        internal static string[] Names(Form form, EvdaNorForm.ItemTypes itemType)
         {
             var tree = Ui.Find<TreeView>(form, "_tree" + itemType);
             return tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text).ToArray();
         }
 
-        private static void Select(Form form, EvdaNorForm.ItemTypes itemType, string name)
+        internal static void Select(Form form, EvdaNorForm.ItemTypes itemType, string name)
         {
             var tabs = Ui.Find<TabControl>(form, "_tabs");
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => (EvdaNorForm.ItemTypes)p.Tag == itemType);
