@@ -103,6 +103,8 @@ namespace EvdaNor.Forms.MainForm
         {
             var tree = TreeOf(ItemTypes.Ellipsoid);
             tree.BeginUpdate();
+            // Mono keeps SelectedNode through Nodes.Clear, and its row may just have been deleted.
+            tree.SelectedNode = null;
             tree.Nodes.Clear();
             foreach (var ellipsoid in _parameterContext.LoadDbObjects.GetEllipsoids())
             {
@@ -140,8 +142,7 @@ namespace EvdaNor.Forms.MainForm
 
             var tree = TreeOf(itemType);
             tree.BeginUpdate();
-            // Mono's Nodes.Clear keeps a selected node that sits inside a group, so a deleted
-            // system would stay selected.
+            // Mono keeps SelectedNode through Nodes.Clear, and its row may just have been deleted.
             tree.SelectedNode = null;
             tree.Nodes.Clear();
             var groupNodes = new Dictionary<string, TreeNode>();
