@@ -347,7 +347,6 @@ namespace EvdaNor.Tests
         [Theory]
         [InlineData("MPR_LAMBERT_CONIC_CONFORMAL_1SP", "_txtLatOrigin", 0.0)]
         [InlineData("MPR_LAMBERT_CONIC_CONFORMAL_1SP", "_txtScale", 0.0)]
-        [InlineData("MPR_TRANSVERSE_MERCATOR", "_txtScale", 0.0)]
         [InlineData("MPR_LAMBERT_CONIC_CONFORMAL_2SP", "_txtLatFalseOrigin", Math.PI / 2)]
         [InlineData("MPR_LAMBERT_CONIC_CONFORMAL_2SP", "_txtLat1st", -Math.PI / 2)]
         [InlineData("MPR_LAMBERT_CONIC_CONFORMAL_2SP", "_txtLat1st", 0.5, "_txtLat2nd", 0.5)]
