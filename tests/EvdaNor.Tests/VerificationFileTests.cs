@@ -134,7 +134,7 @@ namespace EvdaNor.Tests
         /// NADCON/VERTCON layout: a header record, then one record per row; every record holds a
         /// leading int32 and nc float32 values, so it is (nc + 1) * 4 bytes long.
         /// </summary>
-        private static void WriteNadconStyle(BinaryWriter writer, string ident, string pgm, int nc, int nr,
+        internal static void WriteNadconStyle(BinaryWriter writer, string ident, string pgm, int nc, int nr,
             float xMin, float dx, float yMin, float dy)
         {
             writer.Write(Encoding.ASCII.GetBytes(ident.PadRight(56)));
@@ -204,7 +204,7 @@ namespace EvdaNor.Tests
         /// GEOID2003 layout: slat, wlon, dlat, dlon as doubles, nla, nlo, ikind as ints, then nla x nlo
         /// float32 heights, all in the chosen byte order.
         /// </summary>
-        private static void WriteGeoid2003(BinaryWriter writer, bool bigEndian)
+        internal static void WriteGeoid2003(BinaryWriter writer, bool bigEndian)
         {
             Action<byte[]> put = bytes => { if (bigEndian) Array.Reverse(bytes); writer.Write(bytes); };
             put(BitConverter.GetBytes(24.0));

@@ -186,8 +186,9 @@ namespace EvdaNor.Forms.TransOneForm
 				// the stored source coordinate system is the geodetic or grid system.
 				if (_transRow.TransformationModelID == "MDL_VERTCON") {
 					_lblGeoGridCs.Visible = _cbxGeoGridCs.Visible = true;
-					_cbxGeoGridCs.SelectedIndex = _cbxGeoGridCs.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow
-					                                                                                                       .SourceCoordinateSystemID));
+					// A grid system is listed as "name / zone", so its zone is part of the text looked up.
+					_cbxGeoGridCs.SelectedIndex = _cbxGeoGridCs.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow.SourceCoordinateSystemID) +
+						(_transRow.SourceCoordinateSystemZN.Length > 0 ? " / " + _parameterContext.LoadDbObjects.GetNameById(_transRow.SourceCoordinateSystemZN) : ""));
 				} else {
 					_lblGeoGridCs.Visible = _cbxGeoGridCs.Visible = false;
 				}

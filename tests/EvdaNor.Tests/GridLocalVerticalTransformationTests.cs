@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using EvdaNor.Common;
+using System.Linq;
+using System.Windows.Forms;
+using System.Globalization;
+using EvdaNor.DbObjects;
+using EvdaNor.Forms.MainForm;
+using EvdaNor.Forms.TransForms;
+using EvdaNor.Forms.TransListForms;
+using EvdaNor.Forms.TransOneForm;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace EvdaNor.Tests
+{
+    /// <summary>
+    /// The transformations of grid, local and vertical systems, added, edited, viewed and deleted
+    /// through the main window's Transformations button and the dialogs it leads to.
+    /// </summary>
+    public class GridLocalVerticalTransformationTests
+    {
+        /// <summary>
+        /// Two grid systems (Transverse Mercator on WGS 84), a local and two vertical systems, saved
+        /// as the system dialogs save them.
+        /// </summary>
+        internal static void SaveSystems(TestDatabase db)
+        {
+            var crs = db.Read();
+            var save = new SaveDbObjects(crs);
+            foreach (var name in new[] { "Grid A", "Grid B" })
+            {
+                var projection = new TrDbItem { TransformationModelId = "MPR_TRANSVERSE_MERCATOR", SourceCoordinateSystemId = "", SourceCoordinateSystemZn = "",
+                    SourceVerticalSystemId = "", SourceVerticalSystemZn = "", TargetCoordinateSystemId = "", TargetCoordinateSystemZn = "", TargetVerticalSystemId = "",
+                    TargetVerticalSystemZn = "", AreaId = "ARE_WORLD", Editable = true, InformationSource = "", Remarks = "", LanguageId = "en-US",
+                    TrValuesRows = new List<CRSDataSet.TransformationValuesRow>() };
+                save.SaveTransformation(ref projection, true);
+                SaveCs(save, "GRID", name, "Z " + name, projection.TransformationId);
+            }
+            SaveCs(save, "LOCAL", "Local A", "", null);
+            SaveCs(save, "VERTICAL", "Vert A", "", null);
+            SaveCs(save, "VERTICAL", "Vert B", "", null);
+        }
+
+        private static void SaveCs(SaveDbObjects save, string type, string name, string zone, string projectionId)
+        {
+            save.SaveCs(new CsDbItem { CoordinateSystemZn = "", BaseSystemId = type == "GRID" ? "CSG_WGS84" : null, BaseSystemZn = "", Editable = true,
+                CoordinateSystemType = type, ProjectionId = projectionId, GroupId = "GRP_WORLD", Remarks = "", InformationSource = "", AreaId = "ARE_WORLD",
+                LanguageId = "en-US", LocalizedName = name, LocalizedNameZn = zone });
+        }
+
+        /// <summary>
+        /// Opens the main window on the tab of the system's kind, selects the system and presses
+        /// the button; returns the list window it shows.
+        /// </summary>
+        internal static T OpenList<T>(EvdaNorForm main, EvdaNorForm.ItemTypes itemType, string csName, string button = "_btnTransformations") where T : Form
+        {
+            main.Show();
+            Ui.Pump();
+            RemoveDbObjects.Instance().RemovedItems.Clear();
+            var tabs = Ui.Find<TabControl>(main, "_tabs");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => (EvdaNorForm.ItemTypes)p.Tag == itemType);
+            var tree = Ui.Find<TreeView>(main, "_tree" + itemType);
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == csName);
+            Ui.Click(main, button);
+            Ui.Pump();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        internal static void Choose(Control form, string name, string text)
+        {
+            var list = Ui.Find<RadDropDownList>(form, name);
+            list.SelectedIndex = list.Items.IndexOf(list.Items.First(i => i.Text == text));
+        }
+
+        internal static void Type(Control form, string name, string text)
+        {
+            Ui.Find<Control>(form, name).Text = text;
+        }
+
+        private static CRSDataSet.TransformationsRow Transformation(TestDatabase db, string name)
+        {
+            var crs = db.Read();
+            var nameRow = crs.LocalizedNames.Cast<CRSDataSet.LocalizedNamesRow>().SingleOrDefault(r => r.LocalizedName == name && r.LanguageID == "en-US");
+            return nameRow == null ? null : crs.Transformations.FindByTransformationID(nameRow.ObjectID);
+        }
+
+        private static double Value(CRSDataSet.TransformationsRow row, string parameterId)
+        {
+            return row.GetTransformationValuesRows().Single(v => v.TransformationParameterID == parameterId).DoubleValue;
+        }
+
+        /// <summary>
+        /// Presses a button of the list window that opens the one-transformation dialog, fills it
+        /// and its parameters dialog and presses OK on both.
+        /// </summary>
+        internal static void Save<TTrans, TParams>(Form list, string button, Action<TTrans> fill, Action<TParams> parameters) where TTrans : Form where TParams : Form
+        {
+            Ui.When<TTrans>(trans =>
+            {
+                fill(trans);
+                Ui.When<TParams>(p => { parameters(p); Ui.Click(p, "_btnOk"); });
+                Ui.Click(trans, "_btnParams");
+                Ui.Click(trans, "_btnOk");
+            });
+            Ui.Click(list, button);
+        }
+
+        /// <summary>
+        /// Selects the first transformation of the list window and opens its parameters read-only.
+        /// </summary>
+        internal static T View<T>(Form list) where T : Form
+        {
+            Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+            Ui.Click(list, "_btnParams");
+            Ui.Pump();
+            var view = Application.OpenForms.OfType<T>().Single();
+            Assert.False(Ui.Find<Control>(view, "_btnOk").Visible);
+            return view;
+        }
+
+        internal static void Delete(Form list)
+        {
+            Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+            Ui.AnswerMessageBox(DialogResult.OK);
+            Ui.Click(list, "_btnDeleteTrans");
+            Assert.Empty(Ui.Find<RadListControl>(list, "_lstTransform").Items);
+        }
+
+        [Fact]
+        public void GridPlaneLocalizationIsAddedEditedViewedAndDeleted()
+        {
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                SaveSystems(db);
+                var list = OpenList<TransListGridForm>(main, EvdaNorForm.ItemTypes.Grid, "Grid A / Z Grid A");
+
+                Save<TransGridForm, GridLocalParamsForm>(list, "_btnNewTrans", trans =>
+                {
+                    Type(trans, "_txtName", "A to local");
+                    Choose(trans, "_cbxTransType", Dict.GetStr("MDL_GRID_PLANE_LOCALIZATION"));
+                    Choose(trans, "_cbxTarget", "Local A");
+                }, p => { Type(p, "_txtNorthingOffset", "100"); Type(p, "_txtEastingOffset", "200"); });
+                var row = Transformation(db, "A to local");
+                Assert.Equal("MDL_GRID_PLANE_LOCALIZATION", row.TransformationModelID);
+                Assert.Equal("Local A", Localize(db, row.TargetCoordinateSystemID));
+                Assert.Equal(100.0, Value(row, "PAR_NORTHING_OFFSET"));
+                Assert.Equal(200.0, Value(row, "PAR_EASTING_OFFSET"));
+
+                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+                Save<TransGridForm, GridLocalParamsForm>(list, "_btnEditTrans", trans => Type(trans, "_txtName", "A to local, edited"),
+                    p => { Assert.Equal("100", p.Controls.Find("_txtNorthingOffset", true)[0].Text); Type(p, "_txtNorthingOffset", "150"); });
+                row = Transformation(db, "A to local, edited");
+                Assert.Equal(150.0, Value(row, "PAR_NORTHING_OFFSET"));
+                Assert.Equal(4, row.GetTransformationValuesRows().Length);
+
+                var view = View<GridLocalParamsForm>(list);
+                Assert.Equal("150", Ui.Find<Control>(view, "_txtNorthingOffset").Text);
+                view.Close();
+
+                Delete(list);
+                Assert.Null(Transformation(db, "A to local, edited"));
+                Assert.DoesNotContain(db.Read().TransformationValues.Cast<CRSDataSet.TransformationValuesRow>(), v => v.TransformationID == row.TransformationID);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void GridPlaneAndVerticalLocalizationOfALocalSystemIsAddedEditedViewedAndDeleted()
+        {
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                SaveSystems(db);
+                var list = OpenList<TransListLocalForm>(main, EvdaNorForm.ItemTypes.Local, "Local A");
+
+                Save<TransLocalForm, GridVerticalLocalParamsForm>(list, "_btnNewTrans", trans =>
+                {
+                    Type(trans, "_txtName", "Local to B");
+                    Choose(trans, "_cbxTarget", "Grid B / Z Grid B");
+                }, p => { Type(p, "_txtEastingOffset", "300"); Type(p, "_txtVertOffset", "12.5"); });
+                var row = Transformation(db, "Local to B");
+                Assert.Equal("MDL_GRID_PLANE_AND_VERTICAL_LOCALIZATION", row.TransformationModelID);
+                Assert.Equal("Local A", Localize(db, row.SourceCoordinateSystemID));
+                Assert.Equal("Grid B", Localize(db, row.TargetCoordinateSystemID));
+                Assert.Equal(9, row.GetTransformationValuesRows().Length);
+                Assert.Equal(12.5, Value(row, "PAR_VERTICAL_OFFSET"));
+
+                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+                Save<TransLocalForm, GridVerticalLocalParamsForm>(list, "_btnEditTrans", trans => Type(trans, "_txtComments", "edited"),
+                    p => Type(p, "_txtVertOffset", "-3"));
+                row = Transformation(db, "Local to B");
+                Assert.Equal(-3.0, Value(row, "PAR_VERTICAL_OFFSET"));
+                Assert.Equal(300.0, Value(row, "PAR_EASTING_OFFSET"));
+                Assert.Equal("edited", row.Remarks);
+
+                var view = View<GridVerticalLocalParamsForm>(list);
+                Assert.Equal("-3", Ui.Find<Control>(view, "_txtVertOffset").Text);
+                view.Close();
+
+                Delete(list);
+                Assert.Null(Transformation(db, "Local to B"));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void VerticalOffsetIsAddedEditedViewedAndDeleted()
+        {
+            using (var db = new TestDatabase())
+            using (var main = new EvdaNorForm())
+            {
+                SaveSystems(db);
+                var list = OpenList<TransListVertForm>(main, EvdaNorForm.ItemTypes.Vertical, "Vert A");
+
+                Save<TransVertForm, VerticalOffsetParamsForm>(list, "_btnNewTrans", trans =>
+                {
+                    Type(trans, "_txtName", "A to B");
+                    Choose(trans, "_cbxTransType", Dict.GetStr("MDL_VERTICAL_OFFSET"));
+                    Choose(trans, "_cbxTargetCs", "Vert B");
+                }, p => Type(p, "_txtVertOffset", "0.25"));
+                var row = Transformation(db, "A to B");
+                Assert.Equal("MDL_VERTICAL_OFFSET", row.TransformationModelID);
+                Assert.Equal("Vert A", Localize(db, row.SourceVerticalSystemID));
+                Assert.Equal("Vert B", Localize(db, row.TargetVerticalSystemID));
+                Assert.Equal(0.25, Value(row, "PAR_VERTICAL_OFFSET"));
+
+                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+                Save<TransVertForm, VerticalOffsetParamsForm>(list, "_btnEditTrans", trans => { }, p => Type(p, "_txtVertOffset", "0.5"));
+                Assert.Equal(0.5, Value(Transformation(db, "A to B"), "PAR_VERTICAL_OFFSET"));
+
+                var view = View<VerticalOffsetParamsForm>(list);
+                Assert.Equal("0.5", Ui.Find<Control>(view, "_txtVertOffset").Text);
+                view.Close();
+
+                Delete(list);
+                Assert.Null(Transformation(db, "A to B"));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void VertconIsAddedWithAFileFromTheFileDialogEditedViewedAndDeleted()
+        {
+            using (var db = new TestDatabase())
+            using (var files = new TestFiles())
+            using (var main = new EvdaNorForm())
+            {
+                SaveSystems(db);
+                var list = OpenList<TransListVertForm>(main, EvdaNorForm.ItemTypes.Vertical, "Vert A");
+
+                Save<TransVertForm, VertconParamsForm>(list, "_btnNewTrans", trans =>
+                {
+                    Type(trans, "_txtName", "VERTCON A to B");
+                    Choose(trans, "_cbxTransType", Dict.GetStr("MDL_VERTCON"));
+                    Choose(trans, "_cbxTargetCs", "Vert B");
+                    Choose(trans, "_cbxGeoGridCs", "Grid A / Z Grid A");
+                }, p => files.Browse(p, "vertconw.94"));
+                var row = Transformation(db, "VERTCON A to B");
+                Assert.Equal("MDL_VERTCON", row.TransformationModelID);
+                Assert.Equal("Grid A", Localize(db, row.SourceCoordinateSystemID));
+                Assert.Equal("Vert B", Localize(db, row.TargetVerticalSystemID));
+                Assert.Equal("vertconw.94", row.GetTransformationValuesRows().Single().StringValue);
+                Assert.True(File.Exists(Path.Combine(EvdaNorPaths.BinFilesPath, "vertconw.94")));
+
+                files.Write("vertcone.94");
+                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+                Save<TransVertForm, VertconParamsForm>(list, "_btnEditTrans", trans => { }, p => files.Browse(p, "vertcone.94"));
+                Assert.Equal("vertcone.94", Transformation(db, "VERTCON A to B").GetTransformationValuesRows().Single().StringValue);
+
+                var view = View<VertconParamsForm>(list);
+                Assert.Equal("vertcone.94", Ui.Find<Control>(view, "_txtHeightDifFilePath").Text);
+                view.Close();
+
+                Delete(list);
+                Assert.Null(Transformation(db, "VERTCON A to B"));
+                main.Close();
+            }
+        }
+
+        private static string Localize(TestDatabase db, string id)
+        {
+            return db.Read().LocalizedNames.FindByObjectIDLanguageID(id, "en-US").LocalizedName;
+        }
+    }
+}
