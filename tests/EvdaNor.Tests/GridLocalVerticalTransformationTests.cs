@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using EvdaNor.Common;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Globalization;
 using EvdaNor.DbObjects;
@@ -276,6 +277,115 @@ namespace EvdaNor.Tests
 
                 Delete(list);
                 Assert.Null(Transformation(db, "VERTCON A to B"));
+                main.Close();
+            }
+        }
+
+        /// <summary>
+        /// Answers the next message box, keeping its text.
+        /// </summary>
+        internal static void Answer(List<string> messages, DialogResult answer = DialogResult.OK)
+        {
+            Ui.When(f => f.GetType().Name.Contains("MessageBox"), f =>
+            {
+                messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.Controls.OfType<Button>().First(b => b.Text == answer.ToString()).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void Grid2DDigitalModelRefusesEveryFileAndNothingIsSaved()
+        {
+            // VerificationFile recognises no grid digital model format (the vendor's own is not
+            // described anywhere), so a NADCON grid is refused by the file dialog and by OK.
+            using (var db = new TestDatabase())
+            using (var files = new TestFiles())
+            using (var main = new EvdaNorForm())
+            {
+                SaveSystems(db);
+                File.Copy(files.Write("grid.las"), Path.Combine(EvdaNorPaths.BinFilesPath, "grid.las"));
+                var list = OpenList<TransListGridForm>(main, EvdaNorForm.ItemTypes.Grid, "Grid A / Z Grid A");
+                var messages = new List<string>();
+
+                Ui.When<TransGridForm>(trans =>
+                {
+                    Type(trans, "_txtName", "A to B");
+                    Choose(trans, "_cbxTransType", Dict.GetStr("MDL_GRID_2D_DIGITAL_MODEL"));
+                    Choose(trans, "_cbxTarget", "Grid B / Z Grid B");
+                    Ui.When<Grid2DDigitalParamsForm>(p =>
+                    {
+                        files.Browse(p, "grid.las", refused: true);
+                        Assert.Equal("", Ui.Find<Control>(p, "_txtEastNorthDifFilePath").Text);
+                        Type(p, "_txtEastNorthDifFilePath", "grid.las");
+                        Answer(messages);
+                        Ui.Click(p, "_btnOk");
+                        Ui.Click(p, "_btnCancel");
+                    });
+                    Ui.Click(trans, "_btnParams");
+                    Answer(messages);
+                    Ui.Click(trans, "_btnOk");
+                    Ui.Click(trans, "_btnCancel");
+                });
+                Ui.Click(list, "_btnNewTrans");
+
+                Assert.Equal(new[] { Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("TransFormErrorChecking.MB3") }, messages);
+                Assert.Null(Transformation(db, "A to B"));
+                Assert.Empty(Ui.Find<RadListControl>(list, "_lstTransform").Items);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void TransformationDialogsReportTheMistakeAndSaveNothing()
+        {
+            using (var db = new TestDatabase())
+            using (var files = new TestFiles())
+            using (var main = new EvdaNorForm())
+            {
+                SaveSystems(db);
+                var list = OpenList<TransListVertForm>(main, EvdaNorForm.ItemTypes.Vertical, "Vert A");
+                Save<TransVertForm, VerticalOffsetParamsForm>(list, "_btnNewTrans", trans =>
+                {
+                    Type(trans, "_txtName", "A to B");
+                    Choose(trans, "_cbxTransType", Dict.GetStr("MDL_VERTICAL_OFFSET"));
+                    Choose(trans, "_cbxTargetCs", "Vert B");
+                }, p => Type(p, "_txtVertOffset", "1"));
+                var messages = new List<string>();
+
+                Ui.When<TransVertForm>(trans =>
+                {
+                    // No target: the target left on the system itself.
+                    Type(trans, "_txtName", "A to A");
+                    Choose(trans, "_cbxTransType", Dict.GetStr("MDL_VERTICAL_OFFSET"));
+                    Ui.When<VerticalOffsetParamsForm>(p => Ui.Click(p, "_btnOk"));
+                    Ui.Click(trans, "_btnParams");
+                    Answer(messages);
+                    Ui.Click(trans, "_btnOk");
+                    // A name already used between the same systems, and the replacement declined.
+                    Type(trans, "_txtName", "A to B");
+                    Choose(trans, "_cbxTargetCs", "Vert B");
+                    Answer(messages, DialogResult.No);
+                    Ui.Click(trans, "_btnOk");
+                    // A VERTCON given a NADCON grid: refused by the file dialog, and by OK when typed.
+                    Choose(trans, "_cbxTransType", Dict.GetStr("MDL_VERTCON"));
+                    Ui.When<VertconParamsForm>(p =>
+                    {
+                        File.Copy(files.Write("grid.las"), Path.Combine(EvdaNorPaths.BinFilesPath, "grid.las"));
+                        files.Browse(p, "grid.las", refused: true);
+                        Type(p, "_txtHeightDifFilePath", "grid.las");
+                        Answer(messages);
+                        Ui.Click(p, "_btnOk");
+                        Ui.Click(p, "_btnCancel");
+                    });
+                    Ui.Click(trans, "_btnParams");
+                    Ui.Click(trans, "_btnCancel");
+                });
+                Ui.Click(list, "_btnNewTrans");
+
+                Assert.Equal(new[] { "TransFormErrorChecking.MB2", "TransEcefForm.MB1", "VertconParamsForm.MB2" }.Select(Dict.GetStr), messages);
+                var crs = db.Read();
+                Assert.Single(crs.Transformations.Cast<CRSDataSet.TransformationsRow>(), t => t.TransformationModelID.StartsWith("MDL_"));
+                Assert.Equal(1.0, Value(Transformation(db, "A to B"), "PAR_VERTICAL_OFFSET"));
                 main.Close();
             }
         }
