@@ -9,6 +9,7 @@ using EvdaNor.DbObjects;
 using EvdaNor.Forms.GeoidForms;
 using EvdaNor.Forms.MainForm;
 using EvdaNor.Forms.RestoreForms;
+using EvdaNor.TransFileParsers;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -144,6 +145,30 @@ namespace EvdaNor.Tests
                 Assert.Null(Geoid(db, "Geoid A, edited"));
                 Assert.Empty(Listed(list));
                 main.Close();
+            }
+        }
+
+        /// <summary>
+        /// What each file dialog asks VerificationFile for, and which written files pass: the
+        /// geoid dialog any geoid, the VERTCON dialog a VERTCON grid, the grid digital model dialog
+        /// the vendor's format, which nothing here can write.
+        /// </summary>
+        [Theory]
+        [InlineData(VerificationFile.TypeSyst.All, VerificationFile.TypeTrans.Geoid, VerificationFile.FormatFl.All, "geoid.bin")]
+        [InlineData(VerificationFile.TypeSyst.Geodetic, VerificationFile.TypeTrans.VertSys, VerificationFile.FormatFl.Vertcon, "vertconw.94")]
+        [InlineData(VerificationFile.TypeSyst.Grid, VerificationFile.TypeTrans.DigMdl, VerificationFile.FormatFl.DravirixDigMdl, null)]
+        public void FileDialogsTakeOnlyTheFormatTheyAskFor(VerificationFile.TypeSyst csType, VerificationFile.TypeTrans transType, VerificationFile.FormatFl format, string accepted)
+        {
+            using (var files = new TestFiles())
+            {
+                foreach (var name in new[] { "geoid.bin", "vertconw.94", "grid.las" })
+                {
+                    var cs = csType;
+                    var trans = transType;
+                    var fileFormat = format;
+                    var area = new[] { "-", "-", "-", "-" };
+                    Assert.Equal(name == accepted, VerificationFile.VerifyFl(files.Write(name), ref cs, ref trans, ref fileFormat, ref area));
+                }
             }
         }
 

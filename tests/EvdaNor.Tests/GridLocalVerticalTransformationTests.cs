@@ -10,6 +10,7 @@ using EvdaNor.DbObjects;
 using EvdaNor.Forms.MainForm;
 using EvdaNor.Forms.TransForms;
 using EvdaNor.Forms.TransListForms;
+using EvdaNor.Forms.TransListForms.TransFormHelpers;
 using EvdaNor.Forms.TransOneForm;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -388,6 +389,49 @@ namespace EvdaNor.Tests
                 Assert.Equal(1.0, Value(Transformation(db, "A to B"), "PAR_VERTICAL_OFFSET"));
                 main.Close();
             }
+        }
+
+        private static RadDropDownList DropDown(int selected, params string[] values)
+        {
+            var list = new RadDropDownList();
+            foreach (var value in values)
+                list.Items.Add(new RadListDataItem(value) { Value = value });
+            list.SelectedIndex = selected;
+            return list;
+        }
+
+        [Fact]
+        public void TransFormErrorCheckingReportsTheFirstMissingInputOnly()
+        {
+            var messages = new List<string>();
+            var src = DropDown(0, "a", "b");
+            var values = new List<CRSDataSet.TransformationValuesRow> { new CRSDataSet().TransformationValues.NewTransformationValuesRow() };
+            Func<string, RadDropDownList, List<CRSDataSet.TransformationValuesRow>, bool> input = (name, target, rows) =>
+                TransFormErrorChecking.InputErrorChecking(src, target, new RadTextBox { Text = name }, rows);
+
+            Answer(messages);
+            Assert.False(input("", DropDown(0, "a", "b"), null));
+            Answer(messages);
+            Assert.False(input("t", DropDown(0, "a", "b"), null));
+            Answer(messages);
+            Assert.False(input("t", DropDown(1, "a", "b"), new List<CRSDataSet.TransformationValuesRow>()));
+            Assert.True(input("t", DropDown(1, "a", "b"), values));
+            Assert.True(TransFormErrorChecking.InputErrorChecking("MDL_IDENTICAL", src, DropDown(1, "a", "b"), new RadTextBox { Text = "t" }, null));
+            Answer(messages);
+            Assert.False(TransFormErrorChecking.InputErrorChecking("MDL_HELMERT", src, DropDown(1, "a", "b"), new RadTextBox { Text = "t" }, null));
+
+            // A list with items and none chosen fails; an empty list passes.
+            Answer(messages);
+            Assert.False(TransFormErrorChecking.CheckSrcVertCs(DropDown(-1, "a")));
+            Answer(messages);
+            Assert.False(TransFormErrorChecking.CheckTransType(DropDown(-1, "a")));
+            Answer(messages);
+            Assert.False(TransFormErrorChecking.CheckGeodeticGrid(DropDown(-1, "a")));
+            Assert.True(TransFormErrorChecking.CheckSrcVertCs(DropDown(-1)) && TransFormErrorChecking.CheckTransType(DropDown(-1)) &&
+                        TransFormErrorChecking.CheckGeodeticGrid(DropDown(-1)) && TransFormErrorChecking.CheckTransType(DropDown(0, "a")));
+
+            Assert.Equal(new[] { "TransFormErrorChecking.MB1", "TransFormErrorChecking.MB2", "TransFormErrorChecking.MB3", "TransFormErrorChecking.MB3",
+                "TransFormErrorChecking.MB4", "TransFormErrorChecking.MB5", "TransFormErrorChecking_Error_you_should_select_geodetic_grid_system" }.Select(Dict.GetStr), messages);
         }
 
         private static string Localize(TestDatabase db, string id)
