@@ -204,7 +204,7 @@ namespace EvdaNor.Tests
         /// GEOID2003 layout: slat, wlon, dlat, dlon as doubles, nla, nlo, ikind as ints, then nla x nlo
         /// float32 heights, all in the chosen byte order.
         /// </summary>
-        private static void WriteGeoid2003(BinaryWriter writer, bool bigEndian)
+        internal static void WriteGeoid2003(BinaryWriter writer, bool bigEndian)
         {
             Action<byte[]> put = bytes => { if (bigEndian) Array.Reverse(bytes); writer.Write(bytes); };
             put(BitConverter.GetBytes(24.0));
