@@ -89,7 +89,7 @@ namespace EvdaNor.Tests
         }
 
         [Fact]
-        public void GeoidWithAGeoid2003FileIsAddedEditedRestoredAndDeleted()
+        public void GeoidWithAGeoid2003FileIsAddedEditedRemovedRestoredAndDeleted()
         {
             using (var db = new TestDatabase())
             using (var files = new TestFiles())
@@ -125,8 +125,9 @@ namespace EvdaNor.Tests
                 Assert.Equal(row.TransformationID, Geoid(db, "Geoid A, edited").TransformationID);
                 Assert.Equal(new[] { "Geoid A, edited" }, Listed(list));
 
-                // The list has no Remove button; a geoid is hidden as RemovedItems.xml keeps it.
-                RemoveDbObjects.Instance().RemovedItems.Add(new DataItem { Id = row.TransformationID, ItemType = EvdaNorForm.ItemTypes.Geoid });
+                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+                Ui.Click(list, "_btnRemoveGeoid");
+                Assert.Empty(Listed(list));
                 Ui.When<RestoreForm>(restore =>
                 {
                     var removed = Ui.Find<RadListControl>(restore, "_lstLocal");

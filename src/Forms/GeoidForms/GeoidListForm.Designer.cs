@@ -31,6 +31,7 @@ namespace EvdaNor.Forms.GeoidForms {
         private RadTextBox _txtGeoidFile;
         private RadButton _btnRestoreGeoid;
         private RadButton _btnDeleteGeoid;
+        private RadButton _btnRemoveGeoid;
         private RadButton _btnEditGeoid;
         private RadButton _btnNewGeoid;
         private RadLabel _lblSrcVertCs;
@@ -93,6 +94,7 @@ namespace EvdaNor.Forms.GeoidForms {
       this._txtBaseCs = new Telerik.WinControls.UI.RadTextBox();
       this._btnRestoreGeoid = new Telerik.WinControls.UI.RadButton();
       this._btnDeleteGeoid = new Telerik.WinControls.UI.RadButton();
+      this._btnRemoveGeoid = new Telerik.WinControls.UI.RadButton();
       this._btnEditGeoid = new Telerik.WinControls.UI.RadButton();
       this._btnNewGeoid = new Telerik.WinControls.UI.RadButton();
       ((System.ComponentModel.ISupportInitialize)(this._txtNameCs)).BeginInit();
@@ -124,6 +126,7 @@ namespace EvdaNor.Forms.GeoidForms {
       ((System.ComponentModel.ISupportInitialize)(this._txtBaseCs)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnRestoreGeoid)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnDeleteGeoid)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this._btnRemoveGeoid)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnEditGeoid)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnNewGeoid)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
@@ -360,6 +363,13 @@ namespace EvdaNor.Forms.GeoidForms {
       this._btnDeleteGeoid.ThemeName = "Office2007Silver";
       this._btnDeleteGeoid.Click += new System.EventHandler(this._btnDeleteGeoid_Click);
       // 
+      // _btnRemoveGeoid
+      // 
+      resources.ApplyResources(this._btnRemoveGeoid, "_btnRemoveGeoid");
+      this._btnRemoveGeoid.Name = "_btnRemoveGeoid";
+      this._btnRemoveGeoid.ThemeName = "Office2007Silver";
+      this._btnRemoveGeoid.Click += new System.EventHandler(this._btnRemoveGeoid_Click);
+      // 
       // _btnEditGeoid
       // 
       resources.ApplyResources(this._btnEditGeoid, "_btnEditGeoid");
@@ -381,6 +391,7 @@ namespace EvdaNor.Forms.GeoidForms {
       resources.ApplyResources(this, "$this");
       this.Controls.Add(this._btnRestoreGeoid);
       this.Controls.Add(this._btnDeleteGeoid);
+      this.Controls.Add(this._btnRemoveGeoid);
       this.Controls.Add(this._btnEditGeoid);
       this.Controls.Add(this._btnNewGeoid);
       this.Controls.Add(this.groupBox1);
@@ -425,6 +436,7 @@ namespace EvdaNor.Forms.GeoidForms {
       ((System.ComponentModel.ISupportInitialize)(this._txtBaseCs)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnRestoreGeoid)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnDeleteGeoid)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this._btnRemoveGeoid)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnEditGeoid)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this._btnNewGeoid)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

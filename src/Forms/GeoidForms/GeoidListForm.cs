@@ -232,6 +232,14 @@ namespace EvdaNor.Forms.GeoidForms {
             DeleteTransClickImpl();
         }
 
+        private void _btnRemoveGeoid_Click(object sender, EventArgs e) {
+            if (_lstTransform.SelectedItem == null)
+                return;
+            new CommonCommand(RemoveTransformCommand).Execute();
+            LoadGeoids();
+            RaiseOnTransformationCreated();
+        }
+
         private void _btnRestoreGeoid_Click(object sender, EventArgs e) {
             RestoreForm rstrForm = new RestoreForm(
                 _parameterContext,
