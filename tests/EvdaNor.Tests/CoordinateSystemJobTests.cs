@@ -23,42 +23,6 @@ namespace EvdaNor.Tests
     {
         private static readonly string[] Dialogs = { "EcefForm", "GeodeticForm", "LocalForm", "VertForm", "EllipsoidForm" };
 
-        private static EvdaNorForm Main()
-        {
-            var form = new EvdaNorForm();
-            form.Show();
-            Ui.Pump();
-            RemoveDbObjects.Instance().RemovedItems.Clear();
-            return form;
-        }
-
-        private static string[] Names(Form form, T kind)
-        {
-            var tree = Ui.Find<TreeView>(form, "_tree" + kind);
-            return tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text).ToArray();
-        }
-
-        /// <summary>
-        /// Shows the tab of kind and selects the item (or group) called name.
-        /// </summary>
-        private static void Select(Form form, T kind, string name)
-        {
-            var tabs = Ui.Find<TabControl>(form, "_tabs");
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => (T)p.Tag == kind);
-            var tree = Ui.Find<TreeView>(form, "_tree" + kind);
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Single(n => n.Text == name);
-        }
-
-        /// <summary>
-        /// Types into the named controls: "_txtName", "text", ...; a drop-down list takes the item
-        /// with that text.
-        /// </summary>
-        private static void Fill(Form dialog, params string[] nameValues)
-        {
-            for (int i = 0; i < nameValues.Length; i += 2)
-                Ui.Find<Control>(dialog, nameValues[i]).Text = nameValues[i + 1];
-        }
-
         /// <summary>
         /// Clicks button on the next dialog whose type is named formName after act has filled it.
         /// </summary>
@@ -67,36 +31,10 @@ namespace EvdaNor.Tests
             Ui.When(f => f.GetType().Name == formName, f => { act(f); Ui.Click(f, button); });
         }
 
-        /// <summary>
-        /// Presses OK on the next message box and keeps its text.
-        /// </summary>
-        private static Func<string> MessageText()
-        {
-            string text = null;
-            Ui.When(f => f.GetType().Name.Contains("MessageBox"), f =>
-            {
-                text = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                f.Controls.OfType<Button>().First().PerformClick();
-            });
-            return () => text;
-        }
-
-        private static object Sql(TestDatabase db, string sql, params object[] values)
-        {
-            using (var connection = new SQLiteConnection("Data Source=" + db.Path))
-            using (var command = new SQLiteCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                return command.ExecuteScalar();
-            }
-        }
-
         private static object Column(TestDatabase db, string table, string idColumn, string name, string column)
         {
-            return Sql(db, "SELECT t." + column + " FROM " + table + " t JOIN LocalizedNames n ON n.ObjectID = t." + idColumn +
-                           " WHERE n.LocalizedName = @p0", name);
+            return db.Execute("SELECT t." + column + " FROM " + table + " t JOIN LocalizedNames n ON n.ObjectID = t." + idColumn +
+                              " WHERE n.LocalizedName = @p0", name);
         }
 
         private static object CsColumn(TestDatabase db, string name, string column)
@@ -108,27 +46,27 @@ namespace EvdaNor.Tests
         public void EllipsoidIsCreatedAndEditedThroughItsDialog()
         {
             using (var db = new TestDatabase())
-            using (var form = Main())
+            using (var form = Ui.ShowMainWindow(new EvdaNorForm()))
             {
-                Select(form, T.Ellipsoid, "WGS 84");
-                OnDialog("EllipsoidForm", d => Fill(d, "_txtName", "Bessel 1841", "_txtAxis", "6377397.155", "_txtFlat", "299.1528128", "_txtInfoSrc", "EPSG"));
+                Ui.Select(form, T.Ellipsoid, "WGS 84");
+                OnDialog("EllipsoidForm", d => Ui.Type(d, "_txtName", "Bessel 1841", "_txtAxis", "6377397.155", "_txtFlat", "299.1528128", "_txtInfoSrc", "EPSG"));
                 Ui.Click(form, "_btnNew");
 
-                Assert.Contains("Bessel 1841", Names(form, T.Ellipsoid));
+                Assert.Contains("Bessel 1841", Ui.TreeNames(form, T.Ellipsoid));
                 Assert.Equal(6377397.155, (double)Column(db, "Ellipsoids", "EllipsoidID", "Bessel 1841", "SemiMajorAxis"));
                 Assert.Equal(299.1528128, 1 / (double)Column(db, "Ellipsoids", "EllipsoidID", "Bessel 1841", "Flattening"), 6);
 
-                Select(form, T.Ellipsoid, "Bessel 1841");
+                Ui.Select(form, T.Ellipsoid, "Bessel 1841");
                 OnDialog("EllipsoidForm", d =>
                 {
                     Assert.Equal(299.1528128, (double)Ui.Find<Controls.UniEditBox>(d, "_txtFlat").FieldValue, 6);
-                    Fill(d, "_txtName", "Bessel", "_txtFlat", "299.15");
+                    Ui.Type(d, "_txtName", "Bessel", "_txtFlat", "299.15");
                 });
                 Ui.Click(form, "_btnEdit");
 
                 Assert.Equal(299.15, 1 / (double)Column(db, "Ellipsoids", "EllipsoidID", "Bessel", "Flattening"), 6);
                 Assert.Equal("EPSG", Column(db, "Ellipsoids", "EllipsoidID", "Bessel", "InformationSource"));
-                Assert.Equal(2L, Sql(db, "SELECT COUNT(*) FROM Ellipsoids"));
+                Assert.Equal(2L, db.Execute("SELECT COUNT(*) FROM Ellipsoids"));
                 form.Close();
             }
         }
@@ -144,38 +82,38 @@ namespace EvdaNor.Tests
         public void SystemIsCreatedWithItsAdvancedParametersAndEdited(T kind, string type, string dialog)
         {
             using (var db = new TestDatabase())
-            using (var form = Main())
+            using (var form = Ui.ShowMainWindow(new EvdaNorForm()))
             {
-                Select(form, kind, "Worldwide");
+                Ui.Select(form, kind, "Worldwide");
                 OnDialog(dialog, d =>
                 {
-                    Fill(d, "_txtName", "Site 1", "_txtComments", "test");
+                    Ui.Type(d, "_txtName", "Site 1", "_txtComments", "test");
                     if (kind == T.Local)
-                        Fill(d, "_txtZone", "Zone A");
-                    OnDialog("AdvancedCsParamsForm", a => Fill(a, "_txtInfoSrc", "survey 2024"));
+                        Ui.Type(d, "_txtZone", "Zone A");
+                    OnDialog("AdvancedCsParamsForm", a => Ui.Type(a, "_txtInfoSrc", "survey 2024"));
                     Ui.Click(d, "_btnAdvanced");
                 });
                 Ui.Click(form, "_btnNew");
 
-                Assert.Contains("Site 1", Names(form, kind));
+                Assert.Contains("Site 1", Ui.TreeNames(form, kind));
                 Assert.Equal(type, CsColumn(db, "Site 1", "CoordinateSystemType"));
                 Assert.Equal("GRP_WORLD", CsColumn(db, "Site 1", "GroupID"));
                 Assert.Equal("test", CsColumn(db, "Site 1", "Remarks"));
                 Assert.Equal("survey 2024", CsColumn(db, "Site 1", "InformationSource"));
                 Assert.Equal("ARE_WORLD", CsColumn(db, "Site 1", "AreaID"));
                 if (kind == T.Local)
-                    Assert.Equal(CsColumn(db, "Site 1", "CoordinateSystemZN"), Sql(db, "SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Zone A'"));
+                    Assert.Equal(CsColumn(db, "Site 1", "CoordinateSystemZN"), db.Execute("SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Zone A'"));
 
                 var id = CsColumn(db, "Site 1", "CoordinateSystemID");
-                Select(form, kind, "Site 1");
+                Ui.Select(form, kind, "Site 1");
                 OnDialog(dialog, d =>
                 {
                     Assert.Equal("test", Ui.Find<RadTextBox>(d, "_txtComments").Text);
-                    Fill(d, "_txtName", "Site 2");
+                    Ui.Type(d, "_txtName", "Site 2");
                 });
                 Ui.Click(form, "_btnEdit");
 
-                Assert.Equal(new[] { "Site 2" }, Names(form, kind).Where(n => n.StartsWith("Site")));
+                Assert.Equal(new[] { "Site 2" }, Ui.TreeNames(form, kind).Where(n => n.StartsWith("Site")));
                 Assert.Equal(id, CsColumn(db, "Site 2", "CoordinateSystemID"));
                 form.Close();
             }
@@ -185,51 +123,51 @@ namespace EvdaNor.Tests
         public void GeodeticSystemIsCreatedWithANewPrimeMeridianAndAreaAndEdited()
         {
             using (var db = new TestDatabase())
-            using (var form = Main())
+            using (var form = Ui.ShowMainWindow(new EvdaNorForm()))
             {
-                Select(form, T.Geodetic, "Worldwide");
+                Ui.Select(form, T.Geodetic, "Worldwide");
                 OnDialog("GeodeticForm", d =>
                 {
-                    Fill(d, "_txtName", "Ferro geographic", "_cbxEllipsoid", "WGS 84", "_cbxRelatedEcef", "WGS 84 geocentric");
+                    Ui.Type(d, "_txtName", "Ferro geographic", "_cbxEllipsoid", "WGS 84", "_cbxRelatedEcef", "WGS 84 geocentric");
                     // Each step waits for the advanced dialog again, as it stays open after a new
                     // prime meridian or area.
                     Ui.When(f => f is AdvancedCsParamsForm, a =>
                     {
-                        OnDialog("PrimeMeridianForm", p => Fill(p, "_txtPrimeMeridianName", "Ferro", "_txtLon", "017°40′00.00000″W"));
+                        OnDialog("PrimeMeridianForm", p => Ui.Type(p, "_txtPrimeMeridianName", "Ferro", "_txtLon", "017°40′00.00000″W"));
                         Ui.Click(a, "_btnNewPM");
                         Ui.When(f => f is AdvancedCsParamsForm, b =>
                         {
-                            OnDialog("AreaForm", r => Fill(r, "_txtAreaName", "Europe", "_txtSouthLat", "35°00′00.00000″N", "_txtNorthLat", "71°00′00.00000″N",
+                            OnDialog("AreaForm", r => Ui.Type(r, "_txtAreaName", "Europe", "_txtSouthLat", "35°00′00.00000″N", "_txtNorthLat", "71°00′00.00000″N",
                                                           "_txtWestLon", "010°30′00.00000″W", "_txtEastLon", "040°00′00.00000″E"));
                             Ui.Click(b, "_btnNewArea");
-                            OnDialog("AdvancedCsParamsForm", c => Fill(c, "_cbxPrimeMeridian", "Ferro", "_cbxArea", "Europe"));
+                            OnDialog("AdvancedCsParamsForm", c => Ui.Type(c, "_cbxPrimeMeridian", "Ferro", "_cbxArea", "Europe"));
                         });
                     });
                     Ui.Click(d, "_btnAdvanced");
                 });
                 Ui.Click(form, "_btnNew");
 
-                Assert.Contains("Ferro geographic", Names(form, T.Geodetic));
+                Assert.Contains("Ferro geographic", Ui.TreeNames(form, T.Geodetic));
                 Assert.Equal("ELL_WGS84", CsColumn(db, "Ferro geographic", "EllipsoidID"));
                 Assert.Equal("CSE_WGS84", CsColumn(db, "Ferro geographic", "BaseSystemID"));
-                Assert.Equal(Sql(db, "SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Ferro'"), CsColumn(db, "Ferro geographic", "PrimeMeridianID"));
-                Assert.Equal(Sql(db, "SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Europe'"), CsColumn(db, "Ferro geographic", "AreaID"));
+                Assert.Equal(db.Execute("SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Ferro'"), CsColumn(db, "Ferro geographic", "PrimeMeridianID"));
+                Assert.Equal(db.Execute("SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Europe'"), CsColumn(db, "Ferro geographic", "AreaID"));
                 Assert.Equal(-(17 + 40 / 60.0) * Math.PI / 180, (double)Column(db, "PrimeMeridians", "PrimeMeridianID", "Ferro", "GreenwichLongitude"), 9);
                 Assert.Equal(71 * Math.PI / 180, (double)Column(db, "GeographicAreas", "AreaID", "Europe", "NorthBoundLat"), 9);
                 Assert.Equal(-10.5 * Math.PI / 180, (double)Column(db, "GeographicAreas", "AreaID", "Europe", "WestBoundLon"), 9);
 
-                Select(form, T.Geodetic, "Ferro geographic");
+                Ui.Select(form, T.Geodetic, "Ferro geographic");
                 OnDialog("GeodeticForm", d =>
                 {
                     Assert.Equal("WGS 84", Ui.Find<RadDropDownList>(d, "_cbxEllipsoid").Text);
                     OnDialog("AdvancedCsParamsForm", a => Assert.Equal("Ferro", Ui.Find<RadDropDownList>(a, "_cbxPrimeMeridian").Text), "_btnCancel");
                     Ui.Click(d, "_btnAdvanced");
-                    Fill(d, "_txtName", "Ferro 2");
+                    Ui.Type(d, "_txtName", "Ferro 2");
                 });
                 Ui.Click(form, "_btnEdit");
 
-                Assert.Contains("Ferro 2", Names(form, T.Geodetic));
-                Assert.Equal(Sql(db, "SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Europe'"), CsColumn(db, "Ferro 2", "AreaID"));
+                Assert.Contains("Ferro 2", Ui.TreeNames(form, T.Geodetic));
+                Assert.Equal(db.Execute("SELECT ObjectID FROM LocalizedNames WHERE LocalizedName = 'Europe'"), CsColumn(db, "Ferro 2", "AreaID"));
                 form.Close();
             }
         }
@@ -250,35 +188,28 @@ namespace EvdaNor.Tests
             {
                 string type = kind == T.Vertical ? "VERTICAL" : kind.ToString().ToUpperInvariant();
                 if (kind == T.Ellipsoid)
-                    Sql(db, "INSERT INTO Ellipsoids VALUES ('USR_X', 6378388, 1 / 297.0, 1, NULL, NULL, NULL)");
+                    db.Execute("INSERT INTO Ellipsoids VALUES ('USR_X', 6378388, 1 / 297.0, 1, NULL, NULL, NULL)");
                 else
-                    Sql(db, "INSERT INTO CoordinateSystems (CoordinateSystemID, BaseSystemZN, CoordinateSystemType, EllipsoidID, GroupID, AreaID, Editable) " +
+                    db.Execute("INSERT INTO CoordinateSystems (CoordinateSystemID, BaseSystemZN, CoordinateSystemType, EllipsoidID, GroupID, AreaID, Editable) " +
                             "VALUES ('USR_X', '', @p0, 'ELL_WGS84', 'GRP_WORLD', 'ARE_WORLD', 1)", type);
-                Sql(db, "INSERT INTO LocalizedNames VALUES ('USR_X', 'en-US', 'Item X')");
+                db.Execute("INSERT INTO LocalizedNames VALUES ('USR_X', 'en-US', 'Item X')");
 
-                using (var form = Main())
+                using (var form = Ui.ShowMainWindow(new EvdaNorForm()))
                 {
-                    Select(form, kind, "Item X");
+                    Ui.Select(form, kind, "Item X");
                     Ui.AnswerMessageBox(DialogResult.OK);
                     Ui.Click(form, "_btnRemove");
-                    Assert.DoesNotContain("Item X", Names(form, kind));
+                    Assert.DoesNotContain("Item X", Ui.TreeNames(form, kind));
 
-                    Ui.When<RestoreForm>(restore =>
-                    {
-                        var list = Ui.Find<RadListControl>(restore, "_lstLocal");
-                        list.SelectedIndex = list.Items.IndexOf(list.Items.Single(i => i.Text == "Item X"));
-                        Ui.Click(restore, "_btnRestore");
-                        restore.Close();
-                    });
-                    Ui.Click(form, "_btnRestore");
-                    Assert.Contains("Item X", Names(form, kind));
+                    Ui.Restore(form, "_btnRestore", "Item X");
+                    Assert.Contains("Item X", Ui.TreeNames(form, kind));
 
-                    Select(form, kind, "Item X");
+                    Ui.Select(form, kind, "Item X");
                     Ui.AnswerMessageBox(DialogResult.OK);
                     Ui.Click(form, "_btnDelete");
-                    Assert.DoesNotContain("Item X", Names(form, kind));
-                    Assert.Equal(0L, Sql(db, "SELECT COUNT(*) FROM LocalizedNames WHERE ObjectID = 'USR_X'"));
-                    Assert.Equal(0L, Sql(db, "SELECT COUNT(*) FROM " + (kind == T.Ellipsoid ? "Ellipsoids WHERE EllipsoidID" : "CoordinateSystems WHERE CoordinateSystemID") + " = 'USR_X'"));
+                    Assert.DoesNotContain("Item X", Ui.TreeNames(form, kind));
+                    Assert.Equal(0L, db.Execute("SELECT COUNT(*) FROM LocalizedNames WHERE ObjectID = 'USR_X'"));
+                    Assert.Equal(0L, db.Execute("SELECT COUNT(*) FROM " + (kind == T.Ellipsoid ? "Ellipsoids WHERE EllipsoidID" : "CoordinateSystems WHERE CoordinateSystemID") + " = 'USR_X'"));
                     form.Close();
                 }
             }
@@ -307,31 +238,30 @@ namespace EvdaNor.Tests
         public void MistakeIsReportedAndNothingIsSaved(T kind, string message, params string[] input)
         {
             using (var db = new TestDatabase())
-            using (var form = Main())
+            using (var form = Ui.ShowMainWindow(new EvdaNorForm()))
             {
                 var before = File.ReadAllBytes(db.Path);
-                string shown = null;
+                var shown = new System.Collections.Generic.List<string>();
                 bool stayed = false;
                 Action<Form> check = d =>
                 {
-                    var text = MessageText();
+                    Ui.AnswerMessageBox(DialogResult.OK, shown);
                     Ui.Click(d, "_btnOk");
-                    shown = text();
                     Ui.When(f => f == d, f => { stayed = true; Ui.Click(f, "_btnCancel"); });
                 };
-                Select(form, kind, kind == T.Ellipsoid ? "WGS 84" : "Worldwide");
+                Ui.Select(form, kind, kind == T.Ellipsoid ? "WGS 84" : "Worldwide");
                 Ui.When(f => Dialogs.Contains(f.GetType().Name), d =>
                 {
                     if (!input[0].StartsWith("_btn"))
                     {
-                        Fill(d, input);
+                        Ui.Type(d, input);
                         check(d);
                         return;
                     }
                     // The prime meridian and area dialogs, from the geodetic system's advanced parameters.
                     OnDialog("AdvancedCsParamsForm", a =>
                     {
-                        Ui.When(f => f.GetType().Name == input[1], p => { Fill(p, input.Skip(2).ToArray()); check(p); });
+                        Ui.When(f => f.GetType().Name == input[1], p => { Ui.Type(p, input.Skip(2).ToArray()); check(p); });
                         Ui.Click(a, input[0]);
                     }, "_btnCancel");
                     Ui.Click(d, "_btnAdvanced");
@@ -339,7 +269,7 @@ namespace EvdaNor.Tests
                 });
                 Ui.Click(form, "_btnNew");
 
-                Assert.Equal(Dict.GetStr(message), shown);
+                Assert.Equal(new[] { Dict.GetStr(message) }, shown);
                 Assert.True(stayed);
                 Assert.Equal(before, File.ReadAllBytes(db.Path));
                 form.Close();

@@ -76,18 +76,6 @@ namespace EvdaNor.Tests
     /// </summary>
     public class GeoidJobTests
     {
-        private static CRSDataSet.TransformationsRow Geoid(TestDatabase db, string name)
-        {
-            var crs = db.Read();
-            var nameRow = crs.LocalizedNames.Cast<CRSDataSet.LocalizedNamesRow>().SingleOrDefault(r => r.LocalizedName == name && r.LanguageID == "en-US");
-            return nameRow == null ? null : crs.Transformations.FindByTransformationID(nameRow.ObjectID);
-        }
-
-        private static string[] Listed(Form list)
-        {
-            return Ui.Find<RadListControl>(list, "_lstTransform").Items.Select(i => i.Text).ToArray();
-        }
-
         [Fact]
         public void GeoidWithAGeoid2003FileIsAddedEditedRemovedRestoredAndDeleted()
         {
@@ -96,55 +84,45 @@ namespace EvdaNor.Tests
             using (var main = new EvdaNorForm())
             {
                 GridLocalVerticalTransformationTests.SaveSystems(db);
-                var list = GridLocalVerticalTransformationTests.OpenList<GeoidListForm>(main, EvdaNorForm.ItemTypes.Vertical, "Vert A", "_btnGeoids");
+                var list = Ui.OpenList<GeoidListForm>(Ui.ShowMainWindow(main), EvdaNorForm.ItemTypes.Vertical, "Vert A", "_btnGeoids");
 
                 Ui.When<GeoidForm>(geoid =>
                 {
-                    GridLocalVerticalTransformationTests.Type(geoid, "_txtName", "Geoid A");
-                    GridLocalVerticalTransformationTests.Choose(geoid, "_cbxBaseCs", "WGS 84 geographic");
+                    Ui.Type(geoid, "_txtName", "Geoid A");
+                    Ui.Choose(geoid, "_cbxBaseCs", "WGS 84 geographic");
                     files.Browse(geoid, "geoid.bin");
                     Ui.Click(geoid, "_btnOk");
                 });
                 Ui.Click(list, "_btnNewGeoid");
-                var row = Geoid(db, "Geoid A");
+                var row = db.Transformation("Geoid A");
                 Assert.Equal("MDL_GEOGRAPHIC3D_TO_GRAVITYRELATEDHEIGHT_US", row.TransformationModelID);
                 Assert.Equal("CSG_WGS84", row.SourceCoordinateSystemID);
-                Assert.Equal("Vert A", db.Read().LocalizedNames.FindByObjectIDLanguageID(row.TargetVerticalSystemID, "en-US").LocalizedName);
+                Assert.Equal("Vert A", db.LocalizedName(row.TargetVerticalSystemID));
                 Assert.Equal("geoid.bin", row.GetTransformationValuesRows().Single().StringValue);
                 Assert.True(File.Exists(Path.Combine(EvdaNorPaths.BinFilesPath, "geoid.bin")));
-                Assert.Equal(new[] { "Geoid A" }, Listed(list));
+                Assert.Equal(new[] { "Geoid A" }, Ui.ListedTransformations(list));
 
-                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+                Ui.SelectTransformation(list, "Geoid A");
                 Ui.When<GeoidForm>(geoid =>
                 {
                     Assert.Equal("geoid.bin", Ui.Find<Control>(geoid, "_txtGeoidFile").Text);
-                    GridLocalVerticalTransformationTests.Type(geoid, "_txtName", "Geoid A, edited");
+                    Ui.Type(geoid, "_txtName", "Geoid A, edited");
                     Ui.Click(geoid, "_btnOk");
                 });
                 Ui.Click(list, "_btnEditGeoid");
-                Assert.Equal(row.TransformationID, Geoid(db, "Geoid A, edited").TransformationID);
-                Assert.Equal(new[] { "Geoid A, edited" }, Listed(list));
+                Assert.Equal(row.TransformationID, db.Transformation("Geoid A, edited").TransformationID);
+                Assert.Equal(new[] { "Geoid A, edited" }, Ui.ListedTransformations(list));
 
-                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
+                Ui.SelectTransformation(list, "Geoid A, edited");
                 Ui.Click(list, "_btnRemoveGeoid");
-                Assert.Empty(Listed(list));
-                Ui.When<RestoreForm>(restore =>
-                {
-                    var removed = Ui.Find<RadListControl>(restore, "_lstLocal");
-                    Assert.Equal("Geoid A, edited", removed.Items.Single().Text);
-                    removed.SelectedIndex = 0;
-                    Ui.Click(restore, "_btnRestore");
-                    restore.Close();
-                });
-                Ui.Click(list, "_btnRestoreGeoid");
+                Assert.Empty(Ui.ListedTransformations(list));
+                Assert.Equal(new[] { "Geoid A, edited" }, Ui.Restore(list, "_btnRestoreGeoid", "Geoid A, edited"));
                 Assert.Empty(RemoveDbObjects.Instance().RemovedItems);
-                Assert.Equal(new[] { "Geoid A, edited" }, Listed(list));
+                Assert.Equal(new[] { "Geoid A, edited" }, Ui.ListedTransformations(list));
 
-                Ui.Find<RadListControl>(list, "_lstTransform").SelectedIndex = 0;
-                Ui.AnswerMessageBox(DialogResult.OK);
-                Ui.Click(list, "_btnDeleteGeoid");
-                Assert.Null(Geoid(db, "Geoid A, edited"));
-                Assert.Empty(Listed(list));
+                Ui.DeleteTransformation(list, "Geoid A, edited", "_btnDeleteGeoid");
+                Assert.Null(db.Transformation("Geoid A, edited"));
+                Assert.Empty(Ui.ListedTransformations(list));
                 main.Close();
             }
         }
@@ -193,37 +171,37 @@ namespace EvdaNor.Tests
                     TrValuesRows = new List<CRSDataSet.TransformationValuesRow> { value } };
                 new SaveDbObjects(crs).SaveTransformation(ref existing, false);
                 File.Copy(files.Write("grid.las"), Path.Combine(EvdaNorPaths.BinFilesPath, "grid.las"));
-                var list = GridLocalVerticalTransformationTests.OpenList<GeoidListForm>(main, EvdaNorForm.ItemTypes.Vertical, "Vert A", "_btnGeoids");
+                var list = Ui.OpenList<GeoidListForm>(Ui.ShowMainWindow(main), EvdaNorForm.ItemTypes.Vertical, "Vert A", "_btnGeoids");
                 var messages = new List<string>();
 
                 Ui.When<GeoidForm>(geoid =>
                 {
                     // No file.
-                    GridLocalVerticalTransformationTests.Type(geoid, "_txtName", "Geoid B");
-                    GridLocalVerticalTransformationTests.Answer(messages);
+                    Ui.Type(geoid, "_txtName", "Geoid B");
+                    Ui.AnswerMessageBox(DialogResult.OK, messages);
                     Ui.Click(geoid, "_btnOk");
                     // A NADCON grid: refused by the file dialog, and by OK when typed.
                     files.Browse(geoid, "grid.las", refused: true);
-                    GridLocalVerticalTransformationTests.Type(geoid, "_txtGeoidFile", "grid.las");
-                    GridLocalVerticalTransformationTests.Choose(geoid, "_cbxBaseCs", "WGS 84 geographic");
-                    GridLocalVerticalTransformationTests.Answer(messages);
+                    Ui.Type(geoid, "_txtGeoidFile", "grid.las");
+                    Ui.Choose(geoid, "_cbxBaseCs", "WGS 84 geographic");
+                    Ui.AnswerMessageBox(DialogResult.OK, messages);
                     Ui.Click(geoid, "_btnOk");
                     // A geodetic geoid grid on a grid base system.
                     files.Browse(geoid, "geoid.bin");
-                    GridLocalVerticalTransformationTests.Choose(geoid, "_cbxBaseCs", "Grid A / Z Grid A");
-                    GridLocalVerticalTransformationTests.Answer(messages);
+                    Ui.Choose(geoid, "_cbxBaseCs", "Grid A / Z Grid A");
+                    Ui.AnswerMessageBox(DialogResult.OK, messages);
                     Ui.Click(geoid, "_btnOk");
                     // A name already used between the same systems, and the replacement declined.
-                    GridLocalVerticalTransformationTests.Choose(geoid, "_cbxBaseCs", "WGS 84 geographic");
-                    GridLocalVerticalTransformationTests.Type(geoid, "_txtName", "Geoid A");
-                    GridLocalVerticalTransformationTests.Answer(messages, DialogResult.No);
+                    Ui.Choose(geoid, "_cbxBaseCs", "WGS 84 geographic");
+                    Ui.Type(geoid, "_txtName", "Geoid A");
+                    Ui.AnswerMessageBox(DialogResult.No, messages);
                     Ui.Click(geoid, "_btnOk");
                     Ui.Click(geoid, "_btnCancel");
                 });
                 Ui.Click(list, "_btnNewGeoid");
 
                 Assert.Equal(new[] { "GeoidForm.MB1", "GeoidForm.MB9", "GeoidForm.MB10", "GeoidForm.MB7" }.Select(Dict.GetStr), messages);
-                Assert.Equal(existing.TransformationId, Geoid(db, "Geoid A").TransformationID);
+                Assert.Equal(existing.TransformationId, db.Transformation("Geoid A").TransformationID);
                 Assert.Single(db.Read().Transformations.Cast<CRSDataSet.TransformationsRow>(), t => t.TransformationModelID.StartsWith("MDL_"));
                 main.Close();
             }

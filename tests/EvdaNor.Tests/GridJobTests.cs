@@ -21,18 +21,6 @@ namespace EvdaNor.Tests
     {
         private const EvdaNorForm.ItemTypes Grid = EvdaNorForm.ItemTypes.Grid;
 
-        private static void Sql(TestDatabase db, string sql, params object[] values)
-        {
-            using (var connection = new SQLiteConnection("Data Source=" + db.Path))
-            using (var command = new SQLiteCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                command.ExecuteNonQuery();
-            }
-        }
-
         /// <summary>
         /// A grid system in the test's database copy: id CSP_id, zone ZNA_id (none when zone is
         /// null), projection PRJ_id of the model with the given (parameter, value) pairs.
@@ -40,20 +28,20 @@ namespace EvdaNor.Tests
         private static void SeedGrid(TestDatabase db, string id, string name, string zone, string model, bool editable, params object[] parameters)
         {
             string zn = zone == null ? string.Empty : "ZNA_" + id;
-            Sql(db, "INSERT OR IGNORE INTO TransformationModels VALUES (@p0)", model);
-            Sql(db, "INSERT INTO Transformations VALUES (@p0, @p1, '', '', '', '', '', '', '', '', 'ARE_WORLD', @p2, 0, '', '', NULL)", "PRJ_" + id, model, editable);
+            db.Execute("INSERT OR IGNORE INTO TransformationModels VALUES (@p0)", model);
+            db.Execute("INSERT INTO Transformations VALUES (@p0, @p1, '', '', '', '', '', '', '', '', 'ARE_WORLD', @p2, 0, '', '', NULL)", "PRJ_" + id, model, editable);
             for (int i = 0; i < parameters.Length; i += 2)
             {
-                Sql(db, "INSERT OR IGNORE INTO TransformationParameters VALUES (@p0, @p1, NULL)", model, parameters[i]);
-                Sql(db, "INSERT INTO TransformationValues VALUES (@p0, @p1, @p2, @p3, @p4, NULL, NULL, @p5)", "PRJ_" + id, model, parameters[i],
+                db.Execute("INSERT OR IGNORE INTO TransformationParameters VALUES (@p0, @p1, NULL)", model, parameters[i]);
+                db.Execute("INSERT INTO TransformationValues VALUES (@p0, @p1, @p2, @p3, @p4, NULL, NULL, @p5)", "PRJ_" + id, model, parameters[i],
                     parameters[i + 1] is string ? null : parameters[i + 1], parameters[i + 1] as string, editable);
             }
-            Sql(db, "INSERT INTO CoordinateSystems VALUES (@p0, @p1, 'CSG_WGS84', '', 'GRID', NULL, @p2, NULL, NULL, 'GRP_WORLD', 'ARE_WORLD', @p3, '', NULL, NULL)",
+            db.Execute("INSERT INTO CoordinateSystems VALUES (@p0, @p1, 'CSG_WGS84', '', 'GRID', NULL, @p2, NULL, NULL, 'GRP_WORLD', 'ARE_WORLD', @p3, '', NULL, NULL)",
                 "CSP_" + id, zn, "PRJ_" + id, editable);
-            Sql(db, "INSERT INTO LocalizedNames VALUES (@p0, 'en-US', @p1)", "CSP_" + id, name);
-            Sql(db, "INSERT INTO LocalizedNames VALUES (@p0, 'en-US', @p1)", "PRJ_" + id, "Projection of " + name);
+            db.Execute("INSERT INTO LocalizedNames VALUES (@p0, 'en-US', @p1)", "CSP_" + id, name);
+            db.Execute("INSERT INTO LocalizedNames VALUES (@p0, 'en-US', @p1)", "PRJ_" + id, "Projection of " + name);
             if (zone != null)
-                Sql(db, "INSERT INTO LocalizedNames VALUES (@p0, 'en-US', @p1)", zn, zone);
+                db.Execute("INSERT INTO LocalizedNames VALUES (@p0, 'en-US', @p1)", zn, zone);
         }
 
         private static void SeedTransverseMercator(TestDatabase db, string id, string name, string zone, bool editable)
@@ -64,10 +52,8 @@ namespace EvdaNor.Tests
 
         private static EvdaNorForm ShowMain()
         {
-            var form = new EvdaNorForm();
-            form.Show();
-            Ui.Pump();
-            MainWindowTests.Select(form, Grid, "Worldwide");
+            var form = Ui.ShowMainWindow(new EvdaNorForm());
+            Ui.Select(form, Grid, "Worldwide");
             return form;
         }
 
@@ -83,8 +69,7 @@ namespace EvdaNor.Tests
         /// </summary>
         private static void FillGrid(GridForm grid, string name, string zone, string model, Action<Form> fill)
         {
-            Ui.Find<RadTextBox>(grid, "_txtName").Text = name;
-            Ui.Find<RadTextBox>(grid, "_txtZone").Text = zone;
+            Ui.Type(grid, "_txtName", name, "_txtZone", zone);
             var geodetic = Ui.Find<RadDropDownList>(grid, "_cbxRelatedGeodetic");
             geodetic.SelectedIndex = geodetic.Items.Count > 0 ? 0 : -1;
             if (model == null)
@@ -149,12 +134,12 @@ namespace EvdaNor.Tests
                 Assert.Equal(formType, opened);
                 var crs = db.Read();
                 var cs = GridNamed(crs, "Test grid");
-                Assert.Equal("Zone 7", crs.LocalizedNames.FindByObjectIDLanguageID(cs.CoordinateSystemZN, "en-US").LocalizedName);
+                Assert.Equal("Zone 7", db.LocalizedName(cs.CoordinateSystemZN));
                 Assert.Equal("CSG_WGS84", cs.BaseSystemID);
                 Assert.Equal(model, crs.Transformations.FindByTransformationID(cs.ProjectionID).TransformationModelID);
                 Assert.Equal(entered.OrderBy(v => v), Values(crs, cs.ProjectionID), new DoubleComparer());
 
-                MainWindowTests.Select(form, Grid, "Test grid / Zone 7");
+                Ui.Select(form, Grid, "Test grid / Zone 7");
                 Ui.Click(form, "_btnProjection");
                 var view = Application.OpenForms.OfType<Form>().Last(f => f.GetType() == formType);
                 Assert.Equal("Test grid / Zone 7", Ui.Find<RadLabel>(view, "_lblCsName").Text);
@@ -183,7 +168,7 @@ namespace EvdaNor.Tests
                 using (var form = ShowMain())
                 {
                     string shownZone = null;
-                    MainWindowTests.Select(form, Grid, "Old name / Zone 1");
+                    Ui.Select(form, Grid, "Old name / Zone 1");
                     Ui.When<GridForm>(grid =>
                     {
                         shownZone = Ui.Find<RadTextBox>(grid, "_txtZone").Text;
@@ -193,11 +178,11 @@ namespace EvdaNor.Tests
                     Ui.Click(form, "_btnEdit");
 
                     Assert.Equal("Zone 1", shownZone);
-                    Assert.Contains("New name / Zone 2", MainWindowTests.Names(form, Grid));
+                    Assert.Contains("New name / Zone 2", Ui.TreeNames(form, Grid));
                     form.Close();
                 }
                 var crs = db.Read();
-                Assert.Equal("New name", crs.LocalizedNames.FindByObjectIDLanguageID("CSP_T1", "en-US").LocalizedName);
+                Assert.Equal("New name", db.LocalizedName("CSP_T1"));
                 Assert.Equal("MPR_LAMBERT_CONIC_CONFORMAL_2SP", crs.Transformations.FindByTransformationID("PRJ_T1").TransformationModelID);
                 Assert.Equal(entered.OrderBy(v => v), Values(crs, "PRJ_T1"), new DoubleComparer());
             }
@@ -212,26 +197,17 @@ namespace EvdaNor.Tests
                 SeedTransverseMercator(db, "H1", "Hidden", "Z", true);
                 using (var form = ShowMain())
                 {
-                    RemoveDbObjects.Instance().RemovedItems.Clear();
-                    MainWindowTests.Select(form, Grid, "Doomed / Z");
+                    Ui.Select(form, Grid, "Doomed / Z");
                     Ui.AnswerMessageBox(DialogResult.OK);
                     Ui.Click(form, "_btnDelete");
-                    Assert.DoesNotContain("Doomed / Z", MainWindowTests.Names(form, Grid));
+                    Assert.DoesNotContain("Doomed / Z", Ui.TreeNames(form, Grid));
 
-                    MainWindowTests.Select(form, Grid, "Hidden / Z");
+                    Ui.Select(form, Grid, "Hidden / Z");
                     Ui.AnswerMessageBox(DialogResult.OK);
                     Ui.Click(form, "_btnRemove");
-                    Assert.DoesNotContain("Hidden / Z", MainWindowTests.Names(form, Grid));
-                    Ui.When<RestoreForm>(restore =>
-                    {
-                        var list = Ui.Find<RadListControl>(restore, "_lstLocal");
-                        Assert.Equal("Hidden / Z", list.Items.Single().Text);
-                        list.SelectedIndex = 0;
-                        Ui.Click(restore, "_btnRestore");
-                        restore.Close();
-                    });
-                    Ui.Click(form, "_btnRestore");
-                    Assert.Contains("Hidden / Z", MainWindowTests.Names(form, Grid));
+                    Assert.DoesNotContain("Hidden / Z", Ui.TreeNames(form, Grid));
+                    Assert.Equal(new[] { "Hidden / Z" }, Ui.Restore(form, "_btnRestore", "Hidden / Z"));
+                    Assert.Contains("Hidden / Z", Ui.TreeNames(form, Grid));
                     form.Close();
                 }
                 var crs = db.Read();
@@ -255,7 +231,7 @@ namespace EvdaNor.Tests
                              "PAR_EASTING_AND_NORTHING_DIFFERENCE_FILE", "eov.grd");
                 using (var form = ShowMain())
                 {
-                    MainWindowTests.Select(form, Grid, "State plane / Zone 0403");
+                    Ui.Select(form, Grid, "State plane / Zone 0403");
                     Ui.Click(form, "_btnProjection");
                     var view = Application.OpenForms.OfType<Form>().Last(f => f.GetType() == formType);
                     Assert.Equal("State plane / Zone 0403", Ui.Find<RadLabel>(view, "_lblCsName").Text);

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using EvdaNor.Common;
 
 namespace EvdaNor.Tests
@@ -27,10 +28,53 @@ namespace EvdaNor.Tests
             return crs;
         }
 
+        /// <summary>
+        /// Runs sql on the file, values as @p0, @p1, ...; returns the first column of the first row.
+        /// </summary>
+        public object Execute(string sql, params object[] values)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + Path))
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                connection.Open();
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// The transformation (or geoid) with this English name, or null.
+        /// </summary>
+        public CRSDataSet.TransformationsRow Transformation(string name)
+        {
+            var crs = Read();
+            var nameRow = crs.LocalizedNames.SingleOrDefault(r => r.LocalizedName == name && r.LanguageID == "en-US");
+            return nameRow == null ? null : crs.Transformations.FindByTransformationID(nameRow.ObjectID);
+        }
+
+        public string LocalizedName(string objectId)
+        {
+            return Read().LocalizedNames.FindByObjectIDLanguageID(objectId, "en-US").LocalizedName;
+        }
+
         public void Dispose()
         {
             SQLiteConnection.ClearAllPools();
             File.Delete(Path);
+        }
+    }
+
+    internal static class TransformationRowValues
+    {
+        public static double DoubleValue(this CRSDataSet.TransformationsRow row, string parameterId)
+        {
+            return row.GetTransformationValuesRows().Single(v => v.TransformationParameterID == parameterId).DoubleValue;
+        }
+
+        public static string StringValue(this CRSDataSet.TransformationsRow row, string parameterId)
+        {
+            return row.GetTransformationValuesRows().Single(v => v.TransformationParameterID == parameterId).StringValue;
         }
     }
 }

@@ -21,9 +21,7 @@ namespace EvdaNor.Tests
 
         private static CSTransformationForm Open(EvdaNorForm main)
         {
-            main.Show();
-            Ui.Pump();
-            Ui.Click(main, "_btnTransformPoint");
+            Ui.Click(Ui.ShowMainWindow(main), "_btnTransformPoint");
             Ui.Pump();
             var form = Application.OpenForms.OfType<CSTransformationForm>().Single();
             main.Disposed += (s, e) => form.Dispose();
