@@ -1,14 +1,10 @@
 using System;
-using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using EvdaNor.DbObjects;
 using EvdaNor.Forms.AdvancedParams;
 using EvdaNor.Forms.MainForm;
-using EvdaNor.Forms.RestoreForms;
 using Telerik.WinControls.UI;
 using Xunit;
 using T = EvdaNor.Forms.MainForm.EvdaNorForm.ItemTypes;

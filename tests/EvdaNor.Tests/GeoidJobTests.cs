@@ -8,9 +8,7 @@ using EvdaNor.Common;
 using EvdaNor.DbObjects;
 using EvdaNor.Forms.GeoidForms;
 using EvdaNor.Forms.MainForm;
-using EvdaNor.Forms.RestoreForms;
 using EvdaNor.TransFileParsers;
-using Telerik.WinControls.UI;
 using Xunit;
 
 namespace EvdaNor.Tests
@@ -165,11 +163,8 @@ namespace EvdaNor.Tests
                 value.TransformationParameterID = "PAR_GEOID_MODEL_FILE";
                 value.StringValue = "geoid.bin";
                 var vertA = new LoadDbObjects(crs).GetVertCs().Single(v => v.CsName == "Vert A").CsRow.CoordinateSystemID;
-                var existing = new TrDbItem { TransformationModelId = value.TransformationModelID, SourceCoordinateSystemId = "CSG_WGS84", SourceCoordinateSystemZn = "",
-                    SourceVerticalSystemId = "", SourceVerticalSystemZn = "", TargetCoordinateSystemId = "", TargetCoordinateSystemZn = "", TargetVerticalSystemId = vertA,
-                    TargetVerticalSystemZn = "", AreaId = "ARE_WORLD", Editable = true, InformationSource = "", Remarks = "", LanguageId = "en-US", LocalizedName = "Geoid A",
-                    TrValuesRows = new List<CRSDataSet.TransformationValuesRow> { value } };
-                new SaveDbObjects(crs).SaveTransformation(ref existing, false);
+                var existingId = TestDatabase.SaveTransformation(new SaveDbObjects(crs), value.TransformationModelID, "Geoid A", "CSG_WGS84", "", vertA,
+                                                                 new List<CRSDataSet.TransformationValuesRow> { value });
                 File.Copy(files.Write("grid.las"), Path.Combine(EvdaNorPaths.BinFilesPath, "grid.las"));
                 var list = Ui.OpenList<GeoidListForm>(Ui.ShowMainWindow(main), EvdaNorForm.ItemTypes.Vertical, "Vert A", "_btnGeoids");
                 var messages = new List<string>();
@@ -201,7 +196,7 @@ namespace EvdaNor.Tests
                 Ui.Click(list, "_btnNewGeoid");
 
                 Assert.Equal(new[] { "GeoidForm.MB1", "GeoidForm.MB9", "GeoidForm.MB10", "GeoidForm.MB7" }.Select(Dict.GetStr), messages);
-                Assert.Equal(existing.TransformationId, db.Transformation("Geoid A").TransformationID);
+                Assert.Equal(existingId, db.Transformation("Geoid A").TransformationID);
                 Assert.Single(db.Read().Transformations.Cast<CRSDataSet.TransformationsRow>(), t => t.TransformationModelID.StartsWith("MDL_"));
                 main.Close();
             }

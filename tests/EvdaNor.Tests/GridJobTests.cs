@@ -1,12 +1,10 @@
 using System;
-using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using EvdaNor.Controls;
 using EvdaNor.Forms.CsForms;
 using EvdaNor.Forms.MainForm;
 using EvdaNor.Forms.ProjectionForms;
-using EvdaNor.DbObjects;
 using EvdaNor.Forms.RestoreForms;
 using Telerik.WinControls.UI;
 using Xunit;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using EvdaNor.Common;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Globalization;
 using EvdaNor.DbObjects;
@@ -32,24 +31,11 @@ namespace EvdaNor.Tests
             var crs = db.Read();
             var save = new SaveDbObjects(crs);
             foreach (var name in new[] { "Grid A", "Grid B" })
-            {
-                var projection = new TrDbItem { TransformationModelId = "MPR_TRANSVERSE_MERCATOR", SourceCoordinateSystemId = "", SourceCoordinateSystemZn = "",
-                    SourceVerticalSystemId = "", SourceVerticalSystemZn = "", TargetCoordinateSystemId = "", TargetCoordinateSystemZn = "", TargetVerticalSystemId = "",
-                    TargetVerticalSystemZn = "", AreaId = "ARE_WORLD", Editable = true, InformationSource = "", Remarks = "", LanguageId = "en-US",
-                    TrValuesRows = new List<CRSDataSet.TransformationValuesRow>() };
-                save.SaveTransformation(ref projection, true);
-                SaveCs(save, "GRID", name, "Z " + name, projection.TransformationId);
-            }
-            SaveCs(save, "LOCAL", "Local A", "", null);
-            SaveCs(save, "VERTICAL", "Vert A", "", null);
-            SaveCs(save, "VERTICAL", "Vert B", "", null);
-        }
-
-        private static void SaveCs(SaveDbObjects save, string type, string name, string zone, string projectionId)
-        {
-            save.SaveCs(new CsDbItem { CoordinateSystemZn = "", BaseSystemId = type == "GRID" ? "CSG_WGS84" : null, BaseSystemZn = "", Editable = true,
-                CoordinateSystemType = type, ProjectionId = projectionId, GroupId = "GRP_WORLD", Remarks = "", InformationSource = "", AreaId = "ARE_WORLD",
-                LanguageId = "en-US", LocalizedName = name, LocalizedNameZn = zone });
+                TestDatabase.SaveSystem(save, "GRID", name, "Z " + name,
+                    TestDatabase.SaveTransformation(save, "MPR_TRANSVERSE_MERCATOR", null, "", "", "", new List<CRSDataSet.TransformationValuesRow>()));
+            TestDatabase.SaveSystem(save, "LOCAL", "Local A", "", null);
+            TestDatabase.SaveSystem(save, "VERTICAL", "Vert A", "", null);
+            TestDatabase.SaveSystem(save, "VERTICAL", "Vert B", "", null);
         }
 
         [Fact]

@@ -1,8 +1,6 @@
-using System.Linq;
 using System.Windows.Forms;
 using EvdaNor.DbObjects;
 using EvdaNor.Forms.MainForm;
-using EvdaNor.Forms.RestoreForms;
 using Telerik.WinControls.UI;
 using Xunit;
 

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using EvdaNor.Common;
+using EvdaNor.DbObjects;
 
 namespace EvdaNor.Tests
 {
@@ -56,6 +58,32 @@ namespace EvdaNor.Tests
         public string LocalizedName(string objectId)
         {
             return Read().LocalizedNames.FindByObjectIDLanguageID(objectId, "en-US").LocalizedName;
+        }
+
+        /// <summary>
+        /// Saves a system in the Worldwide group as its dialog saves it; a grid system is based on
+        /// WGS 84 geographic.
+        /// </summary>
+        public static void SaveSystem(SaveDbObjects save, string type, string name, string zone, string projectionId)
+        {
+            save.SaveCs(new CsDbItem { CoordinateSystemZn = "", BaseSystemId = type == "GRID" ? "CSG_WGS84" : null, BaseSystemZn = "", Editable = true,
+                CoordinateSystemType = type, ProjectionId = projectionId, GroupId = "GRP_WORLD", Remarks = "", InformationSource = "", AreaId = "ARE_WORLD",
+                LanguageId = "en-US", LocalizedName = name, LocalizedNameZn = zone });
+        }
+
+        /// <summary>
+        /// Saves a transformation between the systems as its dialog saves it (a projection when
+        /// name is null); returns its id.
+        /// </summary>
+        public static string SaveTransformation(SaveDbObjects save, string model, string name, string source, string target, string targetVertical,
+                                                List<CRSDataSet.TransformationValuesRow> values)
+        {
+            var item = new TrDbItem { TransformationModelId = model, SourceCoordinateSystemId = source, SourceCoordinateSystemZn = "", SourceVerticalSystemId = "",
+                SourceVerticalSystemZn = "", TargetCoordinateSystemId = target, TargetCoordinateSystemZn = "", TargetVerticalSystemId = targetVertical,
+                TargetVerticalSystemZn = "", AreaId = "ARE_WORLD", Editable = true, InformationSource = "", Remarks = "", LanguageId = "en-US",
+                LocalizedName = name, TrValuesRows = values };
+            save.SaveTransformation(ref item, name == null);
+            return item.TransformationId;
         }
 
         public void Dispose()

@@ -107,16 +107,8 @@ namespace EvdaNor.Tests
                     row.Editable = true;
                     return row;
                 }).ToList();
-                var projection = new TrDbItem { TransformationModelId = "MPR_TRANSVERSE_MERCATOR", SourceCoordinateSystemId = "", SourceCoordinateSystemZn = "",
-                    SourceVerticalSystemId = "", SourceVerticalSystemZn = "", TargetCoordinateSystemId = "", TargetCoordinateSystemZn = "",
-                    TargetVerticalSystemId = "", TargetVerticalSystemZn = "", AreaId = "ARE_WORLD", Editable = true, InformationSource = "",
-                    Remarks = "", TrValuesRows = values, LanguageId = "en-US" };
-                save.SaveTransformation(ref projection, true);
-                save.SaveCs(new CsDbItem { CoordinateSystemZn = "", BaseSystemId = "CSG_WGS84", BaseSystemZn = "", Editable = true, CoordinateSystemType = "GRID",
-                    ProjectionId = projection.TransformationId, GroupId = "GRP_WORLD", Remarks = "", InformationSource = "", AreaId = "ARE_WORLD",
-                    LanguageId = "en-US", LocalizedName = "UTM", LocalizedNameZn = "33N" });
-                save.SaveCs(new CsDbItem { CoordinateSystemZn = "", Editable = true, CoordinateSystemType = "ECEF", GroupId = "GRP_WORLD", Remarks = "",
-                    InformationSource = "", AreaId = "ARE_WORLD", LanguageId = "en-US", LocalizedName = "Unlinked" });
+                TestDatabase.SaveSystem(save, "GRID", "UTM", "33N", TestDatabase.SaveTransformation(save, "MPR_TRANSVERSE_MERCATOR", null, "", "", "", values));
+                TestDatabase.SaveSystem(save, "ECEF", "Unlinked", "", null);
                 var grid = crs.CoordinateSystems.Single(r => r.CoordinateSystemType == "GRID");
                 var ecef = crs.CoordinateSystems.Single(r => r.CoordinateSystemType == "ECEF" && r.CoordinateSystemID != "CSE_WGS84");
 

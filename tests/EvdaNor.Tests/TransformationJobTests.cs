@@ -58,19 +58,14 @@ namespace EvdaNor.Tests
         private static void Seed(TestDatabase db)
         {
             var save = new SaveDbObjects(db.Read());
-            Func<string, string, CsDbItem> cs = (type, name) => new CsDbItem
+            save.SaveCs(new CsDbItem
             {
-                CoordinateSystemType = type, LocalizedName = name, LanguageId = "en-US", CoordinateSystemZn = string.Empty, Editable = true,
-                GroupId = "GRP_WORLD", AreaId = "ARE_WORLD", InformationSource = string.Empty, Remarks = string.Empty
-            };
-            var geodetic = cs("GEODETIC", "Geodetic B");
-            geodetic.BaseSystemId = "CSE_WGS84";
-            geodetic.BaseSystemZn = string.Empty;
-            geodetic.EllipsoidId = "ELL_WGS84";
-            geodetic.PrimeMeridianId = "PRM_GREENWICH";
-            save.SaveCs(geodetic);
-            save.SaveCs(cs("VERTICAL", "Height A"));
-            save.SaveCs(cs("VERTICAL", "Height B"));
+                CoordinateSystemType = "GEODETIC", LocalizedName = "Geodetic B", LanguageId = "en-US", CoordinateSystemZn = string.Empty, Editable = true,
+                GroupId = "GRP_WORLD", AreaId = "ARE_WORLD", InformationSource = string.Empty, Remarks = string.Empty, BaseSystemId = "CSE_WGS84",
+                BaseSystemZn = string.Empty, EllipsoidId = "ELL_WGS84", PrimeMeridianId = "PRM_GREENWICH"
+            });
+            TestDatabase.SaveSystem(save, "VERTICAL", "Height A", "", null);
+            TestDatabase.SaveSystem(save, "VERTICAL", "Height B", "", null);
         }
 
         /// <summary>
@@ -364,15 +359,7 @@ namespace EvdaNor.Tests
                     value.TransformationParameterID = part[1];
                     value.StringValue = part[2];
                     value.Editable = true;
-                    var item = new TrDbItem
-                    {
-                        TransformationModelId = part[0], SourceCoordinateSystemId = "CSG_WGS84", SourceCoordinateSystemZn = string.Empty,
-                        SourceVerticalSystemId = string.Empty, SourceVerticalSystemZn = string.Empty, TargetCoordinateSystemId = target,
-                        TargetCoordinateSystemZn = string.Empty, TargetVerticalSystemId = string.Empty, TargetVerticalSystemZn = string.Empty,
-                        AreaId = "ARE_WORLD", Editable = true, InformationSource = string.Empty, Remarks = string.Empty, LanguageId = "en-US",
-                        LocalizedName = part[0], TrValuesRows = new System.Collections.Generic.List<CRSDataSet.TransformationValuesRow> { value }
-                    };
-                    save.SaveTransformation(ref item, false);
+                    TestDatabase.SaveTransformation(save, part[0], part[0], "CSG_WGS84", target, "", new System.Collections.Generic.List<CRSDataSet.TransformationValuesRow> { value });
                 }
                 Ui.ShowMainWindow(main);
                 var list = Ui.OpenList<TransListGeodeticForm>(main, EvdaNorForm.ItemTypes.Geodetic, "WGS 84 geographic");
