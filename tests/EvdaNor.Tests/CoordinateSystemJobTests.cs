@@ -136,7 +136,8 @@ namespace EvdaNor.Tests
                             OnDialog("AreaForm", r => Ui.Type(r, "_txtAreaName", "Europe", "_txtSouthLat", "35°00′00.00000″N", "_txtNorthLat", "71°00′00.00000″N",
                                                           "_txtWestLon", "010°30′00.00000″W", "_txtEastLon", "040°00′00.00000″E"));
                             Ui.Click(b, "_btnNewArea");
-                            OnDialog("AdvancedCsParamsForm", c => Ui.Type(c, "_cbxPrimeMeridian", "Ferro", "_cbxArea", "Europe"));
+                            // The meridian and area just created are selected: OK takes them.
+                            OnDialog("AdvancedCsParamsForm", c => { });
                         });
                     });
                     Ui.Click(d, "_btnAdvanced");
@@ -156,7 +157,17 @@ namespace EvdaNor.Tests
                 OnDialog("GeodeticForm", d =>
                 {
                     Assert.Equal("WGS 84", Ui.Find<RadDropDownList>(d, "_cbxEllipsoid").Text);
-                    OnDialog("AdvancedCsParamsForm", a => Assert.Equal("Ferro", Ui.Find<RadDropDownList>(a, "_cbxPrimeMeridian").Text), "_btnCancel");
+                    // A new area deleted again: the system's own area is selected once more.
+                    Ui.When(f => f is AdvancedCsParamsForm, a =>
+                    {
+                        Assert.Equal("Ferro", Ui.Find<RadDropDownList>(a, "_cbxPrimeMeridian").Text);
+                        OnDialog("AreaForm", r => Ui.Type(r, "_txtAreaName", "Asia"));
+                        Ui.Click(a, "_btnNewArea");
+                        Ui.AnswerMessageBox(DialogResult.OK);
+                        Ui.Click(a, "_btnDeleteArea");
+                        Assert.Equal("Europe", Ui.Find<RadDropDownList>(a, "_cbxArea").Text);
+                        Ui.Click(a, "_btnOk");
+                    });
                     Ui.Click(d, "_btnAdvanced");
                     Ui.Type(d, "_txtName", "Ferro 2");
                 });

@@ -153,9 +153,12 @@ namespace EvdaNor.Tests
                     p => Ui.Find<UniEditBox>(p, "_txtDx").FieldValue = 20.0);
                 pv = db.Transformation("PV to B, edited");
                 Assert.Equal(20.0, pv.DoubleValue("PAR_X_AXIS_TRANSLATION"));
+                Ui.SelectTransformation(list, "Helmert to B");
+                Ui.SaveTransformation<TransEcefForm, Vector7ParamsForm>(list, "_btnEditTrans", f => { }, p => Ui.Find<UniEditBox>(p, "_txtDx").FieldValue = -4.0);
+                Assert.Equal(-4.0, db.Transformation("Helmert to B").DoubleValue("PAR_X_AXIS_TRANSLATION"));
 
                 var view = Ui.ViewTransformation<Vector7ParamsForm>(list, "Helmert to B");
-                Assert.Equal(-3.0, (double)Ui.Find<UniEditBox>(view, "_txtDx").FieldValue);
+                Assert.Equal(-4.0, (double)Ui.Find<UniEditBox>(view, "_txtDx").FieldValue);
                 Assert.True(Ui.Find<UniEditBox>(view, "_txtDx").ReadOnly);
                 view.Close();
 
@@ -252,12 +255,22 @@ namespace EvdaNor.Tests
                 Assert.Equal("vertconw.94", ver.StringValue("PAR_HEIGHT_DIFFERENCE_FILE"));
                 Assert.Equal(new[] { "Height A", "Height B" }, new[] { ver.SourceVerticalSystemID, ver.TargetVerticalSystemID }.Select(db.LocalizedName));
 
+                // Renamed without browsing: the stored file is not copied onto itself.
+                var stored = new FileInfo(Path.Combine(EvdaNorPaths.BinFilesPath, "vertconw.94"));
+                long size = stored.Length;
+                var overwrite = Ui.AnswerMessageBox(DialogResult.Yes);
+                Ui.SelectTransformation(list, "Vertcon A to B");
+                Ui.SaveTransformation<TransGeodeticForm, VertconParamsForm>(list, "_btnEditTrans", f => Ui.Type(f, "_txtName", "Vertcon edited"), p => { });
+                overwrite.Dispose();
+                stored.Refresh();
+                Assert.Equal(size, stored.Length);
+
                 Edit(list, "Nadcon to B", p => nadconFiles(las2, los2));
                 Assert.Equal("next.las", db.Transformation("Nadcon to B").StringValue("PAR_LATITUDE_DIFFERENCE_FILE"));
                 var view = Ui.ViewTransformation<NadconParamsForm>(list, "Nadcon to B");
                 Assert.Equal("next.los", Ui.Find<RadTextBox>(view, "_txtLonDifFilePath").Text);
                 view.Close();
-                var vview = Ui.ViewTransformation<VertconParamsForm>(list, "Vertcon A to B");
+                var vview = Ui.ViewTransformation<VertconParamsForm>(list, "Vertcon edited");
                 Assert.Equal("vertconw.94", Ui.Find<RadTextBox>(vview, "_txtHeightDifFilePath").Text);
                 vview.Close();
                 list.Close();
@@ -274,6 +287,7 @@ namespace EvdaNor.Tests
             WriteFile(dir, "bad.las", VerificationFileTests.WriteNtv2);
             WriteFile(dir, "bad.los", VerificationFileTests.WriteNtv2);
             string gsb = WriteFile(dir, "shift.gsb", VerificationFileTests.WriteNtv2);
+            string vertcon = WriteFile(dir, "vertconw.94", w => VerificationFileTests.WriteNadconStyle(w, "VERTCON WEST", "VERTCON", 461, 3, -125f, 0.05f, 24f, 0.05f));
             var seen = new System.Collections.Generic.List<string>();
             bool refused = false;
             using (var db = new TestDatabase())
@@ -328,11 +342,24 @@ namespace EvdaNor.Tests
                         p.Close();
                     });
                     Ui.Click(f, "_btnParams");
+
+                    // VERTCON with its file but no source vertical system.
+                    Ui.Choose(f, "_cbxTransType", Dict.GetStr("MDL_VERTCON"));
+                    Ui.Choose(f, "_cbxTarget", "Height B");
+                    Ui.When<VertconParamsForm>(p =>
+                    {
+                        PickFile(vertcon);
+                        Ui.Click(p, "_btnBrowse");
+                        Ui.Click(p, "_btnOk");
+                    });
+                    Ui.Click(f, "_btnParams");
+                    Ui.AnswerMessageBox(DialogResult.OK, seen);
+                    Ui.Click(f, "_btnOk");
                     f.Close();
                 });
                 Ui.Click(list, "_btnNewTrans");
 
-                Assert.Equal(new[] { "TransFormErrorChecking.MB2", "TransEcefForm.MB1", "NadconParamsForm.MB6", "TransFormErrorChecking.MB3", "Geodetic2DDigitalParamsForm.MB1" }.Select(Dict.GetStr), seen);
+                Assert.Equal(new[] { "TransFormErrorChecking.MB2", "TransEcefForm.MB1", "NadconParamsForm.MB6", "TransFormErrorChecking.MB3", "Geodetic2DDigitalParamsForm.MB1", "TransFormErrorChecking.MB4" }.Select(Dict.GetStr), seen);
                 Assert.True(refused);
                 Assert.Equal(count, db.Read().Transformations.Count);
                 list.Close();

@@ -17,9 +17,10 @@ namespace EvdaNor.Tests
     internal static class Ui
     {
         /// <summary>
-        /// Runs act once on the next visible form for which match is true.
+        /// Runs act once on the next visible form for which match is true; disposing the returned
+        /// timer stops the wait.
         /// </summary>
-        public static void When(Func<Form, bool> match, Action<Form> act)
+        public static Timer When(Func<Form, bool> match, Action<Form> act)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -32,6 +33,7 @@ namespace EvdaNor.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         public static void When<T>(Action<T> act) where T : Form
@@ -43,9 +45,9 @@ namespace EvdaNor.Tests
         /// Presses the button of the next message box that gives this answer; with messages, notes
         /// its text first (Mono's MessageBoxForm keeps it in msgbox_text).
         /// </summary>
-        public static void AnswerMessageBox(DialogResult answer, List<string> messages = null)
+        public static Timer AnswerMessageBox(DialogResult answer, List<string> messages = null)
         {
-            When(f => f.GetType().Name.Contains("MessageBox"), f =>
+            return When(f => f.GetType().Name.Contains("MessageBox"), f =>
             {
                 messages?.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                 f.Controls.OfType<Button>().First(b => b.Text == answer.ToString()).PerformClick();

@@ -133,9 +133,19 @@ namespace EvdaNor.Forms.AdvancedParams
         }
 
         /// <summary>
+        /// Selects the item named by id in the list, or the default's when id names none, so OK
+        /// and Delete always find a selection.
+        /// </summary>
+        private void SelectById(RadDropDownList list, string id, string defaultId)
+        {
+            list.SelectedIndex = list.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(id));
+            if (list.SelectedIndex < 0)
+                list.SelectedIndex = list.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(defaultId));
+        }
+
+        /// <summary>
         /// Deletes the selected prime meridian after the user confirms, then reloads the list so
-        /// the removed entry disappears. The reload clears the items, so the previous selection is
-        /// lost.
+        /// the removed entry disappears, and selects the meridian the dialog opened with.
         /// </summary>
         private void DeletePrimeMeridian()
         {
@@ -146,11 +156,12 @@ namespace EvdaNor.Forms.AdvancedParams
                 return;
             _parameterContext.DeleteDbObjects.DeletePrimeMeridian(((CRSDataSet.PrimeMeridiansRow)_cbxPrimeMeridian.SelectedItem.Value).PrimeMeridianID);
             LoadPrimeMeridians();
+            SelectById(_cbxPrimeMeridian, _csRow != null ? _csRow.PrimeMeridianID : "PRM_GREENWICH", "PRM_GREENWICH");
         }
 
         /// <summary>
-        /// Deletes the selected area after the user confirms, then reloads the list. The reload
-        /// also clears the current selection.
+        /// Deletes the selected area after the user confirms, then reloads the list and selects
+        /// the area the dialog opened with.
         /// </summary>
         private void DeleteArea()
         {
@@ -161,6 +172,7 @@ namespace EvdaNor.Forms.AdvancedParams
                 return;
             _parameterContext.DeleteDbObjects.DeleteArea(((CRSDataSet.GeographicAreasRow)_cbxArea.SelectedItem.Value).AreaID);
             LoadAreas();
+            SelectById(_cbxArea, _csRow != null ? _csRow.AreaID : _transRow != null ? _transRow.AreaID : "ARE_WORLD", "ARE_WORLD");
         }
 
         private void AdvancedCsParamsForm_Load(object sender, EventArgs e)
@@ -332,8 +344,8 @@ namespace EvdaNor.Forms.AdvancedParams
 
 
         /// <summary>
-        /// The list is refreshed only when the new-meridian dialog returns OK. After the refresh
-        /// nothing is selected.
+        /// The list is refreshed only when the new-meridian dialog returns OK, and the meridian it
+        /// just added (the table's last row) is selected.
         /// </summary>
         private void _btnNewPM_Click(object sender, EventArgs e)
         {
@@ -342,12 +354,14 @@ namespace EvdaNor.Forms.AdvancedParams
             if (rslt == DialogResult.OK)
             {
                 LoadPrimeMeridians();
+                var pms = _parameterContext.CrsDataSet.PrimeMeridians;
+                SelectById(_cbxPrimeMeridian, pms[pms.Count - 1].PrimeMeridianID, "PRM_GREENWICH");
             }
         }
 
         /// <summary>
-        /// The list is refreshed only when the new-area dialog returns OK. After the refresh the
-        /// previous selection is not restored.
+        /// The list is refreshed only when the new-area dialog returns OK, and the area it just
+        /// added (the table's last row) is selected.
         /// </summary>
         private void _btnNewArea_Click(object sender, EventArgs e)
         {
@@ -356,6 +370,8 @@ namespace EvdaNor.Forms.AdvancedParams
             if (rslt == DialogResult.OK)
             {
                 LoadAreas();
+                var areas = _parameterContext.CrsDataSet.GeographicAreas;
+                SelectById(_cbxArea, areas[areas.Count - 1].AreaID, "ARE_WORLD");
             }
         }
 

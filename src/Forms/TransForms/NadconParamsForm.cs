@@ -125,11 +125,11 @@ namespace EvdaNor.Forms.TransForms
             {
                 // The latitude path is also rebuilt when _isCorrectTrans is false. The Browse
                 // handlers set that flag only after a longitude file is picked.
-                _latDifFilePath = string.Format(@"{0}\{1}", EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text);
+                _latDifFilePath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text);
             }
             if (string.IsNullOrEmpty(_lonDifFilePath) || !File.Exists(_lonDifFilePath) )
             {
-                _lonDifFilePath = string.Format(@"{0}\{1}", EvdaNorPaths.BinFilesPath, _txtLonDifFilePath.Text);
+                _lonDifFilePath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLonDifFilePath.Text);
             }
 
             // The text boxes hold bare file names. Those names are what get stored as parameter
@@ -329,15 +329,17 @@ namespace EvdaNor.Forms.TransForms
         /// <summary>
         /// Each file is copied into the data folder under the name shown in its text box. Without
         /// overwrite, an existing target raises IOException, and the user is then asked whether to
-        /// replace it. If the target does not exist, the IOException is only logged. Exceptions
-        /// other than IOException are not caught here.
+        /// replace it. If the target does not exist, the IOException is only logged. A file already
+        /// in the data folder is not copied onto itself. Exceptions other than IOException are not
+        /// caught here.
         /// </summary>
         public void CopyFiles()
         {
             string destPath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text);
             try
             {
-                File.Copy(_latDifFilePath, Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text), false);
+                if (_latDifFilePath != destPath)
+                    File.Copy(_latDifFilePath, Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text), false);
             }
             catch (IOException exc)
             {
@@ -358,7 +360,8 @@ namespace EvdaNor.Forms.TransForms
             destPath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLonDifFilePath.Text);
             try
             {
-                File.Copy(_lonDifFilePath, Path.Combine(EvdaNorPaths.BinFilesPath, _txtLonDifFilePath.Text), false);
+                if (_lonDifFilePath != destPath)
+                    File.Copy(_lonDifFilePath, Path.Combine(EvdaNorPaths.BinFilesPath, _txtLonDifFilePath.Text), false);
             }
             catch (IOException exc)
             {

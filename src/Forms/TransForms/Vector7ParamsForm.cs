@@ -314,9 +314,9 @@ namespace EvdaNor.Forms.TransForms
 
             if (_formMode == FormMode.EEdit)
             {
-                // Only the position vector model reuses its existing rows. Any other model id,
-                // including MDL_HELMERT, gets seven freshly created rows instead.
-                if (_transRow.TransformationModelID != MDL_POSITION_VECTOR_7_PARAM_TRANSFORMATION)
+                // A row of this form's own model (position vector or Helmert) reuses its existing
+                // rows. A row of another model gets seven freshly created rows instead.
+                if (_transRow.TransformationModelID != _transModelId)
                 {
                     TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(7);
                     createNew = true;

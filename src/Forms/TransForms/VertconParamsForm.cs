@@ -77,8 +77,11 @@ namespace EvdaNor.Forms.TransForms
         public void CopyFiles()
         {
             // Only the bare file name in the text box is kept, so the target is always inside
-            // BinFilesPath, whatever folder the source came from.
+            // BinFilesPath, whatever folder the source came from. A file already there is not
+            // copied onto itself.
             var heightFileName = Path.Combine(EvdaNorPaths.BinFilesPath, _txtHeightDifFilePath.Text);
+            if (_heightDifFilePath == heightFileName)
+                return;
             try
             {
                 // The first attempt never overwrites. An IOException, such as one raised for an
@@ -149,7 +152,7 @@ namespace EvdaNor.Forms.TransForms
             // back to BinFilesPath plus the name. For example, with the name "g.bin" and
             // BinFilesPath "C:\data", the path becomes "C:\data\g.bin".
             if (string.IsNullOrEmpty(_heightDifFilePath) || !File.Exists(_heightDifFilePath) || !_isCorrectTrans)
-                _heightDifFilePath = string.Format("{0}\\{1}", EvdaNorPaths.BinFilesPath, _txtHeightDifFilePath.Text);
+                _heightDifFilePath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtHeightDifFilePath.Text);
 
             if (string.IsNullOrEmpty(_txtHeightDifFilePath.Text))
             {

@@ -385,7 +385,8 @@ namespace EvdaNor.Forms.TransOneForm
                 return;
             }
 
-            if ((string) _cbxTransType.SelectedItem.Value == "MDL_GEOGRAPHIC2D_WITH_HEIGHT_OFFSETS")
+            if ((string) _cbxTransType.SelectedItem.Value == "MDL_GEOGRAPHIC2D_WITH_HEIGHT_OFFSETS" ||
+                (string) _cbxTransType.SelectedItem.Value == "MDL_VERTCON")
             {
                 if (!TransListForms.TransFormHelpers.TransFormErrorChecking.CheckSrcVertCs(_cbxSrcVertCs))
                 {
