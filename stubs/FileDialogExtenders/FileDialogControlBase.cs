@@ -2,9 +2,12 @@
 // on System.Windows.Forms. The original docks a user control inside the Windows open-file dialog
 // and reports every file the user highlights; here the control drives a plain OpenFileDialog and
 // reports the file the user confirms, so the subclass checks it and decides about OK the same way.
+// The control itself, the subclass's panel, is shown beside the dialog in a small borderless form.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Win32Types
@@ -26,7 +29,9 @@ namespace FileDialogExtenders
     /// A UserControl that owns an OpenFileDialog (MSDialog). ShowDialog applies the FileDlg*
     /// settings, calls OnPrepareMSDialog and shows the dialog; when the user confirms a file it
     /// raises EventFolderNameChanged and EventFileNameChanged, and returns OK only if the handlers
-    /// left FileDlgEnableOkBtn set, otherwise the dialog is shown again for another choice.
+    /// left FileDlgEnableOkBtn set, otherwise the dialog is shown again for another choice. While
+    /// the dialog is up, the control is shown beside it in a borderless form that is not modal, so
+    /// the user reads what the handlers wrote about the last file chosen.
     /// </summary>
     public class FileDialogControlBase : UserControl
     {
@@ -94,20 +99,42 @@ namespace FileDialogExtenders
                 msDialog.FileName = FileDlgFileName;
             OnPrepareMSDialog();
 
-            while (true)
+            // The panel goes to the right of the first form that shows after this call: the dialog.
+            var shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+            var panel = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, ClientSize = Size };
+            panel.Controls.Add(this);
+            EventHandler showPanel = (s, e) =>
             {
-                DialogResult result = msDialog.ShowDialog(owner);
-                if (result != DialogResult.OK)
-                    return result;
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != panel && !shown.Contains(f));
+                if (dialog == null || panel.Visible)
+                    return;
+                panel.Location = new Point(dialog.Right, dialog.Top);
+                panel.Show(owner);
+            };
+            Application.Idle += showPanel;
+            try
+            {
+                while (true)
+                {
+                    DialogResult result = msDialog.ShowDialog(owner);
+                    if (result != DialogResult.OK)
+                        return result;
 
-                string fileName = msDialog.FileName;
-                if (EventFolderNameChanged != null)
-                    EventFolderNameChanged(this, Path.GetDirectoryName(fileName));
-                if (EventFileNameChanged != null)
-                    EventFileNameChanged(this, fileName);
-                if (FileDlgEnableOkBtn)
-                    return DialogResult.OK;
-                msDialog.InitialDirectory = Path.GetDirectoryName(fileName);
+                    string fileName = msDialog.FileName;
+                    if (EventFolderNameChanged != null)
+                        EventFolderNameChanged(this, Path.GetDirectoryName(fileName));
+                    if (EventFileNameChanged != null)
+                        EventFileNameChanged(this, fileName);
+                    if (FileDlgEnableOkBtn)
+                        return DialogResult.OK;
+                    msDialog.InitialDirectory = Path.GetDirectoryName(fileName);
+                }
+            }
+            finally
+            {
+                Application.Idle -= showPanel;
+                panel.Controls.Remove(this);
+                panel.Dispose();
             }
         }
 

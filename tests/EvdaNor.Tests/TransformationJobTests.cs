@@ -290,6 +290,7 @@ namespace EvdaNor.Tests
             string vertcon = WriteFile(dir, "vertconw.94", w => VerificationFileTests.WriteNadconStyle(w, "VERTCON WEST", "VERTCON", 461, 3, -125f, 0.05f, 24f, 0.05f));
             var seen = new System.Collections.Generic.List<string>();
             bool refused = false;
+            string panel = null;
             using (var db = new TestDatabase())
             using (var main = new EvdaNorForm())
             {
@@ -334,6 +335,9 @@ namespace EvdaNor.Tests
                             All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = gsb;
                             All(d).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
                             refused = d.Visible;
+                            // The program's panel is shown beside the dialog, telling why.
+                            panel = Application.OpenForms.Cast<Form>().Where(w => w.Visible).SelectMany(w => w.Controls.OfType<CustomOpenFileDialog.MyOpenFileDialogControl>())
+                                .Select(c => Ui.Find<RadLabel>(c, "_lblFileFormatData").Text).Single();
                             All(d).OfType<Button>().First(b => b.Text.Contains("Cancel")).PerformClick();
                         });
                         Ui.Click(p, "_btnBrowse");
@@ -361,6 +365,7 @@ namespace EvdaNor.Tests
 
                 Assert.Equal(new[] { "TransFormErrorChecking.MB2", "TransEcefForm.MB1", "NadconParamsForm.MB6", "TransFormErrorChecking.MB3", "Geodetic2DDigitalParamsForm.MB1", "TransFormErrorChecking.MB4" }.Select(Dict.GetStr), seen);
                 Assert.True(refused);
+                Assert.Equal(Dict.GetStr("MyOpenFileDialogControl.UnknownFormat"), panel);
                 Assert.Equal(count, db.Read().Transformations.Count);
                 list.Close();
                 main.Close();
