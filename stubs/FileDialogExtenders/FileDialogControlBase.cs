@@ -105,8 +105,10 @@ namespace FileDialogExtenders
             panel.Controls.Add(this);
             EventHandler showPanel = (s, e) =>
             {
+                if (panel.Visible)
+                    return;
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != panel && !shown.Contains(f));
-                if (dialog == null || panel.Visible)
+                if (dialog == null)
                     return;
                 panel.Location = new Point(dialog.Right, dialog.Top);
                 panel.Show(owner);
