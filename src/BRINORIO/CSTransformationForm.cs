@@ -458,6 +458,7 @@ namespace BRINORIO
                 transformationsDropDown.Tag = nav1;
                 XPathNodeIterator iterator = nav1.Select("//TRANSFORM");
                 transformationsDropDown.ClearItems();
+                bool preSelected = false;
 
                 while (iterator.MoveNext())
                 {
@@ -468,11 +469,15 @@ namespace BRINORIO
 
                     // select transformation
                     if (strSel == "true")
+                    {
                         transformationsDropDown.Text = attribute;
+                        preSelected = true;
+                    }
                 }
 
-                // This overrides the pre-selected item and forces the first entry.
-                transformationsDropDown.SelectedIndex = 0;
+                // Without a pre-selected item, the first entry is chosen.
+                if (!preSelected)
+                    transformationsDropDown.SelectedIndex = 0;
             }
         }
 
