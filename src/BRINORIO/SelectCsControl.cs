@@ -37,8 +37,9 @@ namespace BRINORIO
 
                 if (coordinateSystem != null)
                 {
-                    // Nodes exist only for groups already expanded, so a system inside an
-                    // unexpanded group is not found and the owner text stays unchanged.
+                    // Nodes exist only for groups already expanded, so the groups on the path to
+                    // the system are expanded first to create its node.
+                    if (crs != null) ExpandGroupPath(coordinateSystem["GroupID"] as string);
                     TreeNode[] nodes = selectCSTreeView.Nodes.Find(coordinateSystem.CoordinateSystemID + "$" + coordinateSystem.CoordinateSystemZN, true);
                     if (nodes.Length > 0)
                     {
@@ -55,6 +56,16 @@ namespace BRINORIO
                     selectCSTreeView.SelectedNode = null;
                 }
             }
+        }
+
+        private void ExpandGroupPath(string groupID)
+        {
+            if (string.IsNullOrEmpty(groupID)) return;
+            CRSDataSet.CoordinateSystemGroupsRow group = crs.CoordinateSystemGroups.FindByGroupID(groupID);
+            if (group != null && !group.IsParentGroupNull())
+                ExpandGroupPath(group.ParentGroup);
+            TreeNode[] nodes = selectCSTreeView.Nodes.Find(groupID, true);
+            if (nodes.Length > 0) nodes[0].Expand();
         }
 
         /// <summary>
@@ -230,9 +241,9 @@ namespace BRINORIO
 
         private void selectCSControl_PostChanges(object sender, EventArgs e)
         {
-            // SelectedNode is read without a null check; only nodes with a Tag, which are
-            // coordinate systems, are taken as a choice.
-            if (selectCSTreeView.SelectedNode.Tag != null)
+            // Only a selected node with a Tag, which is a coordinate system, is taken as a
+            // choice.
+            if ((selectCSTreeView.SelectedNode != null) && (selectCSTreeView.SelectedNode.Tag != null))
             {
                 coordinateSystem = (CRSDataSet.CoordinateSystemsRow)selectCSTreeView.SelectedNode.Tag;
                 OwnerControl.Text = FullName(coordinateSystem);
