@@ -64,6 +64,7 @@ namespace EvdaNor.Controls
             if (_coordinateSystemGroup == null)
             {
                if (_messageBox) Logger.Error("_coordinateSystemGroup == null");
+               selectCSTreeView.Nodes.Clear();
                CreateChildren(null);
             }
             _coordinateSystemGroup = value;
@@ -177,8 +178,8 @@ namespace EvdaNor.Controls
 
       private void selectCSControl_PostChanges(object sender, EventArgs e)
       {
-         // SelectedNode is not checked for null before Tag is read.
-         if (selectCSTreeView.SelectedNode.Tag != null)
+         // SelectedNode is checked for null before Tag is read.
+         if (selectCSTreeView.SelectedNode != null && selectCSTreeView.SelectedNode.Tag != null)
          {
             _coordinateSystemGroup = (CRSDataSet.CoordinateSystemGroupsRow)selectCSTreeView.SelectedNode.Tag;
             OwnerControl.Text = FullName(_coordinateSystemGroup);
