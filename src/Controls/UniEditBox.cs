@@ -458,9 +458,8 @@ namespace EvdaNor.Controls
 
                     // Takes an optional leading sign or hemisphere, 1–3 degree digits, and
                     // optional minutes and seconds split by any non-digits, then an optional
-                    // trailing hemisphere. Seconds match only with a decimal part, so "30″" alone
-                    // adds no seconds.
-                    var regex = new Regex(@"(?<A>[+|-|W|E|N|S]?)(?<D>\d{1,3})(?:\D+(?<M>\d{1,2})(?:\D+(?<S>\d{1,2}(?:\.\d{1,}))?)?)?[^\dWENS]*(?<B>[W|E|N|S]?)");
+                    // trailing hemisphere. Seconds match with or without a decimal part.
+                    var regex = new Regex(@"(?<A>[-+WENS]?)(?<D>\d{1,3})(?:\D+(?<M>\d{1,2})(?:\D+(?<S>\d{1,2}(?:\.\d{1,})?))?)?[^\dWENS]*(?<B>[W|E|N|S]?)");
                     Match m = regex.Match(txt);
 
                     int sign = 1;
@@ -524,15 +523,15 @@ namespace EvdaNor.Controls
 
         #region OnLeave
         /// <summary>
-        /// LeaveEvent normalizes the text before PushEnterKeyEvent parses it, so blank mask
-        /// positions already read as zeros.
+        /// PushEnterKeyEvent parses the text first, then LeaveEvent normalizes it, as on Enter.
         /// </summary>
         protected override void OnLeave(EventArgs e)
         {
+            PushEnterKeyEvent();
+
             LeaveEvent();
 
             preValue = this.Text;
-            PushEnterKeyEvent();
             
             base.OnLeave(e);
         }
@@ -1263,9 +1262,8 @@ namespace EvdaNor.Controls
             }
             else if (MaskType == MaskTypeEnum.numeric)
             {
-                // In numeric mode the raw text is given to Value and read back, so the base
-                // control normalizes it.
-                this.Value = str;
+                // In numeric mode the text is rebuilt from the evaluated Value, so the Text
+                // setter normalizes it.
                 this.Text = this.Value.ToString();
             }
 
