@@ -400,6 +400,9 @@ namespace EvdaNor.DbObjects
                                     {
                                         SetDeleteCommand(dataAdapter.DeleteCommand, "DELETE FROM LocalizedNames WHERE ObjectID = @p0", csZoneId);
                                     }
+                                // Without a cached row the type is unknown, so names under either id are removed.
+                                else
+                                    SetDeleteCommand(dataAdapter.DeleteCommand, "DELETE FROM LocalizedNames WHERE ObjectID = @p0 OR ObjectID = @p1", csId, csZoneId);
                                 dataAdapter.DeleteCommand.ExecuteNonQuery();
                                 // The row is marked deleted only after the name delete has run, so
                                 // its type can be read before that point.
