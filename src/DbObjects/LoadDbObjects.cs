@@ -228,6 +228,7 @@ namespace EvdaNor.DbObjects
                                                                                                  coordinateSystemZn) !=
                     null && _crsDataSet.CoordinateSystems.FindByCoordinateSystemIDCoordinateSystemZN(
                         coordinateSystemId, coordinateSystemZn).CoordinateSystemType == "VERTICAL" &&
+                    !transRow.IsTransformationModelIDNull() &&
                     transRow.TransformationModelID == "MDL_GEOGRAPHIC2D_WITH_HEIGHT_OFFSETS")
                 {
                     continue;
@@ -331,9 +332,9 @@ namespace EvdaNor.DbObjects
                                        transRow.TargetCoordinateSystemID == coordinateSystemId ||
                                        transRow.SourceVerticalSystemID == coordinateSystemId ||
                                        transRow.TargetVerticalSystemID == coordinateSystemId
+                                   where !transRow.IsTransformationModelIDNull()
                                    where transRow.TransformationModelID != "MDL_VERTCON" &&
                                          transRow.TransformationModelID != "MDL_SCRIPT"
-                                   where !transRow.IsTransformationModelIDNull()
                                    select new
                                    {
                                        transRow,
