@@ -146,6 +146,8 @@ namespace EvdaNor.DbObjects
                     // whole save is abandoned before any database write.
                     if (localizedNameZnRow == null) return;
                     localizedNameZnRow = _crsDataSet.LocalizedNames.NewLocalizedNamesRow();
+                    localizedNameZnRow.ObjectID = csDbItem.CoordinateSystemZn;
+                    localizedNameZnRow.LanguageID = csDbItem.LanguageId;
                 }
 
                 // When a new zone row is created, the previous name stays empty. The English
@@ -378,6 +380,8 @@ namespace EvdaNor.DbObjects
                 localizedNameRow.ObjectID = elDbItem.EllipsoidId;
                 localizedNameRow.LanguageID = elDbItem.LanguageId;
                 localizedNameRow.LocalizedName = elDbItem.LocalizedName;
+                if (createNewLocalizedName)
+                    _crsDataSet.LocalizedNames.AddLocalizedNamesRow(localizedNameRow);
 
                 if (!createNew)
                 {
@@ -403,7 +407,7 @@ namespace EvdaNor.DbObjects
             ellipsoidRow.Remarks = elDbItem.Remarks;
             // New rows must be added to the table. For an ellipsoid that only gained a name in a
             // new language, the row already exists in the table.
-            if (createNew || createNewLocalizedName)
+            if (createNew)
                 _crsDataSet.Ellipsoids.AddEllipsoidsRow(ellipsoidRow);
 
             #region insert in DB
@@ -500,15 +504,18 @@ namespace EvdaNor.DbObjects
             {
                 localizedNameRow = _crsDataSet.LocalizedNames.FindByObjectIDLanguageID(trDbItem.TransformationId, "en-US");
                 if (localizedNameRow == null) return;
+                projName = localizedNameRow.LocalizedName;
                 localizedNameRow = _crsDataSet.LocalizedNames.NewLocalizedNamesRow();
             }
 
             var prevTrName = localizedNameRow.LocalizedName;
             localizedNameRow.ObjectID = transformationRow.TransformationID;
             localizedNameRow.LanguageID = trDbItem.LanguageId;
-            // For projections the name always comes from GenerateProjId. Updating an existing
-            // projection therefore sets its name to the empty projName.
+            // For new projections the name comes from GenerateProjId. An existing projection keeps
+            // its stored name, and a name in a new language starts from the English one.
+            if (!createNew && localizedNameRow.RowState != DataRowState.Detached) projName = prevTrName;
             localizedNameRow.LocalizedName = projection ? projName : trDbItem.LocalizedName;
+            if (!createNew && localizedNameRow.RowState == DataRowState.Detached) _crsDataSet.LocalizedNames.AddLocalizedNamesRow(localizedNameRow);
 
             if (!createNew)
             {
