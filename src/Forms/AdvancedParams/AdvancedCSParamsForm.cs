@@ -252,9 +252,12 @@ namespace EvdaNor.Forms.AdvancedParams
             }
 
             // The commands are attached only after the lists are loaded and the initial selection
-            // is made, so the delete actions act on a populated list.
+            // is made, so the delete actions act on a populated list. With no initial selection
+            // the delete buttons are turned off.
             _btnDeletePM.Cmd = new CommonCommand(DeletePrimeMeridian);
             _btnDeleteArea.Cmd = new CommonCommand(DeleteArea);
+            _cbxPrimeMeridian_SelectedIndexChanged(_cbxPrimeMeridian, null);
+            _cbxArea_SelectedIndexChanged(_cbxArea, null);
         }
 
         private string GetPrimeMeridianToolTip(RadListDataItem radListDataItem)
@@ -399,7 +402,10 @@ namespace EvdaNor.Forms.AdvancedParams
         // ReSharper restore UnusedParameter.Local
         {
             if (_cbxPrimeMeridian.SelectedItem == null)
+            {
+                _btnDeletePM.Enabled = false;
                 return;
+            }
             // Deletion is offered only for an editable meridian that no coordinate system
             // references. This keeps the delete command from removing a row that is still in use.
             if (((CRSDataSet.PrimeMeridiansRow)_cbxPrimeMeridian.SelectedItem.Value).Editable && ((CRSDataSet.PrimeMeridiansRow)_cbxPrimeMeridian.SelectedItem.Value).GetCoordinateSystemsRows().Length == 0)
@@ -413,7 +419,10 @@ namespace EvdaNor.Forms.AdvancedParams
         // ReSharper restore UnusedParameter.Local
         {
             if (_cbxArea.SelectedItem == null)
+            {
+                _btnDeleteArea.Enabled = false;
                 return;
+            }
             // The same rule applies to areas: an area can be deleted only if it is editable and no
             // coordinate system row refers to it.
             if (((CRSDataSet.GeographicAreasRow)_cbxArea.SelectedItem.Value).Editable && ((CRSDataSet.GeographicAreasRow)_cbxArea.SelectedItem.Value).GetCoordinateSystemsRows().Length == 0)
