@@ -705,7 +705,8 @@ namespace EvdaNor.Forms.CsForms
 		{
 			// The current values are stashed rather than dropped. Switching back to the stored
 			// projection type can then bring them back through RestoreTransValues.
-			_trValuesRowsOld = _trValuesRows;
+			if (_trValuesRowsOld == null)
+				_trValuesRowsOld = _trValuesRows;
 			_trValuesRows = null;
 		}
 
@@ -715,6 +716,7 @@ namespace EvdaNor.Forms.CsForms
 			// This restores whatever was last stashed, which may be null if nothing was stashed
 			// yet.
 			_trValuesRows = _trValuesRowsOld;
+			_trValuesRowsOld = null;
 		}
 	}
 }
