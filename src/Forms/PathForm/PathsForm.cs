@@ -161,7 +161,16 @@ namespace EvdaNor.Forms.PathForm
 
             // The database is opened only after File.Exists succeeds, so a missing path gets its
             // own message instead of an SQLite error.
-            if (!CheckDbFile())
+            bool dbValid;
+            try
+            {
+                dbValid = CheckDbFile();
+            }
+            catch (SQLiteException)
+            {
+                dbValid = false;
+            }
+            if (!dbValid)
             {
                 EvdaNorMessageBox.Show(Dict.GetStr("PathsForm.MB6"), Dict.GetStr("MB.Caption"),
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
