@@ -278,10 +278,10 @@ namespace EvdaNor.Forms.ProjectionForms
             }
             if (this._transRow != null)
             {
-                // Existing values are loaded only when the stored model ID equals TRANS_MODEL_ID.
-                // A transformation stored under the V2 model ID therefore falls to the else branch
-                // and opens with every field at zero.
-                if (this._transRow.TransformationModelID == TRANS_MODEL_ID)
+                // Existing values are loaded only when the stored model ID equals TRANS_MODEL_ID
+                // or this form's own model ID. Any other model falls to the else branch and opens
+                // with every field at zero.
+                if (this._transRow.TransformationModelID == TRANS_MODEL_ID || this._transRow.TransformationModelID == this._transModelId)
                 {
                     // Each stored parameter row fills one field. A row with an unknown or null
                     // parameter ID throws and stops the load, leaving the fields already set in
@@ -380,7 +380,7 @@ namespace EvdaNor.Forms.ProjectionForms
                 // A transformation that is switching to this projection from another model has no
                 // rows with these parameter IDs. It gets seven fresh rows instead of reusing the
                 // old ones, which belong to the other model.
-                if (this._transRow.TransformationModelID != TRANS_MODEL_ID)
+                if (this._transRow.TransformationModelID != TRANS_MODEL_ID && this._transRow.TransformationModelID != this._transModelId)
                 {
                     this.TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(7);
                     addNew = true;
@@ -407,8 +407,8 @@ namespace EvdaNor.Forms.ProjectionForms
 
                 newTransValues = this._parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();
                 // _transModelId, not TRANS_MODEL_ID, is used here, so the V2 factory's form writes
-                // rows under the V2 model ID. Reads and the EEdit check compare against
-                // TRANS_MODEL_ID only.
+                // rows under the V2 model ID. Reads and the EEdit check accept both
+                // TRANS_MODEL_ID and this form's own model ID.
                 newTransValues.TransformationModelID = this._transModelId;
                 newTransValues.TransformationParameterID = PAR_LATITUDE_OF_PROJECTION_CENTRE;
                 newTransValues.DoubleValue = (double) this._txtLatProjCenter.FieldValue;
