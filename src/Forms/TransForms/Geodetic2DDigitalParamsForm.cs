@@ -180,7 +180,7 @@ namespace EvdaNor.Forms.TransForms
         Logger.Error(ioException.Message, ioException);
         // Any IOException lands here; when no file exists at the target the error is only logged
         // and nothing is copied.
-        if (File.Exists(copiedPath) && EvdaNorMessageBox.Show(string.Format(Dict.GetStr("GeoidForm.MB11"), copiedPath), Dict.GetStr("MB.Caption"), System.Windows.Forms.MessageBoxButtons.YesNo,
+        if (File.Exists(copiedPath) && !string.Equals(Path.GetFullPath(_filePath), Path.GetFullPath(copiedPath), StringComparison.OrdinalIgnoreCase) && EvdaNorMessageBox.Show(string.Format(Dict.GetStr("GeoidForm.MB11"), copiedPath), Dict.GetStr("MB.Caption"), System.Windows.Forms.MessageBoxButtons.YesNo,
            System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
           File.Copy(_filePath, copiedPath, true);
@@ -302,37 +302,6 @@ namespace EvdaNor.Forms.TransForms
       }
    
 
-    #region новые параметры
-      // Rows are created or updated before the file is checked, so a file that fails the check
-      // below still leaves the parameter value changed.
-      if (isNeedNewTValues)
-      {
-        TransformationValuesRow _tValuesRow = _parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();
-        _tValuesRow.TransformationModelID = MDL_GEODETIC_2_D_DIGITAL_MODEL;
-        _tValuesRow.TransformationParameterID = PAR_LATITUDE_AND_LONGITUDE_DIFFERENCE_FILE;
-        _tValuesRow.StringValue = _txtFilePath.Text;
-        _tValuesRow.Editable = true;
-        TransformationValuesRows.Add(_tValuesRow);
-
-      }
-      else
-      {
-        if (TransformationValuesRows != null)
-          foreach (TransformationValuesRow row in TransformationValuesRows)
-          {
-            switch (row.TransformationParameterID)
-            {
-              case PAR_LATITUDE_AND_LONGITUDE_DIFFERENCE_FILE:
-                row.StringValue = _txtFilePath.Text;
-                break;
-              // Any parameter other than the difference file throws, so this model accepts only
-              // that one parameter.
-              default:
-                throw new EvdaNorUIException(Dict.GetStr("Geodetic2DDigitalParamsForm.TransParNotSupported"));
-            }
-          }
-      }
-      #endregion
       // These values go in as the expected system, transformation and format; the verifier may
       // overwrite them through ref, and the copy kept below lets the result be compared with what
       // was asked for.
@@ -367,6 +336,37 @@ namespace EvdaNor.Forms.TransForms
         _isCorrectTrans = false;
         return;
       }
+
+    #region новые параметры
+      // Rows are created or updated only after the file has passed the check above.
+      if (isNeedNewTValues)
+      {
+        TransformationValuesRow _tValuesRow = _parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();
+        _tValuesRow.TransformationModelID = MDL_GEODETIC_2_D_DIGITAL_MODEL;
+        _tValuesRow.TransformationParameterID = PAR_LATITUDE_AND_LONGITUDE_DIFFERENCE_FILE;
+        _tValuesRow.StringValue = _txtFilePath.Text;
+        _tValuesRow.Editable = true;
+        TransformationValuesRows.Add(_tValuesRow);
+
+      }
+      else
+      {
+        if (TransformationValuesRows != null)
+          foreach (TransformationValuesRow row in TransformationValuesRows)
+          {
+            switch (row.TransformationParameterID)
+            {
+              case PAR_LATITUDE_AND_LONGITUDE_DIFFERENCE_FILE:
+                row.StringValue = _txtFilePath.Text;
+                break;
+              // Any parameter other than the difference file throws, so this model accepts only
+              // that one parameter.
+              default:
+                throw new EvdaNorUIException(Dict.GetStr("Geodetic2DDigitalParamsForm.TransParNotSupported"));
+            }
+          }
+      }
+      #endregion
 
       DialogResult = System.Windows.Forms.DialogResult.OK;            
       Close();
