@@ -185,7 +185,7 @@ namespace EvdaNor.Forms.TransForms {
 
 		private void _btnOk_Click(object sender, EventArgs e) {
 			// Only a new transformation gets a value row. When editing, TransformationValuesRows
-			// stays null.
+			// stays null and the existing file row is updated in place.
 			if (_transRow == null) {
 				TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(1);
 				// NewTransformationValuesRow returns a detached row, and this form does not add it
@@ -196,6 +196,12 @@ namespace EvdaNor.Forms.TransForms {
 				newTransRow.StringValue = _txtFilePath.Text;
 				newTransRow.Editable = true;
 				TransformationValuesRows.Add(newTransRow);
+			} else {
+				foreach (CRSDataSet.TransformationValuesRow transformationValuesRow in _transRow.GetTransformationValuesRows()) {
+					if (transformationValuesRow.TransformationParameterID == PAR_GEOID_MODEL_FILE) {
+						transformationValuesRow.StringValue = _txtFilePath.Text;
+					}
+				}
 			}
 			Close();
 		}
