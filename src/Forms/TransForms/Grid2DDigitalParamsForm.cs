@@ -99,6 +99,8 @@ namespace EvdaNor.Forms.TransForms
         public void CopyFiles()
         {
             string destFileName = Path.Combine(EvdaNorPaths.BinFilesPath, Path.GetFileName(_eastNorthDifFilePath));
+            if (string.Equals(Path.GetFullPath(_eastNorthDifFilePath), Path.GetFullPath(Path.Combine(EvdaNorPaths.BinFilesPath, _txtEastNorthDifFilePath.Text)), StringComparison.OrdinalIgnoreCase))
+                return;
             try
             {
                 // Overwrite is false so an existing grid file is replaced only after the user
