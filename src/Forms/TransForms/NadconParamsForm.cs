@@ -124,7 +124,7 @@ namespace EvdaNor.Forms.TransForms
             if (string.IsNullOrEmpty(_latDifFilePath) || !File.Exists(_latDifFilePath) || !_isCorrectTrans )
             {
                 // The latitude path is also rebuilt when _isCorrectTrans is false. The Browse
-                // handlers set that flag only after a longitude file is picked.
+                // handlers set that flag whenever a file is picked.
                 _latDifFilePath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text);
             }
             if (string.IsNullOrEmpty(_lonDifFilePath) || !File.Exists(_lonDifFilePath) )
@@ -187,6 +187,47 @@ namespace EvdaNor.Forms.TransForms
                 EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB5"),
                                          Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 DialogResult = DialogResult.None;
+                return;
+            }
+
+            // These are the expected values. VerifyFl may overwrite them through ref with what it
+            // detects in the file, and they are compared afterwards.
+            TransFileParsers.VerificationFile.TypeSyst csType = TransFileParsers.VerificationFile.TypeSyst.Geodetic;
+            TransFileParsers.VerificationFile.TypeTrans transType = TransFileParsers.VerificationFile.TypeTrans.DigMdl;
+            TransFileParsers.VerificationFile.TypeTrans transTypeCurrect = transType;
+            var fileFormat = TransFileParsers.VerificationFile.FormatFl.Nadcon;
+
+            // Each of the four slots starts as "-".
+            var lineWithError = new string[4];
+            for (int i = 0; i < 4; i++) lineWithError[i] = @"-";
+
+            // Only the latitude file is parsed here. The longitude file has been checked only for
+            // existence, extension and base name.
+            if (TransFileParsers.VerificationFile.VerifyFl(_latDifFilePath, ref csType,
+                                        ref transType, ref fileFormat, ref lineWithError))
+            {
+                // All three failure branches show the same message and clear _isCorrectTrans. The
+                // next OK click then rebuilds the latitude path from the data folder.
+                if (transType != transTypeCurrect)
+                {
+                    EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB6"),
+                                       Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _isCorrectTrans = false;
+                    return;
+                }
+                if (fileFormat != TransFileParsers.VerificationFile.FormatFl.Nadcon)
+                {
+                    EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB6"),
+                                       Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _isCorrectTrans = false;
+                    return;
+                }
+            }
+            else
+            {
+                EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB6"),
+                                       Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _isCorrectTrans = false;
                 return;
             }
 
@@ -258,49 +299,8 @@ namespace EvdaNor.Forms.TransForms
                 }
             }
 
-            // These are the expected values. VerifyFl may overwrite them through ref with what it
-            // detects in the file, and they are compared afterwards.
-            TransFileParsers.VerificationFile.TypeSyst csType = TransFileParsers.VerificationFile.TypeSyst.Geodetic;
-            TransFileParsers.VerificationFile.TypeTrans transType = TransFileParsers.VerificationFile.TypeTrans.DigMdl;
-            TransFileParsers.VerificationFile.TypeTrans transTypeCurrect = transType;
-            var fileFormat = TransFileParsers.VerificationFile.FormatFl.Nadcon;
-
-            // Each of the four slots starts as "-".
-            var lineWithError = new string[4];
-            for (int i = 0; i < 4; i++) lineWithError[i] = @"-";
-
-            // Only the latitude file is parsed here. The longitude file has been checked only for
-            // existence, extension and base name.
-            if (TransFileParsers.VerificationFile.VerifyFl(_latDifFilePath, ref csType,
-                                        ref transType, ref fileFormat, ref lineWithError))
-            {
-                // All three failure branches show the same message and clear _isCorrectTrans. The
-                // next OK click then rebuilds the latitude path from the data folder.
-                if (transType != transTypeCurrect)
-                {
-                    EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB6"),
-                                       Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    _isCorrectTrans = false;
-                    return;
-                }
-                if (fileFormat != TransFileParsers.VerificationFile.FormatFl.Nadcon)
-                {
-                    EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB6"),
-                                       Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    _isCorrectTrans = false;
-                    return;
-                }
-            }
-            else
-            {
-                EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB6"),
-                                       Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _isCorrectTrans = false;
-                return;
-            }
-
-            // OK is returned only after every check above has passed. The parameter rows above may
-            // already have been changed by the time a later check fails.
+            // OK is returned only after every check above has passed. The parameter rows are
+            // changed only after the checks have passed.
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -338,7 +338,7 @@ namespace EvdaNor.Forms.TransForms
             string destPath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text);
             try
             {
-                if (_latDifFilePath != destPath)
+                if (!IsSamePath(_latDifFilePath, destPath))
                     File.Copy(_latDifFilePath, Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatDifFilePath.Text), false);
             }
             catch (IOException exc)
@@ -360,7 +360,7 @@ namespace EvdaNor.Forms.TransForms
             destPath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLonDifFilePath.Text);
             try
             {
-                if (_lonDifFilePath != destPath)
+                if (!IsSamePath(_lonDifFilePath, destPath))
                     File.Copy(_lonDifFilePath, Path.Combine(EvdaNorPaths.BinFilesPath, _txtLonDifFilePath.Text), false);
             }
             catch (IOException exc)
@@ -376,6 +376,11 @@ namespace EvdaNor.Forms.TransForms
                     }
                 }
             }
+        }
+
+        private static bool IsSamePath(string first, string second)
+        {
+            return string.Equals(Path.GetFullPath(first), Path.GetFullPath(second), StringComparison.OrdinalIgnoreCase);
         }
 
         private void _btnBrowseLat_Click(object sender, EventArgs e)
@@ -396,6 +401,7 @@ namespace EvdaNor.Forms.TransForms
                     // path is kept for validation and for copying.
                     _txtLatDifFilePath.Text = Path.GetFileName(openLas.MSDialog.FileName);
                     _latDifFilePath = openLas.MSDialog.FileName;
+                    _isCorrectTrans = true;
                 }
             }
         }
