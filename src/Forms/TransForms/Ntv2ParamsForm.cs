@@ -59,6 +59,8 @@ namespace EvdaNor.Forms.TransForms
       // The text box holds only the file name, so the copy always lands directly in the data
       // folder under that name.
       var copyTo = Path.Combine(EvdaNorPaths.BinFilesPath, _txtLatLonDifFilePath.Text);
+      if (string.Equals(Path.GetFullPath(_latLonDifFilePath), Path.GetFullPath(copyTo), StringComparison.OrdinalIgnoreCase))
+        return;
       try
       {
         // overwrite is false so that an existing file in the data folder is never replaced without
@@ -279,29 +281,6 @@ namespace EvdaNor.Forms.TransForms
 
           TransformationValuesRows.Add(lagRow);
         }
-        else
-        {
-          // EEdit and MDL is the same
-          // update values
-          if (TransformationValuesRows != null)
-          {
-            foreach (CRSDataSet.TransformationValuesRow valuesRow in TransformationValuesRows)
-            {
-              switch (valuesRow.TransformationParameterID)
-              {
-                case PAR_LATITUDE_AND_LONGITUDE_DIFFERENCE_FILE:
-                  valuesRow.StringValue = _txtLatLonDifFilePath.Text; 
-                  break;
-                default:
-                  // Only the file parameter is expected on this model; any other parameter ID
-                  // stops the save with an exception.
-                  throw new EvdaNorUIException(Dict.GetStr("Geodetic2DDigitalParamsForm.TransParNotSupported"));
-              }
-            }
-
-          }
-        }
-
         // deep verification for NTv2 format - only this is allowed for Ntv2 transformation
         var myCsType = VerificationFile.TypeSyst.Geodetic;
         var myTransType = VerificationFile.TypeTrans.DigMdl;
@@ -324,7 +303,7 @@ namespace EvdaNor.Forms.TransForms
                 _isCorrectTrans = false;
                 return;
             }
-          if (myFileFormat != VerificationFile.FormatFl.DravirixDigMdl)
+          if (myFileFormat != VerificationFile.FormatFl.Ntv2)
           {
             EvdaNorMessageBox.Show(Dict.GetStr("Ntv2ParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             _isCorrectTrans = false;
@@ -336,6 +315,29 @@ namespace EvdaNor.Forms.TransForms
             EvdaNorMessageBox.Show(Dict.GetStr("Ntv2ParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             _isCorrectTrans = false;
             return;
+        }
+
+        if (!needNewParameters)
+        {
+          // EEdit and MDL is the same
+          // update values
+          if (TransformationValuesRows != null)
+          {
+            foreach (CRSDataSet.TransformationValuesRow valuesRow in TransformationValuesRows)
+            {
+              switch (valuesRow.TransformationParameterID)
+              {
+                case PAR_LATITUDE_AND_LONGITUDE_DIFFERENCE_FILE:
+                  valuesRow.StringValue = _txtLatLonDifFilePath.Text; 
+                  break;
+                default:
+                  // Only the file parameter is expected on this model; any other parameter ID
+                  // stops the save with an exception.
+                  throw new EvdaNorUIException(Dict.GetStr("Geodetic2DDigitalParamsForm.TransParNotSupported"));
+              }
+            }
+
+          }
         }
 
         // DialogResult is set only after every check passes; each failed check returns early and
