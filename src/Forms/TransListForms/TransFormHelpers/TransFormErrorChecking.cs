@@ -49,7 +49,7 @@ namespace EvdaNor.Forms.TransListForms.TransFormHelpers {
         private static bool CheckTransSrcTgt(RadDropDownList cbxSrc, RadDropDownList cbxTarget) {
             // Compares the selected items' values, so two entries with different display text but
             // the same value count as the same system.
-            if (cbxSrc.SelectedItem.Value == cbxTarget.SelectedItem.Value) {
+            if (object.Equals(cbxSrc.SelectedItem.Value, cbxTarget.SelectedItem.Value)) {
                 EvdaNorMessageBox.Show(Dict.GetStr("TransFormErrorChecking.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             } else
