@@ -133,6 +133,8 @@ namespace EvdaNor.Forms.TransOneForm
                 _cbxSrc.SelectedIndex = _cbxSrc.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow.SourceCoordinateSystemID));
                 _cbxTarget.SelectedIndex = _cbxTarget.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow.TargetCoordinateSystemID));
                 _chkPreferable.Checked = _transRow.Preferable;
+                _areaId = _transRow.AreaID;
+                _infoSrc = _transRow.IsInformationSourceNull() ? string.Empty : _transRow.InformationSource;
 
                 // Copies the stored value rows into a separate list so the parameters dialog can
                 // replace the list without touching the row's own collection.
