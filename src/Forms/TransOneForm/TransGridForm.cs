@@ -238,8 +238,9 @@ namespace EvdaNor.Forms.TransOneForm
     private void ResetTransValues()
     {
       // The current rows are kept so RestoreTransValues can bring them back if the user returns to
-      // the original model.
-      _trValuesRowsOld = _trValuesRows;
+      // the original model. A saved copy is kept until it has been restored.
+      if (_trValuesRowsOld == null)
+        _trValuesRowsOld = _trValuesRows;
       _trValuesRows = null;
     }
 
@@ -249,6 +250,7 @@ namespace EvdaNor.Forms.TransOneForm
     private void RestoreTransValues()
     {
       _trValuesRows = _trValuesRowsOld;
+      _trValuesRowsOld = null;
     }
 
     private void TransGridForm_Load(object sender, EventArgs e)
