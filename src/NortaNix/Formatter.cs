@@ -119,12 +119,12 @@ namespace NortaNix
 		{
 			IsLatitude = isLatitude;
 
-			// Seconds always show two integer digits. For example, decimalPlaces 2 with a "."
-			// separator gives "00.00". Zero or negative gives "00".
+			// Seconds always show two integer digits. For example, decimalPlaces 2 gives the
+			// format "00.00". Zero or negative gives "00".
 			SecondsFormat = "00";
 			if (decimalPlaces > 0)
 			{
-				SecondsFormat += System.Windows.Forms.Application.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+				SecondsFormat += ".";
 				while (decimalPlaces-- > 0)
 					SecondsFormat += "0";
 			}
@@ -142,7 +142,7 @@ namespace NortaNix
 			SecondsFormat = "00";
 			if (decimalPlaces > 0)
 			{
-				SecondsFormat += System.Windows.Forms.Application.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+				SecondsFormat += ".";
 				while (decimalPlaces-- > 0)
 					SecondsFormat += "0";
 			}
