@@ -71,12 +71,12 @@ namespace NortaNix
             return GetLocalizedName(id, crs);
         }
         /// <summary>
-        /// Rebuilds the format string and conversion factor for a unit. isDMS and the compass
-        /// letters are never reset here, so a formatter that once received the DMS unit keeps that
-        /// state.
+        /// Rebuilds the format string and conversion factor for a unit. isDMS is cleared on each
+        /// call and set again only for the DMS unit; the compass letters are never reset here.
         /// </summary>
         public void Set(EvdaNor.CRSDataSet.UnitOfMeasureRow uom, FormatPrecision precision, bool bLongitude, bool showUnit)
         {
+            this.isDMS = false;
             if (uom != null)
             {
                 this.unitAbbr = GetLocalizedAbbreviation(uom.UnitID, uom.Table.DataSet as EvdaNor.CRSDataSet);
@@ -130,11 +130,11 @@ namespace NortaNix
             {
                 this.unitAbbr = "";
                 this.conversionFactor = 1.0;
-                if (uom.UnitType == "length")
+                if (uom == null || uom.UnitType == "length")
                 {
                     this.unitFormat = string.Format("{{0:0.{0}}}", "".PadRight((int)precision, '0'));
                 }
-                if (uom.UnitType == "angle")
+                if (uom != null && uom.UnitType == "angle")
                 {
                     this.unitFormat = string.Format("{{0:0.{0}}}", "".PadRight((int)precision + 7, '0'));
                 }
