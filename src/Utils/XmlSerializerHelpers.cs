@@ -26,7 +26,7 @@ namespace EvdaNor.Utils
         {
             if (!File.Exists(fileName)) return default(T) != null ? default(T) : new T();
 
-            using (FileStream stream = new FileStream(fileName, FileMode.Open))
+            using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
                 return (T)serializer.Deserialize(stream);
