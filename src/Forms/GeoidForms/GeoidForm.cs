@@ -118,6 +118,8 @@ namespace EvdaNor.Forms.GeoidForms
                 // writes as the model file parameter.
                 _txtGeoidFile.Text = _transRow.GetTransformationValuesRows()[0].StringValue;
                 _txtComments.Text = !_transRow.IsRemarksNull() ? _transRow.Remarks : string.Empty;
+                _areaId = _transRow.AreaID;
+                _infoSrc = _transRow.IsInformationSourceNull() ? string.Empty : _transRow.InformationSource;
                 var sourceCs = _parameterContext.LoadDbObjects.GetNameById(_transRow.SourceCoordinateSystemID);
                 // A non-empty zone is shown as "name / zone", the form the base list entries must
                 // have for the exact match to find them.

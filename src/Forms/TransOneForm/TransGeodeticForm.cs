@@ -196,6 +196,8 @@ namespace EvdaNor.Forms.TransOneForm
                                             _cbxTarget.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow.TargetVerticalSystemID)) :
                                             _cbxTarget.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow.TargetCoordinateSystemID));
                 _chkPreferable.Checked = _transRow.Preferable;
+                _areaId = _transRow.AreaID;
+                _infoSrc = _transRow.IsInformationSourceNull() ? string.Empty : _transRow.InformationSource;
                 // Copies the child value rows into a list owned by this form, so they can be
                 // replaced from the parameters dialog or reset on a model change.
                 _trValuesRows = new List<CRSDataSet.TransformationValuesRow>(_transRow.GetTransformationValuesRows().Length);

@@ -302,6 +302,8 @@ namespace EvdaNor.Forms.TransOneForm
         _cbxSrc.SelectedIndex = _cbxSrc.FindStringExact(src);
         _cbxTarget.SelectedIndex = _cbxTarget.FindStringExact(target);
         _chkPreferable.Checked = _transRow.Preferable;
+        _areaId = _transRow.AreaID;
+        _infoSrc = _transRow.IsInformationSourceNull() ? String.Empty : _transRow.InformationSource;
 
         // Сохраняем трансформационные строки для возможности дальнейшей передачи их в TransFormParamsForm
         _trValuesRows = new List<CRSDataSet.TransformationValuesRow>(_transRow.GetTransformationValuesRows().Length);

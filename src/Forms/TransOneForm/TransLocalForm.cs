@@ -240,6 +240,8 @@ namespace EvdaNor.Forms.TransOneForm
 
                 _txtTransType.Text = Dict.GetStr(_transRow.TransformationModelID);
                 _chkPreferable.Checked = _transRow.Preferable;
+                _areaId = _transRow.AreaID;
+                _infoSrc = _transRow.IsInformationSourceNull() ? string.Empty : _transRow.InformationSource;
 
                 // Copies the stored value rows into the list so that saving without opening the
                 // parameters form keeps the existing values.

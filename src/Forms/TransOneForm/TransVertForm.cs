@@ -177,6 +177,8 @@ namespace EvdaNor.Forms.TransOneForm
 				_cbxSrcCs.SelectedIndex = _cbxSrcCs.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow.SourceVerticalSystemID));
 				_cbxTargetCs.SelectedIndex = _cbxTargetCs.FindStringExact(_parameterContext.LoadDbObjects.GetNameById(_transRow.TargetVerticalSystemID));
 				_chkPreferable.Checked = _transRow.Preferable;
+				_areaId = _transRow.AreaID;
+				_infoSrc = _transRow.IsInformationSourceNull() ? string.Empty : _transRow.InformationSource;
 				_trValuesRows = new List<CRSDataSet.TransformationValuesRow>(_transRow.GetTransformationValuesRows().Length);
 				foreach (CRSDataSet.TransformationValuesRow transValRow in _transRow.GetTransformationValuesRows()) {
 					_trValuesRows.Add(transValRow);
