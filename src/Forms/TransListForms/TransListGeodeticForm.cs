@@ -238,7 +238,7 @@ namespace EvdaNor.Forms.TransListForms
 			// 
 			// _btnParams
 			// 
-			this._btnParams.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this._btnParams.DialogResult = System.Windows.Forms.DialogResult.None;
 			resources.ApplyResources(this._btnParams, "_btnParams");
 			this._btnParams.Name = "_btnParams";
 			this._btnParams.ThemeName = "Office2007Silver";

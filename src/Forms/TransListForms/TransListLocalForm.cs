@@ -270,7 +270,7 @@ namespace EvdaNor.Forms.TransListForms
             // 
             // _btnParams
             // 
-            _btnParams.DialogResult = DialogResult.OK;
+            _btnParams.DialogResult = DialogResult.None;
             resources.ApplyResources(_btnParams, "_btnParams");
             _btnParams.Name = "_btnParams";
             _btnParams.ThemeName = "Office2007Silver";

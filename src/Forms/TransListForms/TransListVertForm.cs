@@ -608,7 +608,7 @@ namespace EvdaNor.Forms.TransListForms
             // 
             // _btnParams
             // 
-            _btnParams.DialogResult = System.Windows.Forms.DialogResult.OK;
+            _btnParams.DialogResult = System.Windows.Forms.DialogResult.None;
             resources.ApplyResources( _btnParams, "_btnParams" );
             _btnParams.Name = "_btnParams";
             _btnParams.ThemeName = "Office2007Silver";
