@@ -170,6 +170,27 @@ namespace EvdaNor.Forms.TransForms
                 return;
             }
 
+            var csType = TypeSyst.Geodetic;
+            var transType = TypeTrans.VertSys;
+            var expectedTransType = transType;
+            var fileFormat = FormatFl.Vertcon;
+            var fileInfo = new string[4];
+            for (var i = 0; i < fileInfo.Length; i++)
+                fileInfo[i] = "-";
+
+            // The file is checked before the row values are written, so a rejected file leaves
+            // them unchanged.
+            if (!VerificationFile.VerifyFl(_heightDifFilePath, ref csType, ref transType, ref fileFormat, ref fileInfo) ||
+                transType != expectedTransType || fileFormat != FormatFl.Vertcon)
+            {
+                EvdaNorMessageBox.Show(Dict.GetStr("VertconParamsForm.MB2"), Dict.GetStr("MB.Caption"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // This forces the next OK to rebuild the path from BinFilesPath, so the rejected
+                // browsed path is not used again.
+                _isCorrectTrans = false;
+                return;
+            }
+
             var isNewValueRow = false;
             if (_formMode == FormMode.ENew)
             {
@@ -208,27 +229,6 @@ namespace EvdaNor.Forms.TransForms
 
                     valueRow.StringValue = _txtHeightDifFilePath.Text;
                 }
-            }
-
-            var csType = TypeSyst.Geodetic;
-            var transType = TypeTrans.VertSys;
-            var expectedTransType = transType;
-            var fileFormat = FormatFl.Vertcon;
-            var fileInfo = new string[4];
-            for (var i = 0; i < fileInfo.Length; i++)
-                fileInfo[i] = "-";
-
-            // The row values are already written before this check. A rejected file still leaves
-            // StringValue changed on the rows.
-            if (!VerificationFile.VerifyFl(_heightDifFilePath, ref csType, ref transType, ref fileFormat, ref fileInfo) ||
-                transType != expectedTransType || fileFormat != FormatFl.Vertcon)
-            {
-                EvdaNorMessageBox.Show(Dict.GetStr("VertconParamsForm.MB2"), Dict.GetStr("MB.Caption"),
-                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // This forces the next OK to rebuild the path from BinFilesPath, so the rejected
-                // browsed path is not used again.
-                _isCorrectTrans = false;
-                return;
             }
 
             DialogResult = DialogResult.OK;
