@@ -216,6 +216,39 @@ namespace EvdaNor.Forms.TransForms
                 return;
             }
 
+            // These values go in as the expected grid, digital model and format; the check below
+            // passes only if the file reports the same transformation type and format.
+            VerificationFile.TypeSyst mSyst = VerificationFile.TypeSyst.Grid;
+            VerificationFile.TypeTrans mType = VerificationFile.TypeTrans.DigMdl, mTypeIncorrect = mType;
+            VerificationFile.FormatFl mFormat = VerificationFile.FormatFl.DravirixDigMdl;
+            var mParserAssignments = new string[4];
+            for (int i = 0; i < 4; i++)
+                mParserAssignments[i] = "-";
+            // The check runs before the rows are changed, so a rejected file leaves them as they
+            // were and the dialog stays open with an error.
+            if (VerificationFile.VerifyFl(_eastNorthDifFilePath, ref mSyst, ref mType, ref mFormat, ref mParserAssignments))
+            {
+                if (mType != mTypeIncorrect)
+                {
+                    EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _isCorrectTrans = false;
+                    return;
+                }
+
+                if (mFormat != VerificationFile.FormatFl.DravirixDigMdl)
+                {
+                    EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _isCorrectTrans = false;
+                    return;
+                }
+            }
+            else
+            {
+                EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                _isCorrectTrans = false;
+                return;
+            }
+
             bool isCreateNewTransform = false;
             if (_formMode == FormMode.ENew)
             {
@@ -275,39 +308,6 @@ namespace EvdaNor.Forms.TransForms
                 }
             }
 #endregion
-
-            // These values go in as the expected grid, digital model and format; the check below
-            // passes only if the file reports the same transformation type and format.
-            VerificationFile.TypeSyst mSyst = VerificationFile.TypeSyst.Grid;
-            VerificationFile.TypeTrans mType = VerificationFile.TypeTrans.DigMdl, mTypeIncorrect = mType;
-            VerificationFile.FormatFl mFormat = VerificationFile.FormatFl.DravirixDigMdl;
-            var mParserAssignments = new string[4];
-            for (int i = 0; i < 4; i++)
-                mParserAssignments[i] = "-";
-            // Row changes above are already made when this check fails, but the dialog stays open
-            // and reports an error.
-            if (VerificationFile.VerifyFl(_eastNorthDifFilePath, ref mSyst, ref mType, ref mFormat, ref mParserAssignments))
-            {
-                if (mType != mTypeIncorrect)
-                {
-                    EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    _isCorrectTrans = false;
-                    return;
-                }
-
-                if (mFormat != VerificationFile.FormatFl.DravirixDigMdl)
-                {
-                    EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    _isCorrectTrans = false;
-                    return;
-                }
-            }
-            else
-            {
-                EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _isCorrectTrans = false;
-                return;
-            }
 
             // OK is set only after every check passes, so callers can rely on the returned rows
             // and on CopyFiles having a source file.
