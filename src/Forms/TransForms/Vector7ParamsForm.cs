@@ -596,24 +596,27 @@ namespace EvdaNor.Forms.TransForms
         }
 
         /// <summary>
-        /// The raw text is parsed with the invariant culture, so "2010.5" parses but "2010,5"
-        /// throws a FormatException. The value is compared with tolerance, so "0.000" also counts
-        /// as zero.
+        /// The raw text is parsed with the invariant culture, so "2010.5" parses; text that does
+        /// not parse does not count as zero. The value is compared with tolerance, so "0.000" also
+        /// counts as zero.
         /// </summary>
         private static bool IsEpochZero(UniEditBox epochEditBox)
         {
-            return MathUtils.AreApproximatelyEqual(Double.Parse(epochEditBox.Text, CultureInfo.InvariantCulture), 0.0);
+            double epoch;
+            return Double.TryParse(epochEditBox.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out epoch) &&
+                   MathUtils.AreApproximatelyEqual(epoch, 0.0);
         }
 
         /// <summary>
         /// An epoch is valid when it lies between 1900 and 2100 inclusive, or is zero. For example,
-        /// 2010.5 and 0 pass, while 1899 and 2101 fail. Non-numeric text throws instead of
-        /// returning false.
+        /// 2010.5 and 0 pass, while 1899 and 2101 fail. Non-numeric text returns false.
         /// </summary>
         private static bool IsEpochValid(UniEditBox epochEditBox)
         {
-            return (double.Parse((epochEditBox.Text), CultureInfo.InvariantCulture) >= 1900 &&
-                    double.Parse((epochEditBox.Text), CultureInfo.InvariantCulture) <= 2100) ||
+            double epoch;
+            if (!double.TryParse(epochEditBox.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out epoch))
+                return false;
+            return (epoch >= 1900 && epoch <= 2100) ||
                    IsEpochZero(epochEditBox);
         }
 
