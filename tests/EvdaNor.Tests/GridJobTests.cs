@@ -181,6 +181,7 @@ namespace EvdaNor.Tests
                 }
                 var crs = db.Read();
                 Assert.Equal("New name", db.LocalizedName("CSP_T1"));
+                Assert.Equal("Projection of Old name", db.LocalizedName("PRJ_T1"));
                 Assert.Equal("MPR_LAMBERT_CONIC_CONFORMAL_2SP", crs.Transformations.FindByTransformationID("PRJ_T1").TransformationModelID);
                 Assert.Equal(entered.OrderBy(v => v), Values(crs, "PRJ_T1"), new DoubleComparer());
             }

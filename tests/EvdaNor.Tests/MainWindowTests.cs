@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 using EvdaNor.DbObjects;
 using EvdaNor.Forms.MainForm;
+using EvdaNor.Forms.PathForm;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -26,6 +30,32 @@ namespace EvdaNor.Tests
                 Assert.Equal("en-US", Properties.Settings.Default.CurrentLanguageID);
                 form.Close();
             }
+        }
+
+        /// <summary>
+        /// The paths dialog of the first start reports a file that is not a database and stays
+        /// open.
+        /// </summary>
+        [Fact]
+        public void PathsDialogRefusesAFileThatIsNotADatabase()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "not a database");
+            var seen = new List<string>();
+            using (var paths = new PathsForm())
+            {
+                Ui.When<PathsForm>(f =>
+                {
+                    Ui.Type(f, "_txtFilePathCrs", file, "_txtFilePathBin", Path.GetTempPath());
+                    Ui.AnswerMessageBox(DialogResult.OK, seen);
+                    Ui.Click(f, "_btnOk");
+                    Assert.True(f.Visible);
+                    f.Close();
+                });
+                Assert.NotEqual(DialogResult.OK, paths.ShowDialog());
+            }
+            Assert.Equal(new[] { Dict.GetStr("PathsForm.MB6") }, seen);
+            File.Delete(file);
         }
 
         [Fact]

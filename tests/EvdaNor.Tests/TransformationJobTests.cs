@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using EvdaNor.Common;
 using EvdaNor.Controls;
 using EvdaNor.DbObjects;
+using EvdaNor.Forms.AdvancedParams;
 using EvdaNor.Forms.CsForms;
 using EvdaNor.Forms.MainForm;
 using EvdaNor.Forms.RestoreForms;
@@ -42,13 +43,17 @@ namespace EvdaNor.Tests
         /// A new transformation through TransEcefForm: model, name, target, dx through the
         /// parameters dialog; then OK.
         /// </summary>
-        private static void NewEcef(Form list, int model, string name, string target, double dx)
+        private static void NewEcef(Form list, int model, string name, string target, double dx, string infoSource = null)
         {
             Ui.SaveTransformation<TransEcefForm, Vector7ParamsForm>(list, "_btnNewTrans", f =>
             {
                 Ui.Find<RadDropDownList>(f, "_cbxTransType").SelectedIndex = model;
                 Ui.Type(f, "_txtName", name);
                 Ui.Choose(f, "_cbxTarget", target);
+                if (infoSource == null)
+                    return;
+                Ui.When<AdvancedCsParamsForm>(a => { Ui.Type(a, "_txtInfoSrc", infoSource); Ui.Click(a, "_btnOk"); });
+                Ui.Click(f, "_btnAdvanced");
             }, p => Ui.Find<UniEditBox>(p, "_txtDx").FieldValue = dx);
         }
 
@@ -141,7 +146,7 @@ namespace EvdaNor.Tests
                 var list = Ui.OpenList<TransListEcefForm>(main, EvdaNorForm.ItemTypes.Ecef, "WGS 84 geocentric");
 
                 NewEcef(list, 0, "PV to B", "ECEF B", 12.5);
-                NewEcef(list, 1, "Helmert to B", "ECEF B", -3);
+                NewEcef(list, 1, "Helmert to B", "ECEF B", -3, "EPSG");
                 var pv = db.Transformation("PV to B");
                 Assert.Equal("MDL_POSITION_VECTOR_7_PARAM_TRANSFORMATION", pv.TransformationModelID);
                 Assert.Equal("CSE_WGS84", pv.SourceCoordinateSystemID);
@@ -156,6 +161,8 @@ namespace EvdaNor.Tests
                 Ui.SelectTransformation(list, "Helmert to B");
                 Ui.SaveTransformation<TransEcefForm, Vector7ParamsForm>(list, "_btnEditTrans", f => { }, p => Ui.Find<UniEditBox>(p, "_txtDx").FieldValue = -4.0);
                 Assert.Equal(-4.0, db.Transformation("Helmert to B").DoubleValue("PAR_X_AXIS_TRANSLATION"));
+                // Saved without opening the advanced dialog, the edit keeps the information source.
+                Assert.Equal("EPSG", db.Transformation("Helmert to B").InformationSource);
 
                 var view = Ui.ViewTransformation<Vector7ParamsForm>(list, "Helmert to B");
                 Assert.Equal(-4.0, (double)Ui.Find<UniEditBox>(view, "_txtDx").FieldValue);
@@ -264,6 +271,24 @@ namespace EvdaNor.Tests
                 overwrite.Dispose();
                 stored.Refresh();
                 Assert.Equal(size, stored.Length);
+
+                // A file of another format is refused and the dialogs are cancelled: the stored
+                // file name stays, also after the next save writes the table.
+                File.Copy(las, Path.Combine(EvdaNorPaths.BinFilesPath, "other.94"));
+                Ui.SelectTransformation(list, "Vertcon edited");
+                Ui.When<TransGeodeticForm>(f =>
+                {
+                    Ui.When<VertconParamsForm>(p =>
+                    {
+                        Ui.Type(p, "_txtHeightDifFilePath", "other.94");
+                        Ui.AnswerMessageBox(DialogResult.OK);
+                        Ui.Click(p, "_btnOk");
+                        p.Close();
+                    });
+                    Ui.Click(f, "_btnParams");
+                    f.Close();
+                });
+                Ui.Click(list, "_btnEditTrans");
 
                 Edit(list, "Nadcon to B", p => nadconFiles(las2, los2));
                 Assert.Equal("next.las", db.Transformation("Nadcon to B").StringValue("PAR_LATITUDE_DIFFERENCE_FILE"));
