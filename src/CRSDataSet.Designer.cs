@@ -6,12 +6,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    ey = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(ey, value)));
+                    primeMeridiansRowDeleting = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(primeMeridiansRowDeleting, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    ey = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(ey, value)));
+                    primeMeridiansRowDeleting = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(primeMeridiansRowDeleting, value)));
                 }
             }
 
@@ -19,12 +19,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    ez = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(ez, value)));
+                    primeMeridiansRowDeleted = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(primeMeridiansRowDeleted, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    ez = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(ez, value)));
+                    primeMeridiansRowDeleted = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(primeMeridiansRowDeleted, value)));
                 }
             }
             
@@ -116,32 +116,32 @@ namespace EvdaNor {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ew != null)) {
-                    this.ew(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
+                if ((this.primeMeridiansRowChanged != null)) {
+                    this.primeMeridiansRowChanged(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ev != null)) {
-                    this.ev(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
+                if ((this.primeMeridiansRowChanging != null)) {
+                    this.primeMeridiansRowChanging(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ez != null)) {
-                    this.ez(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
+                if ((this.primeMeridiansRowDeleted != null)) {
+                    this.primeMeridiansRowDeleted(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ey != null)) {
-                    this.ey(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
+                if ((this.primeMeridiansRowDeleting != null)) {
+                    this.primeMeridiansRowDeleting(this, new PrimeMeridiansRowChangeEvent(((PrimeMeridiansRow)(e.Row)), e.Action));
                 }
             }
 
@@ -555,13 +555,13 @@ namespace EvdaNor {
             
             private global::System.Data.DataColumn columnLocalizedName;
 
-            private LocalizedNamesRowChangeEventHandler fe;
+            private LocalizedNamesRowChangeEventHandler localizedNamesRowChanging;
 
-            private LocalizedNamesRowChangeEventHandler fg;
+            private LocalizedNamesRowChangeEventHandler localizedNamesRowChanged;
 
-            private LocalizedNamesRowChangeEventHandler fh;
+            private LocalizedNamesRowChangeEventHandler localizedNamesRowDeleting;
 
-            private LocalizedNamesRowChangeEventHandler fi;
+            private LocalizedNamesRowChangeEventHandler localizedNamesRowDeleted;
 
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public LocalizedNamesDataTable() {
@@ -633,12 +633,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    fe = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(fe, value)));
+                    localizedNamesRowChanging = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(localizedNamesRowChanging, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    fe = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(fe, value)));
+                    localizedNamesRowChanging = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(localizedNamesRowChanging, value)));
                 }
             }
 
@@ -646,12 +646,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    fg = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(fg, value)));
+                    localizedNamesRowChanged = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(localizedNamesRowChanged, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    fg = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(fg, value)));
+                    localizedNamesRowChanged = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(localizedNamesRowChanged, value)));
                 }
             }
 
@@ -659,12 +659,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    fh = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(fh, value)));
+                    localizedNamesRowDeleting = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(localizedNamesRowDeleting, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    fh = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(fh, value)));
+                    localizedNamesRowDeleting = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(localizedNamesRowDeleting, value)));
                 }
             }
 
@@ -672,12 +672,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    fi = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(fi, value)));
+                    localizedNamesRowDeleted = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Combine(localizedNamesRowDeleted, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    fi = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(fi, value)));
+                    localizedNamesRowDeleted = ((LocalizedNamesRowChangeEventHandler)(global::System.Delegate.Remove(localizedNamesRowDeleted, value)));
                 }
             }
             

@@ -946,13 +946,13 @@ namespace EvdaNor {
 
             private global::System.Data.DataColumn columnRemarks;
 
-            private PrimeMeridiansRowChangeEventHandler ev;
+            private PrimeMeridiansRowChangeEventHandler primeMeridiansRowChanging;
 
-            private PrimeMeridiansRowChangeEventHandler ew;
+            private PrimeMeridiansRowChangeEventHandler primeMeridiansRowChanged;
 
-            private PrimeMeridiansRowChangeEventHandler ey;
+            private PrimeMeridiansRowChangeEventHandler primeMeridiansRowDeleting;
 
-            private PrimeMeridiansRowChangeEventHandler ez;
+            private PrimeMeridiansRowChangeEventHandler primeMeridiansRowDeleted;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public PrimeMeridiansDataTable() {
@@ -1045,12 +1045,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    ev = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(ev, value)));
+                    primeMeridiansRowChanging = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(primeMeridiansRowChanging, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    ev = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(ev, value)));
+                    primeMeridiansRowChanging = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(primeMeridiansRowChanging, value)));
                 }
             }
 
@@ -1058,12 +1058,12 @@ namespace EvdaNor {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    ew = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(ew, value)));
+                    primeMeridiansRowChanged = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Combine(primeMeridiansRowChanged, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    ew = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(ew, value)));
+                    primeMeridiansRowChanged = ((PrimeMeridiansRowChangeEventHandler)(global::System.Delegate.Remove(primeMeridiansRowChanged, value)));
                 }
             }
         }
@@ -1083,32 +1083,32 @@ namespace EvdaNor {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.fg != null)) {
-                    this.fg(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
+                if ((this.localizedNamesRowChanged != null)) {
+                    this.localizedNamesRowChanged(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.fe != null)) {
-                    this.fe(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
+                if ((this.localizedNamesRowChanging != null)) {
+                    this.localizedNamesRowChanging(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.fi != null)) {
-                    this.fi(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
+                if ((this.localizedNamesRowDeleted != null)) {
+                    this.localizedNamesRowDeleted(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.fh != null)) {
-                    this.fh(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
+                if ((this.localizedNamesRowDeleting != null)) {
+                    this.localizedNamesRowDeleting(this, new LocalizedNamesRowChangeEvent(((LocalizedNamesRow)(e.Row)), e.Action));
                 }
             }
 
