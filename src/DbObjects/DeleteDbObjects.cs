@@ -170,8 +170,8 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.DeleteCommand.ExecuteNonQuery();
                                 // The dataset changes follow the database deletes, so a failed
                                 // statement never leaves a row marked deleted.
-                                CRSDataSet.PrimeMeridiansRow el = _crsDataSet.PrimeMeridians.FindByPrimeMeridianID(primeMeridianId);
-                                if (el != null) el.Delete();
+                                CRSDataSet.PrimeMeridiansRow primeMeridianRow = _crsDataSet.PrimeMeridians.FindByPrimeMeridianID(primeMeridianId);
+                                if (primeMeridianRow != null) primeMeridianRow.Delete();
                                 CRSDataSet.LocalizedNamesRow ln = _crsDataSet.LocalizedNames.FindByObjectIDLanguageID(primeMeridianId, Properties.Settings.Default.CurrentLanguageID);
                                 if (ln != null) ln.Delete();
                             }
@@ -234,8 +234,8 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
                                 SetDeleteCommand(dataAdapter.DeleteCommand, "DELETE FROM LocalizedNames WHERE ObjectID = @p0", areaId);
                                 dataAdapter.DeleteCommand.ExecuteNonQuery();
-                                var el = _crsDataSet.GeographicAreas.FindByAreaID(areaId);
-                                if (el != null) el.Delete();
+                                var areaRow = _crsDataSet.GeographicAreas.FindByAreaID(areaId);
+                                if (areaRow != null) areaRow.Delete();
                                 var ln = _crsDataSet.LocalizedNames.FindByObjectIDLanguageID(areaId, Properties.Settings.Default.CurrentLanguageID);
                                 if (ln != null) ln.Delete();
                             }
@@ -311,19 +311,19 @@ namespace EvdaNor.DbObjects
                                 // dataset.
                                 SetDeleteCommand(dataAdapter.DeleteCommand, "DELETE FROM TransformationValues WHERE TransformationID = @p0", transId);
                                 dataAdapter.DeleteCommand.ExecuteNonQuery();
-                                var el = _crsDataSet.Transformations.FindByTransformationID(transId);
-                                if (el != null)
+                                var transformationRow = _crsDataSet.Transformations.FindByTransformationID(transId);
+                                if (transformationRow != null)
                                 {
                                     // The child value rows are marked deleted before their parent
                                     // row. They are reached through the dataset relation, so only
                                     // children linked to this parent are touched.
-                                    CRSDataSet.TransformationValuesRow[] trValRows = el.GetTransformationValuesRows();
+                                    CRSDataSet.TransformationValuesRow[] trValRows = transformationRow.GetTransformationValuesRows();
                                     foreach (var trValRow in trValRows)
                                     {
                                         trValRow.Delete();
                                     }
                                 }
-                                if (el != null) el.Delete();
+                                if (transformationRow != null) transformationRow.Delete();
                                 var ln = _crsDataSet.LocalizedNames.FindByObjectIDLanguageID(transId, Properties.Settings.Default.CurrentLanguageID);
                                 if (ln != null) ln.Delete();
                             }

@@ -217,7 +217,7 @@ namespace EvdaNor.DbObjects
         public List<TransProjItemData> GetTransformationsList(string coordinateSystemId,
                                                                      string coordinateSystemZn)
         {
-            var projectionNames = new List<TransProjItemData>();
+            var transformations = new List<TransProjItemData>();
 
             foreach (CRSDataSet.TransformationsRow transRow in _crsDataSet.Transformations)
             {
@@ -286,7 +286,7 @@ namespace EvdaNor.DbObjects
                         }
                     }
 
-                    var transformatioName = Localize.GetString(transRow.TransformationID, _languageId, _crsDataSet);
+                    var transformationName = Localize.GetString(transRow.TransformationID, _languageId, _crsDataSet);
 
                     // A row with both a horizontal source and a vertical target is a geoid-style
                     // transformation; it is left to GetGeoidsList unless its model is VERTCON or a
@@ -308,15 +308,15 @@ namespace EvdaNor.DbObjects
 
                     var transProjName = new TransProjItemData
                         {
-                            TransName = transformatioName,
+                            TransName = transformationName,
                             TransRow = transRow
                         };
-                    projectionNames.Add(transProjName);
+                    transformations.Add(transProjName);
                 }
             }
 
             // Unlike the other lists, this one is returned in table order, unsorted.
-            return projectionNames;
+            return transformations;
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace EvdaNor.DbObjects
         /// </summary>
         public List<TransProjItemData> GetGeoidsList(string coordinateSystemId)
         {
-            var projectionNames = (from transRow in _crsDataSet.Transformations
+            var geoids = (from transRow in _crsDataSet.Transformations
                                    where
                                        transRow.SourceCoordinateSystemID == coordinateSystemId ||
                                        transRow.TargetCoordinateSystemID == coordinateSystemId ||
@@ -349,7 +349,7 @@ namespace EvdaNor.DbObjects
                                        TransRow = d.transRow
                                    }).ToList();
 
-            return projectionNames;
+            return geoids;
         }
 
         /// <summary>

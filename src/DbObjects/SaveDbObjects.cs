@@ -271,11 +271,11 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.SelectCommand.CommandText = "select * from CoordinateSystems";
                                 dataAdapter.SelectCommand.Connection = dbConnection;
 
-                                DbCommandBuilder odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                DbCommandBuilder commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 // The object table is updated before LocalizedNames. The adapter
                                 // is reused for the second table with a new select and a freshly
@@ -284,11 +284,11 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.Update(_crsDataSet.CoordinateSystems);
 
                                 dataAdapter.SelectCommand.CommandText = "select * from LocalizedNames";
-                                odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.LocalizedNames);
                             }
@@ -376,7 +376,7 @@ namespace EvdaNor.DbObjects
 
                 // The old name is needed to decide whether the English copy still mirrors it and
                 // should follow the change.
-                var prevCsName = localizedNameRow.LocalizedName;
+                var prevName = localizedNameRow.LocalizedName;
                 localizedNameRow.ObjectID = elDbItem.EllipsoidId;
                 localizedNameRow.LanguageID = elDbItem.LanguageId;
                 localizedNameRow.LocalizedName = elDbItem.LocalizedName;
@@ -390,7 +390,7 @@ namespace EvdaNor.DbObjects
                         CRSDataSet.LocalizedNamesRow localizedNameCopyRow = _crsDataSet.LocalizedNames.FindByObjectIDLanguageID(ellipsoidRow.EllipsoidID, "en-US");
                         if (localizedNameCopyRow != null)
                         {
-                            if (prevCsName == localizedNameCopyRow.LocalizedName)
+                            if (prevName == localizedNameCopyRow.LocalizedName)
                             {
                                 localizedNameCopyRow.LocalizedName = elDbItem.LocalizedName;
                             }
@@ -430,20 +430,20 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.SelectCommand.CommandText = "select * from Ellipsoids";
                                 dataAdapter.SelectCommand.Connection = dbConnection;
 
-                                DbCommandBuilder odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                DbCommandBuilder commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.Ellipsoids);
 
                                 dataAdapter.SelectCommand.CommandText = "select * from LocalizedNames";
-                                odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.LocalizedNames);
                             }
@@ -574,9 +574,8 @@ namespace EvdaNor.DbObjects
                 // null list means no values are saved.
                 if (trDbItem.TrValuesRows != null)
                 {
-                    foreach (CRSDataSet.TransformationValuesRow item in trDbItem.TrValuesRows)
+                    foreach (CRSDataSet.TransformationValuesRow valuesRow in trDbItem.TrValuesRows)
                     {
-                        var valuesRow = item;
                         valuesRow.TransformationID = transformationRow.TransformationID;
                         _crsDataSet.TransformationValues.AddTransformationValuesRow(valuesRow);
                     }
@@ -599,14 +598,14 @@ namespace EvdaNor.DbObjects
                         {
                             using (DbDataAdapter dataAdapter = factory.CreateDataAdapter())
                             {
-                                DbCommandBuilder odbCmd = factory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
+                                DbCommandBuilder commandBuilder = factory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
                                 dataAdapter.SelectCommand = factory.CreateCommand();
                                 dataAdapter.SelectCommand.CommandText = "select * from TransformationValues";
                                 dataAdapter.SelectCommand.Connection = conn;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 if (!createNew && updateValues)
                                 {
@@ -637,9 +636,8 @@ namespace EvdaNor.DbObjects
 
                     // Here TrValuesRows must not be null when the model changes. Unlike the
                     // creation path, this loop has no null check.
-                    foreach (CRSDataSet.TransformationValuesRow item in trDbItem.TrValuesRows)
+                    foreach (CRSDataSet.TransformationValuesRow valuesRow in trDbItem.TrValuesRows)
                     {
-                        var valuesRow = item;
                         valuesRow.TransformationID = transformationRow.TransformationID;
                         _crsDataSet.TransformationValues.AddTransformationValuesRow(valuesRow);
                     }
@@ -666,31 +664,31 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.SelectCommand.CommandText = "select * from Transformations";
                                 dataAdapter.SelectCommand.Connection = dbConnection;
 
-                                DbCommandBuilder odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                DbCommandBuilder commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 // Transformations are written first, then the values that refer to
                                 // them, then the names.
                                 dataAdapter.Update(_crsDataSet.Transformations);
 
                                 dataAdapter.SelectCommand.CommandText = "select * from TransformationValues";
-                                odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.TransformationValues);
 
                                 dataAdapter.SelectCommand.CommandText = "select * from LocalizedNames";
-                                odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.LocalizedNames);
                             }
@@ -773,20 +771,20 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.SelectCommand.CommandText = "select * from PrimeMeridians";
                                 dataAdapter.SelectCommand.Connection = dbConnection;
 
-                                DbCommandBuilder odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                DbCommandBuilder commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.PrimeMeridians);
 
                                 dataAdapter.SelectCommand.CommandText = "select * from LocalizedNames";
-                                odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.LocalizedNames);
                             }
@@ -872,20 +870,20 @@ namespace EvdaNor.DbObjects
                                 dataAdapter.SelectCommand.CommandText = "select * from GeographicAreas";
                                 dataAdapter.SelectCommand.Connection = dbConnection;
 
-                                DbCommandBuilder odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                DbCommandBuilder commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.GeographicAreas);
 
                                 dataAdapter.SelectCommand.CommandText = "select * from LocalizedNames";
-                                odbCmd = providerFactory.CreateCommandBuilder();
-                                odbCmd.DataAdapter = dataAdapter;
-                                dataAdapter.UpdateCommand = odbCmd.GetUpdateCommand();
-                                dataAdapter.InsertCommand = odbCmd.GetInsertCommand();
-                                dataAdapter.DeleteCommand = odbCmd.GetDeleteCommand();
+                                commandBuilder = providerFactory.CreateCommandBuilder();
+                                commandBuilder.DataAdapter = dataAdapter;
+                                dataAdapter.UpdateCommand = commandBuilder.GetUpdateCommand();
+                                dataAdapter.InsertCommand = commandBuilder.GetInsertCommand();
+                                dataAdapter.DeleteCommand = commandBuilder.GetDeleteCommand();
 
                                 dataAdapter.Update(_crsDataSet.LocalizedNames);
                             }
@@ -1028,7 +1026,7 @@ namespace EvdaNor.DbObjects
         private string GenerateProjId(out string transformationName)
         {
             var random = new Random();
-            string id, name;
+            string id;
             var num = random.Next().ToString(CultureInfo.InvariantCulture);
             do
             {
@@ -1037,8 +1035,7 @@ namespace EvdaNor.DbObjects
 
             // The projection name is built from the localized format string and the same number as
             // the id, so the two correspond.
-            name = string.Format(Dict.GetStr("SaveDbObjects.FSTR1"), num);
-            transformationName = name;
+            transformationName = string.Format(Dict.GetStr("SaveDbObjects.FSTR1"), num);
 
             return id;
         }

@@ -50,9 +50,9 @@ namespace System.Globalization
         }
         public static string GetStr(this string key)
         {
-            string cat = ResourceManager.GetString(key, resourceCulture);
-            if (cat != null)
-                return cat;
+            string text = ResourceManager.GetString(key, resourceCulture);
+            if (text != null)
+                return text;
 
             if (!UndefinedList.ContainsKey(key))
                 UndefinedList.Add(key, true);

@@ -25,8 +25,8 @@ namespace System.Data.SQLite
             // A null or missing path returns false and leaves the dataset untouched.
             if (path != null && File.Exists(path))
             {
-                var dac = DbProviderFactories.GetFactory("System.Data.SQLite");
-                using (var cn = dac.CreateConnection())
+                var factory = DbProviderFactories.GetFactory("System.Data.SQLite");
+                using (var cn = factory.CreateConnection())
                 {
                     if (cn == null) throw new EvdaNorDataException("Error while openning connection.");
                     cn.ConnectionString = "Data Source=" + path;
@@ -47,10 +47,10 @@ namespace System.Data.SQLite
                         ds.EnforceConstraints = false;
                         foreach (var tblName in dtNames)
                         {
-                            using (var dap = dac.CreateDataAdapter())
+                            using (var dap = factory.CreateDataAdapter())
                             {
                                 if (dap == null) throw new EvdaNorDataException("Error while creating DbDataAdapter.");
-                                dap.SelectCommand = dac.CreateCommand();
+                                dap.SelectCommand = factory.CreateCommand();
                                 if (dap.SelectCommand != null)
                                 {
                                     dap.SelectCommand.CommandText = "select * from " + tblName;
@@ -58,7 +58,7 @@ namespace System.Data.SQLite
                                     dap.SelectCommand.Connection = cn;
                                 }
 
-                                var dcb = dac.CreateCommandBuilder();
+                                var dcb = factory.CreateCommandBuilder();
                                 if (dcb == null) throw new EvdaNorDataException("Error while creating DbCommandBuilder.");
 
                                 dcb.DataAdapter = dap;
