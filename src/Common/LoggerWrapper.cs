@@ -19,7 +19,7 @@ namespace EvdaNor.Common {
             log4net.Config.XmlConfigurator.Configure();
             // Throws unless the configuration declares at least two appenders and the second is a
             // FileAppender.
-            var fa = (FileAppender)((ILoggerWrapper)logger).Logger.Repository.GetAppenders()[1];
+            var fa = (FileAppender)logger.Logger.Repository.GetAppenders()[1];
             var oldFile = fa.File;
             var fileName = Path.Combine( Application.ProductName, Path.GetFileName(fa.File));
             fa.File = Path.Combine(Environment.GetFolderPath( Environment.SpecialFolder.LocalApplicationData), fileName);

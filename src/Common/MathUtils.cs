@@ -14,7 +14,7 @@ namespace EvdaNor.Common
         public static bool AreApproximatelyEqual(this double x, double y)
         {
             return (
-                   Math.Abs(x - y) <= 2.220446049250313E-13 * Math.Max(Math.Abs(x), Math.Abs(y))
+                   Math.Abs(x - y) <= 1000 * DBL_EPSILON * Math.Max(Math.Abs(x), Math.Abs(y))
                    );
         }
     }
