@@ -76,16 +76,16 @@ namespace BRINORIO
 
                 while (iterator.MoveNext())
                 {
-                    string attribute = iterator.Current.GetAttribute("TransformationName", "");
+                    string transformationName = iterator.Current.GetAttribute("TransformationName", "");
 
                     XPathNavigator nav2 = iterator.Current;
                     // MoveToChild moves iterator.Current itself, because the navigator is not
                     // cloned. This is acceptable here because MoveNext repositions from the
                     // iterator's own state.
                     nav2.MoveToChild("TransformationID", "");
-                    string attribute2 = nav2.Value;
+                    string transformationId = nav2.Value;
 
-                    GeoidsDropDown.AddItem(attribute2 + ";" + attribute);
+                    GeoidsDropDown.AddItem(transformationId + ";" + transformationName);
                 }
 
                 GeoidsDropDown.ResumeBinding();
@@ -415,14 +415,14 @@ namespace BRINORIO
 
         private void FetchPath()
         {
-            CRSDataSet.CoordinateSystemsRow oldCsSource = (sourceCSDropDown.DropDownForm as SelectCSControl).CoordinateSystem;
-            CRSDataSet.CoordinateSystemsRow oldCsTarget = (targetCSDropDown.DropDownForm as SelectCSControl).CoordinateSystem;
-            CRSDataSet.CoordinateSystemsRow oldVsSourceRad = (sourceVCheckBox.Checked ? sourceVDropDownRad.SelectedValue as CRSDataSet.CoordinateSystemsRow : null);
-            CRSDataSet.CoordinateSystemsRow oldVsTargetRad = (targetVCheckBox.Checked ? targetVDropDownRad.SelectedValue as CRSDataSet.CoordinateSystemsRow : null);
+            CRSDataSet.CoordinateSystemsRow sourceCs = (sourceCSDropDown.DropDownForm as SelectCSControl).CoordinateSystem;
+            CRSDataSet.CoordinateSystemsRow targetCs = (targetCSDropDown.DropDownForm as SelectCSControl).CoordinateSystem;
+            CRSDataSet.CoordinateSystemsRow sourceVs = (sourceVCheckBox.Checked ? sourceVDropDownRad.SelectedValue as CRSDataSet.CoordinateSystemsRow : null);
+            CRSDataSet.CoordinateSystemsRow targetVs = (targetVCheckBox.Checked ? targetVDropDownRad.SelectedValue as CRSDataSet.CoordinateSystemsRow : null);
 
             xmlTransformation = "";
 
-            if (oldCsSource != null && oldCsTarget != null && factory != null)
+            if (sourceCs != null && targetCs != null && factory != null)
             {
                 // check for fixed reference time
                 double fixedRefEpoch;
@@ -433,11 +433,11 @@ namespace BRINORIO
                 
                 // The geoid argument is column 0 of the selected row, which holds the
                 // TransformationID. For the "None" row, column 0 is empty.
-                xmlTransformation = factory.fetchTransList(oldCsSource.CoordinateSystemID, oldCsSource.CoordinateSystemZN, 
-                    (oldVsSourceRad != null ? oldVsSourceRad.CoordinateSystemID : ""), (oldVsSourceRad != null ? oldVsSourceRad.CoordinateSystemZN : ""), 
+                xmlTransformation = factory.fetchTransList(sourceCs.CoordinateSystemID, sourceCs.CoordinateSystemZN, 
+                    (sourceVs != null ? sourceVs.CoordinateSystemID : ""), (sourceVs != null ? sourceVs.CoordinateSystemZN : ""), 
                     sourceGeoidsDropDown.GetItemText(sourceGeoidsDropDown.SelectedIndex, 0),
-                    oldCsTarget.CoordinateSystemID, oldCsTarget.CoordinateSystemZN, 
-                    (oldVsTargetRad != null ? oldVsTargetRad.CoordinateSystemID : ""), (oldVsTargetRad != null ? oldVsTargetRad.CoordinateSystemZN : ""), 
+                    targetCs.CoordinateSystemID, targetCs.CoordinateSystemZN, 
+                    (targetVs != null ? targetVs.CoordinateSystemID : ""), (targetVs != null ? targetVs.CoordinateSystemZN : ""), 
                     targetGeoidsDropDown.GetItemText(targetGeoidsDropDown.SelectedIndex, 0), 
                     "en-US");
             }
@@ -539,18 +539,18 @@ namespace BRINORIO
 
                     if (trans != null && trans.Length > 0)
                     {
-                        string selTransfrom = sourceGeoidsDropDown.GetItemText(sourceGeoidsDropDown.SelectedIndex, 0);
+                        string selTransform = sourceGeoidsDropDown.GetItemText(sourceGeoidsDropDown.SelectedIndex, 0);
 
-                        bool bRes = false;
+                        bool selectionIsValid = false;
 
                         foreach (CRSDataSet.TransformationsRow tr in trans)
-                            if (tr.TransformationID == selTransfrom)
-                                bRes = true;
+                            if (tr.TransformationID == selTransform)
+                                selectionIsValid = true;
 
                         // The user's geoid choice is kept when it is valid for the new vertical
                         // system. Otherwise the first matching one is picked, if the geoid combo
                         // lists it.
-                        if (!bRes)
+                        if (!selectionIsValid)
                         {
                             CRSDataSet.TransformationsRow foundTrans = trans[0];
                             // FindString matches the ID text in column 0.
@@ -593,15 +593,15 @@ namespace BRINORIO
 
                     if (trans != null && trans.Length > 0)
                     {
-                        string selTransfrom = targetGeoidsDropDown.GetItemText(targetGeoidsDropDown.SelectedIndex, 0);
+                        string selTransform = targetGeoidsDropDown.GetItemText(targetGeoidsDropDown.SelectedIndex, 0);
 
-                        bool bRes = false;
+                        bool selectionIsValid = false;
 
                         foreach (CRSDataSet.TransformationsRow tr in trans)
-                            if (tr.TransformationID == selTransfrom)
-                                bRes = true;
+                            if (tr.TransformationID == selTransform)
+                                selectionIsValid = true;
 
-                        if (!bRes)
+                        if (!selectionIsValid)
                         {
                             CRSDataSet.TransformationsRow foundTrans = trans[0];
                             int iPos = targetGeoidsDropDown.FindString(foundTrans.TransformationID, 0, 0);
@@ -923,14 +923,14 @@ namespace BRINORIO
         {
             // Only differences between these values are used, so the constant offset in Date2MJD
             // cancels out.
-            double a = Date2MJD(dateEpoch.Year, 1, 1.0);
-            double b = Date2MJD(dateEpoch.Year + 1, 1, 1.0);
+            double yearStartMjd = Date2MJD(dateEpoch.Year, 1, 1.0);
+            double nextYearStartMjd = Date2MJD(dateEpoch.Year + 1, 1, 1.0);
             double mjd = Date2MJD(dateEpoch.Year, dateEpoch.Month, dateEpoch.Day);
 
             // The fraction of the year is the days elapsed since 1 January over the days in that
             // year. For 2020-07-02: (183 days) / (366 days) ≈ 0.5, so about 2020.500. Only the day
             // is used, so the time of day is ignored.
-            return dateEpoch.Year + ((mjd - a) / (b - a));
+            return dateEpoch.Year + ((mjd - yearStartMjd) / (nextYearStartMjd - yearStartMjd));
         }
 
         /// <summary>
@@ -942,18 +942,16 @@ namespace BRINORIO
             // 2020.500.
             fractEpoch = fractEpoch.Replace('_', '0');
 
-            DateTime res;
             // This throws FormatException if the text still holds no digits, for example the
             // initial mask "    .".
             double realEpoch = Double.Parse(fractEpoch, CultureInfo.InvariantCulture);
 
             int year = (int)realEpoch;
-            double yearDouble = (double)year;
-            double decimalPart = realEpoch - yearDouble;
+            double decimalPart = realEpoch - year;
 
-            DateTime dtAux = new DateTime(year, 1, 1);
+            DateTime yearStart = new DateTime(year, 1, 1);
             DateTime dtNewYear = new DateTime(year + 1, 1, 1);
-            TimeSpan timeSpanYear = dtNewYear - dtAux;
+            TimeSpan timeSpanYear = dtNewYear - yearStart;
 
             double ticksInYear = (double)timeSpanYear.Ticks;
 
@@ -964,9 +962,7 @@ namespace BRINORIO
             // Truncating to whole ticks drops anything below 100 ns.
             TimeSpan tsFromFractionatedEpoch = TimeSpan.FromTicks((long)ticksInYear);
 
-            res = dtAux + tsFromFractionatedEpoch;
-
-            return res;
+            return yearStart + tsFromFractionatedEpoch;
         }
 
         private void _txtmFractEpoch_ValueChanged(object sender, EventArgs e)

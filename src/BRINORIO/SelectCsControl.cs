@@ -218,21 +218,21 @@ namespace BRINORIO
                     name += " / " + GetLocalizedName(coordinateSystem.CoordinateSystemZN);
                 }
 
-                TreeNode groupNode = new TreeNode(name);
+                TreeNode csNode = new TreeNode(name);
                 // Node name is ID and zone joined by "$", e.g. ID "CSP1" with zone "Z3" gives
                 // "CSP1$Z3"; the CoordinateSystem setter finds nodes by the same key.
-                groupNode.Name = coordinateSystem.CoordinateSystemID + "$" + coordinateSystem.CoordinateSystemZN;
+                csNode.Name = coordinateSystem.CoordinateSystemID + "$" + coordinateSystem.CoordinateSystemZN;
                 // The type string doubles as the image key, with a "SELECTED_" prefix for the
                 // selected state, so the image list needs both keys per type.
-                groupNode.ImageKey = coordinateSystem.CoordinateSystemType;
-                groupNode.SelectedImageKey = "SELECTED_" + coordinateSystem.CoordinateSystemType;
-                groupNode.Tag = coordinateSystem;
+                csNode.ImageKey = coordinateSystem.CoordinateSystemType;
+                csNode.SelectedImageKey = "SELECTED_" + coordinateSystem.CoordinateSystemType;
+                csNode.Tag = coordinateSystem;
                 // Coordinate systems are drawn bold to tell them apart from group folders.
-                groupNode.NodeFont = nodeFont;
+                csNode.NodeFont = nodeFont;
                 if (parentNode == null)
-                    selectCSTreeView.Nodes.Add(groupNode);
+                    selectCSTreeView.Nodes.Add(csNode);
                 else
-                    parentNode.Nodes.Add(groupNode);
+                    parentNode.Nodes.Add(csNode);
 
             }
 

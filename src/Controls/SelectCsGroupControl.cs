@@ -49,7 +49,7 @@ namespace EvdaNor.Controls
       CRSDataSet.CoordinateSystemGroupsRow _coordinateSystemGroup = null;
       PictureBox _picture = null;
       readonly BRINORIOImageCollection _imageCollection = new BRINORIOImageCollection();
-      bool _messageBox = false;
+      bool _traceEnabled = false;
       private IContainer components = null;
       public TreeView selectCSTreeView;
 
@@ -58,19 +58,19 @@ namespace EvdaNor.Controls
          get { return _coordinateSystemGroup; }
          set
          {
-            if (_messageBox) Logger.Error("In Property CoordinateSystemGroup set");
+            if (_traceEnabled) Logger.Error("In Property CoordinateSystemGroup set");
             // The tree is filled the first time the property is set, while the stored group is
             // still null, so the Find below has nodes to search.
             if (_coordinateSystemGroup == null)
             {
-               if (_messageBox) Logger.Error("_coordinateSystemGroup == null");
+               if (_traceEnabled) Logger.Error("_coordinateSystemGroup == null");
                selectCSTreeView.Nodes.Clear();
                CreateChildren(null);
             }
             _coordinateSystemGroup = value;
             if (_coordinateSystemGroup != null)
             {
-               if (_messageBox) Logger.Error("_coordinateSystemGroup != null");
+               if (_traceEnabled) Logger.Error("_coordinateSystemGroup != null");
                TreeNode[] nodes = selectCSTreeView.Nodes.Find(_coordinateSystemGroup.GroupID, true);
                if (nodes.Length > 0)
                {
@@ -103,21 +103,21 @@ namespace EvdaNor.Controls
 
       private string FullName(CRSDataSet.CoordinateSystemGroupsRow coordinateSystemGroup)
       {
-         if (_messageBox) Logger.Error("In FullName");
+         if (_traceEnabled) Logger.Error("In FullName");
          return new LoadDbObjects(_crs).GetNameById(coordinateSystemGroup.GroupID);
       }
 
       public SelectCsGroupControl()
       {
          LoggerWrapper.ConfigureLogger(Logger);
-         if (_messageBox) Logger.Error("In SelectCsGroupControl");
+         if (_traceEnabled) Logger.Error("In SelectCsGroupControl");
          InitializeComponent();
          selectCSTreeView.ImageList = _imageCollection.CSImages;
       }
 
       private void selectCsControl_Load(object sender, EventArgs e)
       {
-         if (_messageBox) Logger.Error("In selectCsControl_Load");
+         if (_traceEnabled) Logger.Error("In selectCsControl_Load");
          // The owning control's Tag, when it is a PictureBox, receives the icon of the chosen
          // item.
          _picture = OwnerControl.Tag as PictureBox;

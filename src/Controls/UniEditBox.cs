@@ -353,32 +353,32 @@ namespace EvdaNor.Controls
                     // position. Int64 is needed because the rest can hold more digits than int
                     // allows.
                     string str = this.GetCurrentString(this.Text);
-                    string first = null;
+                    string rest = null;
                     for (int i = 2; i < str.Length; i++)
-                        first += str[i].ToString();
+                        rest += str[i].ToString();
 
                     int p0 = int.Parse(str[0].ToString(), CultureInfo.InvariantCulture);
                     int p1 = int.Parse(str[1].ToString(), CultureInfo.InvariantCulture);
                     // Int64.Parse throws if the stripped text is shorter than three characters,
-                    // since first is then null.
-                    Int64 p2 = Int64.Parse(first, CultureInfo.InvariantCulture);
+                    // since rest is then null.
+                    Int64 p2 = Int64.Parse(rest, CultureInfo.InvariantCulture);
                 
-                    int rr = this.SelectionStart;
+                    int caret = this.SelectionStart;
                     if (MaskType == MaskTypeEnum.angle360)
                     {
-                        this.SetHandledAngle360(rr, p0, p1, p2, e);
+                        this.SetHandledAngle360(caret, p0, p1, p2, e);
                     }
                     else if (MaskType == MaskTypeEnum.angle180)
                     {
-                        this.SetHandledAngle180(rr, p0, p1, p2, e);
+                        this.SetHandledAngle180(caret, p0, p1, p2, e);
                     }
                     else if (MaskType == MaskTypeEnum.longitude)
                     {
-                        this.SetHandledLongitude(rr, p0, p1, p2, e);
+                        this.SetHandledLongitude(caret, p0, p1, p2, e);
                     }
                     else if (MaskType == MaskTypeEnum.latitude)
                     {
-                        this.SetHandledLatitude(rr, p0, p1, p2, e);
+                        this.SetHandledLatitude(caret, p0, p1, p2, e);
                     }
                 }
             }
@@ -387,7 +387,7 @@ namespace EvdaNor.Controls
                 if (this.Text.Length > 0)
                 {
                     string str = this.Text[this.Text.Length - 1].ToString();
-                    SetHandledAltitude(str, e);
+                    SetHandledNumeric(str, e);
                 }
             }
 
@@ -898,13 +898,13 @@ namespace EvdaNor.Controls
         }
         #endregion //SetHandledLatitude
 
-        #region Methods(SetHandledAltitude)
+        #region Methods(SetHandledNumeric)
         /// <summary>
         /// The numeric mode accepts digits, operators, a period, the letter E for exponents, and
         /// Back/Delete. Shift with 1–7 on the top row is rejected outright. The str argument is not
         /// read.
         /// </summary>
-        private void SetHandledAltitude(string str, KeyEventArgs e)
+        private void SetHandledNumeric(string str, KeyEventArgs e)
         {
             bool case1 = (int)e.KeyCode < (int)Keys.D0 || (int)e.KeyCode > (int)Keys.D9;
             bool case2 = (int)e.KeyCode < (int)Keys.NumPad0 || (int)e.KeyCode > (int)Keys.NumPad9;
@@ -928,7 +928,7 @@ namespace EvdaNor.Controls
                 || case3)
                 illegalKey = true;
         }
-        #endregion //SetHandledAltitude
+        #endregion //SetHandledNumeric
 
         #region Methods(SetMaskType
         /// <summary>
@@ -976,10 +976,10 @@ namespace EvdaNor.Controls
             if (last >= 0 && (_maskType == MaskTypeEnum.longitude || _maskType == MaskTypeEnum.latitude))
             {
                 string s = str[last].ToString();
-                bool f = (s != "1" && s != "2" && s != "3" && s != "4" && s != "5" &&
+                bool endsWithHemisphereLetter = (s != "1" && s != "2" && s != "3" && s != "4" && s != "5" &&
                     s != "6" && s != "7" && s != "8" && s != "9" && s != "0" &&
                     s != "+" && s != "-");
-                if (f)
+                if (endsWithHemisphereLetter)
                     str = str.Remove(last);
             }
 
@@ -1071,22 +1071,19 @@ namespace EvdaNor.Controls
         /// </summary>
         private double GetInputValue(string str)
         {
-            string first = null;
+            string secondsText = null;
             int i;
-            int ii = str.Length;
-            for (i = 6; i < ii; i++)
-                first += str[i].ToString();
+            for (i = 6; i < str.Length; i++)
+                secondsText += str[i].ToString();
 
             // Adding "1" after the sign character turns "+" into +1 and "-" into -1; any other
             // first character makes int.Parse throw.
             int sign = int.Parse(str[0].ToString() + "1", CultureInfo.InvariantCulture);
             int degree = int.Parse(str[1].ToString() + str[2].ToString() + str[3].ToString(), CultureInfo.InvariantCulture);
             int minute = int.Parse(str[4].ToString() + str[5].ToString(), CultureInfo.InvariantCulture);
-            double second = double.Parse(first, CultureInfo.InvariantCulture);
+            double second = double.Parse(secondsText, CultureInfo.InvariantCulture);
 
-            double returnValue = sign * (degree + minute / 60.0 + second / 3600);
-
-            return returnValue;
+            return sign * (degree + minute / 60.0 + second / 3600);
         }
         #endregion //GetInputValue
 
@@ -1308,52 +1305,50 @@ namespace EvdaNor.Controls
         /// </summary>
         private string SetOutputValue(string str, int limit, int pad)
         {
-            long value = 1;
+            long fractionScale = 1;
             for (int i = 0; i < viewPrecision; i++)
-                value *= 10;
+                fractionScale *= 10;
  
-            double p2 = double.Parse(str, CultureInfo.InvariantCulture);
-            int outp0 = (int)p2;
-            int outp1 = (int)((p2 - outp0) * 60);
-			int outp2 = (int)((p2 - outp0 - outp1 / 60.0) * 3600);
-			// The fraction of a second is rounded, not truncated, so it can reach exactly value
+            double decimalDegrees = double.Parse(str, CultureInfo.InvariantCulture);
+            int deg = (int)decimalDegrees;
+            int min = (int)((decimalDegrees - deg) * 60);
+			int sec = (int)((decimalDegrees - deg - min / 60.0) * 3600);
+			// The fraction of a second is rounded, not truncated, so it can reach exactly fractionScale
 			// (10^viewPrecision); the carries below push that overflow up into seconds, minutes
 			// and degrees.
-			long outp3 = (long)Math.Round((((p2 - outp0 - outp1 / 60.0) * 3600) - outp2) * value);
-            if (outp3 > value - 1)
+			long secFraction = (long)Math.Round((((decimalDegrees - deg - min / 60.0) * 3600) - sec) * fractionScale);
+            if (secFraction > fractionScale - 1)
             {
-                outp3 -= value;
-                outp2 += 1;
+                secFraction -= fractionScale;
+                sec += 1;
             }
-            if (outp2 > 59)
+            if (sec > 59)
             {
-                outp2 -= 60;
-                outp1 += 1;
+                sec -= 60;
+                min += 1;
             }
-            if (outp1 > 59)
+            if (min > 59)
             {
-                outp1 -= 60;
-                outp0 += 1;
+                min -= 60;
+                deg += 1;
             }
             // The wrap only happens above limit, or at limit when minutes, seconds and fraction
             // are all nonzero. So 360°00′00.0000″ survives, while 361 becomes 1 through the
             // integer division.
-            if (outp0 > limit || (outp0 == limit && outp1 != 0 && outp2 != 0 && outp3 != 0))
+            if (deg > limit || (deg == limit && min != 0 && sec != 0 && secFraction != 0))
             {
-                int a = outp0 / limit;
-                outp0 -= a * limit;
+                int a = deg / limit;
+                deg -= a * limit;
             }
             
             // PadLeft never truncates, so a degree count wider than pad (a latitude of 100 or
             // more) makes the text longer than the mask.
-            string v0 = outp0.ToString().PadLeft(pad, '0');
-            string v1 = outp1.ToString().PadLeft(2, '0');
-            string v2 = outp2.ToString().PadLeft(2, '0');
-            string v3 = outp3.ToString().PadLeft(viewPrecision, '0');
+            string v0 = deg.ToString().PadLeft(pad, '0');
+            string v1 = min.ToString().PadLeft(2, '0');
+            string v2 = sec.ToString().PadLeft(2, '0');
+            string v3 = secFraction.ToString().PadLeft(viewPrecision, '0');
             
-            string ret = v0 + "°" + v1 + "′" + v2 + "." + v3 + "″";
-
-            return ret;
+            return v0 + "°" + v1 + "′" + v2 + "." + v3 + "″";
         }
         #endregion //SetOutputValue
 

@@ -67,8 +67,7 @@ namespace EvdaNor.Geodesy
             _sec = sec;
             // The sign multiplies the whole sum, so deg, min and sec are treated as magnitudes.
             // For example, (-1, 90, 30, 0) gives -90.5°.
-            double valueANglGen = _sign*(_deg + _min/60d + _sec/3600);
-            _radianValue = valueANglGen*Math.PI/180;
+            _radianValue = _sign*(_deg + _min/60d + _sec/3600)*Math.PI/180;
         }
 
         /// <summary>

@@ -208,19 +208,19 @@ namespace NortaNix
 
 				// The key is divided by degrees-to-radians, so 0.5 rad becomes 28.6479° and prints
 				// as 28°38′52.40″ with 2 places.
-				double inputKey = System.Math.Abs((double)key) / 0.0174532925199433;
+				double absDegrees = System.Math.Abs((double)key) / 0.0174532925199433;
 				// Only a positive sign maps to North or East. Zero and negative map to South or
 				// West. The degrees are printed unsigned because the hemisphere letter carries the
 				// sign.
-				int ds = System.Math.Sign((double)key);
-				string dirS =
+				int sign = System.Math.Sign((double)key);
+				string hemisphere =
 					IsLatitude
-					 ? ds > 0 ? North : South
-					 : ds > 0 ? East : West;
+					 ? sign > 0 ? North : South
+					 : sign > 0 ? East : West;
 
-				DecimalDegreesToDMS(inputKey, ref degrees, ref minutes, ref seconds);
+				DecimalDegreesToDMS(absDegrees, ref degrees, ref minutes, ref seconds);
 
-				return string.Format("{0}°{1}′{2}″{3}", degrees.ToString("##0"), minutes.ToString("00"), seconds.ToString(SecondsFormat), dirS);
+				return string.Format("{0}°{1}′{2}″{3}", degrees.ToString("##0"), minutes.ToString("00"), seconds.ToString(SecondsFormat), hemisphere);
 			}
 			set
 			{

@@ -25,8 +25,7 @@ namespace NortaNix
             {
                 if (object.ReferenceEquals(undefinedList, null))
                 {
-                    Dictionary<string, bool> temp = new Dictionary<string, bool>(1024);
-                    undefinedList = temp;
+                    undefinedList = new Dictionary<string, bool>(1024);
                 }
                 return undefinedList;
             }
