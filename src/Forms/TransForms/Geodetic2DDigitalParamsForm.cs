@@ -307,7 +307,7 @@ namespace EvdaNor.Forms.TransForms
       // was asked for.
       VerificationFile.TypeSyst tSyst = VerificationFile.TypeSyst.Geodetic; //необходимая трансф-я
       VerificationFile.TypeTrans tTrans = VerificationFile.TypeTrans.DigMdl;
-      VerificationFile.TypeTrans tTrans1 = tTrans;
+      VerificationFile.TypeTrans expectedTransType = tTrans;
       VerificationFile.FormatFl fileFormat = VerificationFile.FormatFl.DravirixDigMdl;
       string[] _mesVerifFl = new string[4];
       // The four message slots start as "-" so any slot the verifier leaves unset still holds a
@@ -315,7 +315,7 @@ namespace EvdaNor.Forms.TransForms
       for (int i = 0; i < 4; i++) _mesVerifFl[i] = "-";
       if (VerificationFile.VerifyFl(_filePath, ref tSyst, ref tTrans, ref fileFormat, ref _mesVerifFl))
       {
-        if (tTrans != tTrans1)
+        if (tTrans != expectedTransType)
         {
           EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
           // Clearing the flag makes the next OK press rebuild the path from the data folder

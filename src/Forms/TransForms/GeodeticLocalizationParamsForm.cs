@@ -484,8 +484,7 @@ namespace EvdaNor.Forms.TransForms
             _txtIncEast.Set(_uomAngle, false, false);
             _txtIncEast.MaskType = UniEditBox.MaskTypeEnum.angle180;
 
-            int precision;
-            _txtVertOffset.FieldPrecision = _txtOrd1.FieldPrecision = _txtOrd2.FieldPrecision = precision = 3;
+            _txtVertOffset.FieldPrecision = _txtOrd1.FieldPrecision = _txtOrd2.FieldPrecision = 3;
 
             // View mode is read-only. Only one button remains, and it takes the OK caption while
             // keeping Cancel's DialogResult and handler, so nothing is written back.
@@ -583,8 +582,7 @@ namespace EvdaNor.Forms.TransForms
             else //floating controls
             {
                 _lblTransName.Visible = false;
-                System.Drawing.Size size = new System.Drawing.Size(369, 341);
-                Size = size;
+                Size = new System.Drawing.Size(369, 341);
             }
 
         }

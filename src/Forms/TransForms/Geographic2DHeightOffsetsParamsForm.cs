@@ -155,8 +155,7 @@ namespace EvdaNor.Forms.TransForms
           TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(3);
           foreach (CRSDataSet.TransformationValuesRow itrTvr in _transRow.GetTransformationValuesRows())
           {
-            tvr = itrTvr;
-            TransformationValuesRows.Add(tvr);
+            TransformationValuesRows.Add(itrTvr);
           }
         }
       }

@@ -39,7 +39,7 @@ namespace EvdaNor.Forms.TransForms {
         private CRSDataSet.TransformationsRow _transRow;
 		private FormMode _formMode;
 		private ParameterContext _parameterContext;
-		private List<CRSDataSet.TransformationValuesRow> dh;
+		private List<CRSDataSet.TransformationValuesRow> _transformationValuesRows;
 		protected override void Dispose(bool disposing) {
 			if (disposing && (components != null)) {
 				components.Dispose();
@@ -129,7 +129,7 @@ namespace EvdaNor.Forms.TransForms {
 
         #region Properties
         public List<CRSDataSet.TransformationValuesRow>
-			TransformationValuesRows { get { return dh; } private set { dh = value; } }
+			TransformationValuesRows { get { return _transformationValuesRows; } private set { _transformationValuesRows = value; } }
         #endregion
 
         #region Public Methods
@@ -219,9 +219,9 @@ namespace EvdaNor.Forms.TransForms {
 
 				var typeGeo = VerificationFile.TypeSyst.Geodetic;
 				var typeTrans = VerificationFile.TypeTrans.Geoid;
-				// VerifyFl writes back through ref, so typeTransT keeps the requested kind for the
+				// VerifyFl writes back through ref, so expectedTransType keeps the requested kind for the
 				// comparison afterwards.
-				var typeTransT = typeTrans;
+				var expectedTransType = typeTrans;
 				var typeFormat = VerificationFile.FormatFl.JavadGeoid;
 				var strCoeff = new string[4];
 				for (var i = 0; i < 4; i++)
@@ -231,7 +231,7 @@ namespace EvdaNor.Forms.TransForms {
 				// leaves the text box unchanged.
 				if (VerificationFile.VerifyFl( file, ref typeGeo, ref typeTrans,
 					ref typeFormat, ref strCoeff )) {
-					if (typeTrans != typeTransT) {
+					if (typeTrans != expectedTransType) {
 						MessageBox.Show(
 							@"The selected file is not a Geodetic Geoid file! Please, select another one.",
 							@"Coordinate System Editor", MessageBoxButtons.OK,

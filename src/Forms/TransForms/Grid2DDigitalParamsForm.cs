@@ -219,7 +219,7 @@ namespace EvdaNor.Forms.TransForms
             // These values go in as the expected grid, digital model and format; the check below
             // passes only if the file reports the same transformation type and format.
             VerificationFile.TypeSyst mSyst = VerificationFile.TypeSyst.Grid;
-            VerificationFile.TypeTrans mType = VerificationFile.TypeTrans.DigMdl, mTypeIncorrect = mType;
+            VerificationFile.TypeTrans mType = VerificationFile.TypeTrans.DigMdl, expectedTransType = mType;
             VerificationFile.FormatFl mFormat = VerificationFile.FormatFl.DravirixDigMdl;
             var mParserAssignments = new string[4];
             for (int i = 0; i < 4; i++)
@@ -228,7 +228,7 @@ namespace EvdaNor.Forms.TransForms
             // were and the dialog stays open with an error.
             if (VerificationFile.VerifyFl(_eastNorthDifFilePath, ref mSyst, ref mType, ref mFormat, ref mParserAssignments))
             {
-                if (mType != mTypeIncorrect)
+                if (mType != expectedTransType)
                 {
                     EvdaNorMessageBox.Show(Dict.GetStr("Geodetic2DDigitalParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     _isCorrectTrans = false;

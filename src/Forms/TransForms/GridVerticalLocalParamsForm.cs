@@ -204,15 +204,15 @@ namespace EvdaNor.Forms.TransForms {
         /// </summary>
         private void _btnOk_Click(object sender, EventArgs e)
         {
-            // update is true when a complete new set of rows must be created: in New mode, or in
+            // addNewRows is true when a complete new set of rows must be created: in New mode, or in
             // Edit mode when the stored model differs.
-            bool update = false;
+            bool addNewRows = false;
 
             if (_formMode == FormMode.ENew)
             {
                 // The capacity of 9 matches the nine parameters added below.
                 TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(9);
-                update = true;
+                addNewRows = true;
             }
 
             if (_formMode == FormMode.EEdit)
@@ -220,7 +220,7 @@ namespace EvdaNor.Forms.TransForms {
                 if (_transRow.TransformationModelID != MDL_GRID_PLANE_AND_VERTICAL_LOCALIZATION)
                 {
                     TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(9);
-                    update = true;
+                    addNewRows = true;
                 }
                 else
                 {
@@ -229,15 +229,14 @@ namespace EvdaNor.Forms.TransForms {
                     TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(9);
                     foreach (CRSDataSet.TransformationValuesRow tr in _transRow.GetTransformationValuesRows())
                     {
-                        CRSDataSet.TransformationValuesRow r = tr;
-                        TransformationValuesRows.Add(r);
+                        TransformationValuesRows.Add(tr);
                     }
                 }
             }
             // Each row comes from NewTransformationValuesRow and is not attached to the table
             // here. The caller decides whether to add it. Every row is tagged with this model and
             // marked Editable.
-            if (update)
+            if (addNewRows)
             {
                 CRSDataSet.TransformationValuesRow row = _parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();
                 row.TransformationModelID = MDL_GRID_PLANE_AND_VERTICAL_LOCALIZATION;
@@ -310,9 +309,8 @@ namespace EvdaNor.Forms.TransForms {
                 // still null, so nothing is written.
                 if (TransformationValuesRows != null)
                 {
-                    foreach (CRSDataSet.TransformationValuesRow tr in TransformationValuesRows)
+                    foreach (CRSDataSet.TransformationValuesRow r in TransformationValuesRows)
                     {
-                        CRSDataSet.TransformationValuesRow r = tr;
                         // Each stored row is overwritten according to its parameter ID. An unknown
                         // ID throws before the form closes, but rows earlier in the list have
                         // already been changed.

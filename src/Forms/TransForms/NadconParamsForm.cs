@@ -194,7 +194,7 @@ namespace EvdaNor.Forms.TransForms
             // detects in the file, and they are compared afterwards.
             TransFileParsers.VerificationFile.TypeSyst csType = TransFileParsers.VerificationFile.TypeSyst.Geodetic;
             TransFileParsers.VerificationFile.TypeTrans transType = TransFileParsers.VerificationFile.TypeTrans.DigMdl;
-            TransFileParsers.VerificationFile.TypeTrans transTypeCurrect = transType;
+            TransFileParsers.VerificationFile.TypeTrans expectedTransType = transType;
             var fileFormat = TransFileParsers.VerificationFile.FormatFl.Nadcon;
 
             // Each of the four slots starts as "-".
@@ -208,7 +208,7 @@ namespace EvdaNor.Forms.TransForms
             {
                 // All three failure branches show the same message and clear _isCorrectTrans. The
                 // next OK click then rebuilds the latitude path from the data folder.
-                if (transType != transTypeCurrect)
+                if (transType != expectedTransType)
                 {
                     EvdaNorMessageBox.Show(Dict.GetStr("NadconParamsForm.MB6"),
                                        Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -231,14 +231,14 @@ namespace EvdaNor.Forms.TransForms
                 return;
             }
 
-            // When datExNew is true, two fresh parameter rows are built below. When it is false,
+            // When addNewRows is true, two fresh parameter rows are built below. When it is false,
             // the rows already on the transformation are rewritten in place.
-            var datExNew = false;
+            var addNewRows = false;
             if (_formMode == FormMode.ENew)
             {
                 TransformationValuesRows =
                     new List<CRSDataSet.TransformationValuesRow>(2);
-                datExNew = true;
+                addNewRows = true;
             }
 
             if (_formMode == FormMode.EEdit)
@@ -249,7 +249,7 @@ namespace EvdaNor.Forms.TransForms
                 {
                     TransformationValuesRows =
                         new List<CRSDataSet.TransformationValuesRow>(2);
-                    datExNew = true;
+                    addNewRows = true;
                 }
                 else
                 {
@@ -263,7 +263,7 @@ namespace EvdaNor.Forms.TransForms
                 }
             }
 
-            if (datExNew)
+            if (addNewRows)
             {
                 CRSDataSet.TransformationValuesRow transValRow =
                     _parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();

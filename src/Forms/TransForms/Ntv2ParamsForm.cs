@@ -132,14 +132,14 @@ namespace EvdaNor.Forms.TransForms
     /// <summary>
     /// get transformation values rows
     /// </summary>
-    private List<CRSDataSet.TransformationValuesRow> bv;
+    private List<CRSDataSet.TransformationValuesRow> _transformationValuesRows;
     /// <summary>
     /// Filled only when OK passes its checks; stays null after cancel or in view mode.
     /// </summary>
     public List<CRSDataSet.TransformationValuesRow> TransformationValuesRows
     {
-      get { return bv; }
-      private set { bv = value; }
+      get { return _transformationValuesRows; }
+      private set { _transformationValuesRows = value; }
     }
 
     private const string MDL_NTV2 = "MDL_NTV2";
@@ -284,7 +284,7 @@ namespace EvdaNor.Forms.TransForms
         // deep verification for NTv2 format - only this is allowed for Ntv2 transformation
         var myCsType = VerificationFile.TypeSyst.Geodetic;
         var myTransType = VerificationFile.TypeTrans.DigMdl;
-        var myTransType1 = myTransType;
+        var expectedTransType = myTransType;
         var myFileFormat = VerificationFile.FormatFl.Ntv2;
         var myArMessage = new string[4];
         for (var i = 0; i < 4; i++) myArMessage[i] = "-";
@@ -293,9 +293,9 @@ namespace EvdaNor.Forms.TransForms
         // with the ones passed in; a false return rejects the file as well.
         if (VerificationFile.VerifyFl(_latLonDifFilePath, ref myCsType, ref myTransType, ref myFileFormat, ref myArMessage))
         {                
-            // myTransType1 keeps the requested type, because myTransType itself may have been
+            // expectedTransType keeps the requested type, because myTransType itself may have been
             // changed by the call above.
-            if (myTransType != myTransType1)
+            if (myTransType != expectedTransType)
             {
                 EvdaNorMessageBox.Show(Dict.GetStr("Ntv2ParamsForm.MB2"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Clearing the flag makes the next OK click rebuild the path from the data folder

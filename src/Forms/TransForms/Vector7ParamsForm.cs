@@ -329,8 +329,7 @@ namespace EvdaNor.Forms.TransForms
                     {
                         // These are references to the dataset rows, so the assignments in the
                         // update branch below write directly into the dataset.
-                        var valRow = transValRow;
-                        TransformationValuesRows.Add(valRow);
+                        TransformationValuesRows.Add(transValRow);
                     }
                 
                 }
@@ -582,9 +581,9 @@ namespace EvdaNor.Forms.TransForms
         /// A zero epoch means no epoch is given, so its rate is forced to zero to keep the pair
         /// consistent.
         /// </summary>
-        private void ZeroRate(UniEditBox txtDxEpoch, UniEditBox txtDxRate)
+        private void ZeroRate(UniEditBox epochBox, UniEditBox rateBox)
         {
-            if (IsEpochZero(txtDxEpoch)) txtDxRate.FieldValue = 0.0;
+            if (IsEpochZero(epochBox)) rateBox.FieldValue = 0.0;
         }
 
         private void _txtDxEpoch_TextChanged(object sender, EventArgs e)

@@ -32,67 +32,67 @@ namespace EvdaNor.Forms.TransForms
             ((ISupportInitialize)_lblFilePath).BeginInit();
             ((ISupportInitialize)_lblTransName).BeginInit();
             ((ISupportInitialize)this).BeginInit();
-            ((Control)this).SuspendLayout();
+            SuspendLayout();
             // 
             // _btnCancel
             // 
             resources.ApplyResources(_btnCancel, "_btnCancel");
             _btnCancel.DialogResult = DialogResult.Cancel;
-            ((Control)_btnCancel).Name = "_btnCancel";
-            ((RadControl)_btnCancel).ThemeName = "Office2007Silver";
-            ((Control)_btnCancel).Click += _btnCancel_Click;
+            _btnCancel.Name = "_btnCancel";
+            _btnCancel.ThemeName = "Office2007Silver";
+            _btnCancel.Click += _btnCancel_Click;
             // 
             // _btnOk
             // 
             resources.ApplyResources(_btnOk, "_btnOk");
-            ((Control)_btnOk).Name = "_btnOk";
-            ((RadControl)_btnOk).ThemeName = "Office2007Silver";
-            ((Control)_btnOk).Click += _btnOk_Click;
+            _btnOk.Name = "_btnOk";
+            _btnOk.ThemeName = "Office2007Silver";
+            _btnOk.Click += _btnOk_Click;
             // 
             // _btnBrowse
             // 
             resources.ApplyResources(_btnBrowse, "_btnBrowse");
-            ((Control)_btnBrowse).Name = "_btnBrowse";
-            ((RadControl)_btnBrowse).ThemeName = "Office2007Silver";
-            ((Control)_btnBrowse).Click += _btnBrowse_Click;
+            _btnBrowse.Name = "_btnBrowse";
+            _btnBrowse.ThemeName = "Office2007Silver";
+            _btnBrowse.Click += _btnBrowse_Click;
             // 
             // _txtHeightDifFilePath
             // 
             resources.ApplyResources(_txtHeightDifFilePath, "_txtHeightDifFilePath");
-            ((Control)_txtHeightDifFilePath).Name = "_txtHeightDifFilePath";
-            ((Control)_txtHeightDifFilePath).TabStop = false;
-            ((RadControl)_txtHeightDifFilePath).ThemeName = "Office2007Silver";
+            _txtHeightDifFilePath.Name = "_txtHeightDifFilePath";
+            _txtHeightDifFilePath.TabStop = false;
+            _txtHeightDifFilePath.ThemeName = "Office2007Silver";
             // 
             // _lblFilePath
             // 
             resources.ApplyResources(_lblFilePath, "_lblFilePath");
-            ((Control)_lblFilePath).Name = "_lblFilePath";
-            ((RadControl)_lblFilePath).ThemeName = "Office2007Silver";
+            _lblFilePath.Name = "_lblFilePath";
+            _lblFilePath.ThemeName = "Office2007Silver";
             // 
             // _lblTransName
             // 
             resources.ApplyResources(_lblTransName, "_lblTransName");
-            ((Control)_lblTransName).Name = "_lblTransName";
-            ((RadControl)_lblTransName).ThemeName = "Office2007Silver";
+            _lblTransName.Name = "_lblTransName";
+            _lblTransName.ThemeName = "Office2007Silver";
             // 
             // VertconParamsForm
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = AutoScaleMode.None;
-            CancelButton = (IButtonControl)_btnCancel;
-            ((Control)this).Controls.Add((Control)_lblTransName);
-            ((Control)this).Controls.Add((Control)_btnCancel);
-            ((Control)this).Controls.Add((Control)_btnOk);
-            ((Control)this).Controls.Add((Control)_btnBrowse);
-            ((Control)this).Controls.Add((Control)_txtHeightDifFilePath);
-            ((Control)this).Controls.Add((Control)_lblFilePath);
+            CancelButton = _btnCancel;
+            Controls.Add(_lblTransName);
+            Controls.Add(_btnCancel);
+            Controls.Add(_btnOk);
+            Controls.Add(_btnBrowse);
+            Controls.Add(_txtHeightDifFilePath);
+            Controls.Add(_lblFilePath);
             FormBorderStyle = FormBorderStyle.Fixed3D;
             MaximizeBox = false;
-            ((Control)this).Name = "VertconParamsForm";
+            Name = "VertconParamsForm";
             this.RootElement.ApplyShapeToControl = true;
             ThemeName = "Office2007Silver";
             // progamaticaly add Custom event handler for Load Form 
-            ((Form)this).Load += VertconParamsForm_Load;
+            Load += VertconParamsForm_Load;
             ((ISupportInitialize)_btnCancel).EndInit();
             ((ISupportInitialize)_btnOk).EndInit();
             ((ISupportInitialize)_btnBrowse).EndInit();
@@ -100,8 +100,8 @@ namespace EvdaNor.Forms.TransForms
             ((ISupportInitialize)_lblFilePath).EndInit();
             ((ISupportInitialize)_lblTransName).EndInit();
             ((ISupportInitialize)this).EndInit();
-            ((Control)this).ResumeLayout(false);
-            ((Control)this).PerformLayout();
+            ResumeLayout(false);
+            PerformLayout();
         }
 
         #region Fields

@@ -112,12 +112,12 @@ namespace EvdaNor.Forms.TransForms
         private void _btnOk_Click(object sender, EventArgs e)
         {
             // True when a fresh value row must be built instead of updating existing ones.
-            var dance = false;
+            var addNewRows = false;
             CRSDataSet.TransformationValuesRow transValueRow;
             //new transformation method
             if (_formMode == FormMode.ENew) {
                 TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(1);
-                dance = true;
+                addNewRows = true;
             }
             //edit method
             if (_formMode == FormMode.EEdit)
@@ -126,7 +126,7 @@ namespace EvdaNor.Forms.TransForms
                 if (_transRow.TransformationModelID != MDL_VERTICAL_OFFSET)
                 {
                     TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(1);
-                    dance = true;
+                    addNewRows = true;
                 }
                 else {
                     //overwrite originally stored param values
@@ -134,13 +134,12 @@ namespace EvdaNor.Forms.TransForms
                     // Existing rows are passed on and changed in place below, not copied.
                     foreach (var transVal in _transRow.GetTransformationValuesRows())
                     {
-                        transValueRow = transVal;
-                        TransformationValuesRows.Add(transValueRow);
+                        TransformationValuesRows.Add(transVal);
                     }
                 }
             }
 
-            if (dance)
+            if (addNewRows)
             {
                 // The new row is not added to the table here. The parent gets it through
                 // TransformationValuesRows.

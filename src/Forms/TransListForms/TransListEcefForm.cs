@@ -231,9 +231,9 @@ namespace EvdaNor.Forms.TransListForms
 
         private void _btnNewTrans_Click(object sender, EventArgs e)
         {
-            var transGeodeticForm = new TransEcefForm(_parameterContext, _csRow, null, FormMode.ENew);
+            var transEcefForm = new TransEcefForm(_parameterContext, _csRow, null, FormMode.ENew);
 
-            if (transGeodeticForm.ShowDialog() == DialogResult.OK)
+            if (transEcefForm.ShowDialog() == DialogResult.OK)
             {
                 // запомним, какая строка фокусирована перед обновлением
                 int focusedIndex = _lstTransform.SelectedIndex;
@@ -250,12 +250,12 @@ namespace EvdaNor.Forms.TransListForms
         {
             if (_lstTransform.SelectedItem != null)
             {
-                var transGeodeticForm = new TransEcefForm(_parameterContext, _csRow, _lstTransform.SelectedItem.Value as TransformationsRow, FormMode.EEdit)
+                var transEcefForm = new TransEcefForm(_parameterContext, _csRow, _lstTransform.SelectedItem.Value as TransformationsRow, FormMode.EEdit)
                 {
                     Text = Dict.GetStr("TransListEcefForm.EditTrans")
                 };
 
-                if (transGeodeticForm.ShowDialog() == DialogResult.OK)
+                if (transEcefForm.ShowDialog() == DialogResult.OK)
                 {
                     // запомним, какая строка фокусирована перед обновлением
                     int focusedIndex = _lstTransform.SelectedIndex;
@@ -273,8 +273,7 @@ namespace EvdaNor.Forms.TransListForms
         {
             // This casts directly, so it must be called only while an item is selected and its
             // Value holds a TransformationsRow.
-            var trow = (TransformationsRow)_lstTransform.SelectedItem.Value;
-            return trow;
+            return (TransformationsRow)_lstTransform.SelectedItem.Value;
         }
 
         private void DeleteTransformCommand()

@@ -83,10 +83,9 @@ namespace EvdaNor.Forms.TransListForms
                 var item = default(DataItem);
                 item.Id = transformation.TransRow.TransformationID;
                 item.ItemType = EvdaNorForm.ItemTypes.Transformation;
-                DataItem dataItem = item;
                 // Transformations marked as removed in the shared set are left out of the list.
                 // The rows stay in the data set so they can be restored later.
-                if (_removedItems.Contains(dataItem))
+                if (_removedItems.Contains(item))
                 {
                     continue;
                 }

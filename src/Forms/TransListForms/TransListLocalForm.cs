@@ -502,16 +502,13 @@ namespace EvdaNor.Forms.TransListForms
             }
             foreach (TransProjItemData data in datas)
             {
-                DataItem key;
-
                 // The key is built from the transformation id and the Transformation item type.
                 // Rows whose key is in the shared removed set are left out of the list.
                 var item = new DataItem();
                 item.Id = data.TransRow.TransformationID;
                 item.ItemType = MainForm.EvdaNorForm.ItemTypes.Transformation;
 
-                key = item;
-                if (_removedItems.Contains(key))
+                if (_removedItems.Contains(item))
                 {
                     continue;
                 }

@@ -327,8 +327,7 @@ namespace EvdaNor.Forms.TransOneForm
             {
                 if (_cbxTransType.SelectedItem != null)
                 {
-                    var s = (string)_cbxTransType.SelectedItem.Value;
-                    var transForm = CreateEcefTransForm(s);
+                    var transForm = CreateEcefTransForm((string)_cbxTransType.SelectedItem.Value);
                     if (transForm != null)
                         if (transForm.ShowDialog() == DialogResult.OK)
                         {
@@ -342,8 +341,7 @@ namespace EvdaNor.Forms.TransOneForm
             {
                 if (_cbxTransType.SelectedItem != null)
                 {
-                    var s = (string)_cbxTransType.SelectedItem.Value;
-                    var transForm = CreateEcefTransForm(s);
+                    var transForm = CreateEcefTransForm((string)_cbxTransType.SelectedItem.Value);
                     if (transForm != null)
                         if (transForm.ShowDialog() == DialogResult.OK)
                         {

@@ -434,7 +434,7 @@ namespace EvdaNor.Forms.TransOneForm
             foreach (CRSDataSet.LocalizedNamesRow nameRow in rows)
             {
                 CRSDataSet.TransformationsRow transRow =
-                    (CRSDataSet.TransformationsRow) _parameterContext.CrsDataSet.Transformations.
+                    _parameterContext.CrsDataSet.Transformations.
                                                     FindByTransformationID(nameRow.ObjectID);
 
                 if (transRow != null)
@@ -443,21 +443,21 @@ namespace EvdaNor.Forms.TransOneForm
                     {
                         // Excludes the row being edited, so saving under its own name is not a
                         // conflict.
-                        bool check1 = _formMode == FormMode.EEdit &&
+                        bool isOtherWithSameName = _formMode == FormMode.EEdit &&
                                      transRow.TransformationID != _transRow.TransformationID;
-                        bool check2 = _formMode == FormMode.ENew;
-                        bool check3 = transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxSrc.SelectedItem.Value).CoordinateSystemID &&
+                        bool isNew = _formMode == FormMode.ENew;
+                        bool sameDirection = transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxSrc.SelectedItem.Value).CoordinateSystemID &&
                                       transRow.SourceCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxSrc.SelectedItem.Value).CoordinateSystemZN &&
                                       transRow.TargetCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxTarget.SelectedItem.Value).CoordinateSystemID &&
                                       transRow.TargetCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxTarget.SelectedItem.Value).CoordinateSystemZN;
 
                         // Same pair with source and target swapped also counts as a duplicate.
-                        bool check4 = transRow.TargetCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxSrc.SelectedItem.Value).CoordinateSystemID &&
+                        bool reversedDirection = transRow.TargetCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxSrc.SelectedItem.Value).CoordinateSystemID &&
                                       transRow.TargetCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxSrc.SelectedItem.Value).CoordinateSystemZN &&
                                       transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxTarget.SelectedItem.Value).CoordinateSystemID &&
                                       transRow.SourceCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxTarget.SelectedItem.Value).CoordinateSystemZN;
 
-                        if (check1 || (check2 && (check3 || check4)))
+                        if (isOtherWithSameName || (isNew && (sameDirection || reversedDirection)))
 
                             if (EvdaNorMessageBox.Show(Dict.GetStr("TransEcefForm.MB1"),
                                 Dict.GetStr("MB.Caption"),

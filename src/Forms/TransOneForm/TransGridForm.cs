@@ -481,11 +481,11 @@ namespace EvdaNor.Forms.TransOneForm
           {
             // In edit mode, any other editable transformation with this name counts as a
             // duplicate. The transformation being edited matches its own name and is not counted.
-            bool a = _formMode == FormMode.EEdit && transRow.TransformationID != _transRow.TransformationID;
-            bool b1 = _formMode == FormMode.ENew;
+            bool isOtherWithSameName = _formMode == FormMode.EEdit && transRow.TransformationID != _transRow.TransformationID;
+            bool isNew = _formMode == FormMode.ENew;
             // In new mode, a same-named transformation counts as a duplicate only if it links the
             // same two systems, in either direction. Both the system ID and the zone must match.
-            bool b2 =
+            bool linksSameSystems =
              (transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow) _cbxSrc.SelectedItem.Value).CoordinateSystemID
                && transRow.SourceCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow) _cbxSrc.SelectedItem.Value).CoordinateSystemZN
                && transRow.TargetCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow) _cbxTarget.SelectedItem.Value).CoordinateSystemID
@@ -496,8 +496,8 @@ namespace EvdaNor.Forms.TransOneForm
               && transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow) _cbxTarget.SelectedItem.Value).CoordinateSystemID
               && transRow.SourceCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow) _cbxTarget.SelectedItem.Value).CoordinateSystemZN);
 
-            // && binds tighter than ||, so this reads a || (b1 && b2).
-            if (a || b1 && b2)
+            // && binds tighter than ||, so this reads isOtherWithSameName || (isNew && linksSameSystems).
+            if (isOtherWithSameName || isNew && linksSameSystems)
             {
               if (
                 EvdaNorMessageBox.Show(Dict.GetStr("TransEcefForm.MB1"),

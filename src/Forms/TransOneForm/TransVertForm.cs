@@ -359,10 +359,10 @@ namespace EvdaNor.Forms.TransOneForm
 						
 						// In edit mode any other editable transformation with this name conflicts,
 						// whatever its systems are.
-						bool namesEqaual = _formMode == FormMode.EEdit && transFormation.TransformationID != _transRow.TransformationID;
-						bool notDependent = _formMode == FormMode.ENew;
+						bool namesEqual = _formMode == FormMode.EEdit && transFormation.TransformationID != _transRow.TransformationID;
+						bool isNew = _formMode == FormMode.ENew;
 						// Same source and target, or the same pair in reversed direction
-						bool parsEqaual = transFormation.SourceVerticalSystemID == ((CRSDataSet.CoordinateSystemsRow) _cbxSrcCs.SelectedItem.Value).CoordinateSystemID &&
+						bool parsEqual = transFormation.SourceVerticalSystemID == ((CRSDataSet.CoordinateSystemsRow) _cbxSrcCs.SelectedItem.Value).CoordinateSystemID &&
 							transFormation.SourceVerticalSystemZN == ((CRSDataSet.CoordinateSystemsRow) _cbxSrcCs.SelectedItem.Value).CoordinateSystemZN &&
 							transFormation.TargetVerticalSystemID == ((CRSDataSet.CoordinateSystemsRow) _cbxTargetCs.SelectedItem.Value).CoordinateSystemID &&
 							transFormation.TargetVerticalSystemZN == ((CRSDataSet.CoordinateSystemsRow) _cbxTargetCs.SelectedItem.Value).CoordinateSystemZN ||
@@ -370,7 +370,7 @@ namespace EvdaNor.Forms.TransOneForm
 							 transFormation.TargetVerticalSystemZN == ((CRSDataSet.CoordinateSystemsRow) _cbxSrcCs.SelectedItem.Value).CoordinateSystemZN &&
 							 transFormation.SourceVerticalSystemID == ((CRSDataSet.CoordinateSystemsRow) _cbxTargetCs.SelectedItem.Value).CoordinateSystemID &&
 							 transFormation.SourceVerticalSystemZN == ((CRSDataSet.CoordinateSystemsRow) _cbxTargetCs.SelectedItem.Value).CoordinateSystemZN);
-						if (namesEqaual || (notDependent && parsEqaual)) {
+						if (namesEqual || (isNew && parsEqual)) {
 							// Yes deletes the existing transformation right away, before this one
 							// is saved; the loop then checks further matches.
 							if (EvdaNorMessageBox.Show(Dict.GetStr("TransEcefForm.MB1"),
