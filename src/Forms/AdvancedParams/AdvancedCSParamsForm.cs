@@ -266,13 +266,13 @@ namespace EvdaNor.Forms.AdvancedParams
             // row. Returns NoInfo when the row has no Greenwich longitude.
             if (radListDataItem != null)
             {
-                var drv = radListDataItem.Value as CRSDataSet.PrimeMeridiansRow;
-                if (drv != null)
+                var pmRow = radListDataItem.Value as CRSDataSet.PrimeMeridiansRow;
+                if (pmRow != null)
                 {
                     var toolTipText = string.Empty;
-                    if (!(drv.IsGreenwichLongitudeNull()))
+                    if (!(pmRow.IsGreenwichLongitudeNull()))
                     {
-                        _txtLonHidden.FieldValue = drv.GreenwichLongitude;
+                        _txtLonHidden.FieldValue = pmRow.GreenwichLongitude;
                         toolTipText = string.Format(Dict.GetStr("EvdaNorForm.FSTR6"), _txtLonHidden.Text);
                     }
                     return string.IsNullOrEmpty(toolTipText) ? Dict.GetStr("AdvancedCsParamsForm.NoInfo") : toolTipText;
@@ -287,34 +287,34 @@ namespace EvdaNor.Forms.AdvancedParams
             // Returns NoInfo only for an area row that has no bounds.
             if (radListDataItem != null)
             {
-                var drv = radListDataItem.Value as CRSDataSet.GeographicAreasRow;
-                if (drv != null)
+                var areaRow = radListDataItem.Value as CRSDataSet.GeographicAreasRow;
+                if (areaRow != null)
                 {
                     // The parts are appended in the order north, south, west, east, and any bound
                     // that is null is skipped. If all four are null, the NoInfo text is shown
                     // instead of an empty tooltip.
                     var toolTipText = string.Empty;
-                    if (!drv.IsNorthBoundLatNull())
+                    if (!areaRow.IsNorthBoundLatNull())
                     {
                         // Latitudes go through the latitude box and longitudes through the
                         // longitude box, so each value is formatted with its own mask. The box is
                         // reused, so every value is written and read back before the next one.
-                        _txtLatHidden.FieldValue = drv.NorthBoundLat;
+                        _txtLatHidden.FieldValue = areaRow.NorthBoundLat;
                         toolTipText += string.Format(Dict.GetStr("AdvancedCsParamsForm.North"), _txtLatHidden.Text);
                     }
-                    if (!drv.IsSouthBoundLatNull())
+                    if (!areaRow.IsSouthBoundLatNull())
                     {
-                        _txtLatHidden.FieldValue = drv.SouthBoundLat;
+                        _txtLatHidden.FieldValue = areaRow.SouthBoundLat;
                         toolTipText += string.Format(Dict.GetStr("AdvancedCsParamsForm.South"), _txtLatHidden.Text);
                     }
-                    if (!drv.IsWestBoundLonNull())
+                    if (!areaRow.IsWestBoundLonNull())
                     {
-                        _txtLonHidden.FieldValue = drv.WestBoundLon;
+                        _txtLonHidden.FieldValue = areaRow.WestBoundLon;
                         toolTipText += string.Format(Dict.GetStr("AdvancedCsParamsForm.West"), _txtLonHidden.Text);
                     }
-                    if (!drv.IsEastBoundLonNull())
+                    if (!areaRow.IsEastBoundLonNull())
                     {
-                        _txtLonHidden.FieldValue = drv.EastBoundLon;
+                        _txtLonHidden.FieldValue = areaRow.EastBoundLon;
                         toolTipText += string.Format(Dict.GetStr("AdvancedCsParamsForm.East"), _txtLonHidden.Text);
                     }
                     return string.IsNullOrEmpty(toolTipText) ? Dict.GetStr("AdvancedCsParamsForm.NoInfo") : toolTipText;
@@ -329,8 +329,7 @@ namespace EvdaNor.Forms.AdvancedParams
             if (listElement != null)
             {
                 RadListDataItem item = listElement.Data;
-                string toolTipText = GetAreaToolTip(item);
-                e.ToolTipText = toolTipText;
+                e.ToolTipText = GetAreaToolTip(item);
             }
         }
 
@@ -339,8 +338,7 @@ namespace EvdaNor.Forms.AdvancedParams
             var listElement = sender as RadListVisualItem;
             if (listElement != null)
             {
-                string toolTipText = GetPrimeMeridianToolTip(listElement.Data);
-                e.ToolTipText = toolTipText;
+                e.ToolTipText = GetPrimeMeridianToolTip(listElement.Data);
             }
         }
 
@@ -353,8 +351,7 @@ namespace EvdaNor.Forms.AdvancedParams
         private void _btnNewPM_Click(object sender, EventArgs e)
         {
             var frm = new PrimeMeridianForm(_parameterContext);
-            DialogResult rslt = frm.ShowDialog();
-            if (rslt == DialogResult.OK)
+            if (frm.ShowDialog() == DialogResult.OK)
             {
                 LoadPrimeMeridians();
                 var pms = _parameterContext.CrsDataSet.PrimeMeridians;
@@ -369,8 +366,7 @@ namespace EvdaNor.Forms.AdvancedParams
         private void _btnNewArea_Click(object sender, EventArgs e)
         {
             var frm = new AreaForm(_parameterContext);
-            DialogResult rslt = frm.ShowDialog();
-            if (rslt == DialogResult.OK)
+            if (frm.ShowDialog() == DialogResult.OK)
             {
                 LoadAreas();
                 var areas = _parameterContext.CrsDataSet.GeographicAreas;
@@ -382,14 +378,12 @@ namespace EvdaNor.Forms.AdvancedParams
 
         private void _cbxArea_ToolTipTextNeeded(object sender, ToolTipTextNeededEventArgs e)
         {
-            string toolTipText = GetAreaToolTip(_cbxArea.SelectedItem);
-            e.ToolTipText = toolTipText;
+            e.ToolTipText = GetAreaToolTip(_cbxArea.SelectedItem);
         }
 
         private void _cbxPrimeMeridian_ToolTipTextNeeded(object sender, ToolTipTextNeededEventArgs e)
         {
-            string toolTipText = GetPrimeMeridianToolTip(_cbxPrimeMeridian.SelectedItem);
-            e.ToolTipText = toolTipText;
+            e.ToolTipText = GetPrimeMeridianToolTip(_cbxPrimeMeridian.SelectedItem);
         }
 
         private void _txtInfoSrc_ToolTipTextNeeded(object sender, ToolTipTextNeededEventArgs e)

@@ -114,8 +114,8 @@ namespace EvdaNor.Forms.AdvancedParams
                 }
 
                 // Runs only after every name clash has been resolved.
-                var addDatum = new CommonCommand(NewPrimeMeridianCommand);
-                addDatum.Execute();
+                var addPrimeMeridian = new CommonCommand(NewPrimeMeridianCommand);
+                addPrimeMeridian.Execute();
             }
         }
     }

@@ -321,15 +321,15 @@ namespace EvdaNor.Forms.CsForms
 
 		private void _btnAdvanced_Click(object sender, System.EventArgs e)
 		{
-			var cef = new AdvancedCsParamsForm(_parameterContext, _csRow, false)
+			var advancedForm = new AdvancedCsParamsForm(_parameterContext, _csRow, false)
 			{
 				Icon = new Icon(Assembly.GetExecutingAssembly().GetManifestResourceStream("EvdaNor.Resources.ECEF.ico"))
 			};
 			// Source and area change only when the advanced dialog is confirmed.
-			if (cef.ShowDialog() == DialogResult.OK)
+			if (advancedForm.ShowDialog() == DialogResult.OK)
 			{
-				_infoSrc = cef.InformationSource;
-				_areaId = cef.AreaId;
+				_infoSrc = advancedForm.InformationSource;
+				_areaId = advancedForm.AreaId;
 			}
 		}
 

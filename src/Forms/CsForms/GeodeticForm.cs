@@ -287,24 +287,24 @@ namespace EvdaNor.Forms.CsForms
             // Each item's Value holds the database row itself, so saving reads ids straight from
             // the selected item rather than matching names again.
             _cbxRelatedEcef.Items.AddRange(_parameterContext.LoadDbObjects.GetEcefCs().Select(ecef => new RadListDataItem(ecef.CsName) {Value = ecef.CsRow, Image = image}));
-            var acsCollection = new AutoCompleteStringCollection();
+            var ecefNames = new AutoCompleteStringCollection();
             foreach (CsItemData ci in _parameterContext.LoadDbObjects.GetEcefCs())
-                acsCollection.Add(ci.CsName);
-            _cbxRelatedEcef.AutoCompleteDataSource = acsCollection;
+                ecefNames.Add(ci.CsName);
+            _cbxRelatedEcef.AutoCompleteDataSource = ecefNames;
 
             _cbxEllipsoid.Items.AddRange(_parameterContext.LoadDbObjects.GetEllipsoids().
                                             Select(ellipsoid => new RadListDataItem(ellipsoid.EllipsoidName) { Value = ellipsoid.ElRow })
                                         );
             _cbxEllipsoid.ShowItemToolTips = true;
-            var acsCollection1 = new AutoCompleteStringCollection();
+            var ellipsoidNames = new AutoCompleteStringCollection();
             foreach (EllipsoidItemData ei in _parameterContext.LoadDbObjects.GetEllipsoids())
-                acsCollection1.Add(ei.EllipsoidName);
-            _cbxEllipsoid.AutoCompleteDataSource = acsCollection1;
+                ellipsoidNames.Add(ei.EllipsoidName);
+            _cbxEllipsoid.AutoCompleteDataSource = ellipsoidNames;
             // Tooltips for entries in the open list come from the popup form, not from the combo
             // box, so a separate handler is attached when that popup is a DropDownPopupForm.
-            var dlFrom = _cbxEllipsoid.DropDownListElement.ListElement.ElementTree.Control as DropDownPopupForm;
-            if (dlFrom != null)
-                dlFrom.ToolTipTextNeeded +=
+            var popupForm = _cbxEllipsoid.DropDownListElement.ListElement.ElementTree.Control as DropDownPopupForm;
+            if (popupForm != null)
+                popupForm.ToolTipTextNeeded +=
                     new ToolTipTextNeededEventHandler(_cbxEllipsoid_ToolTipTextNeededList);
 
             ((SelectCsGroupControl) _cbxGroup.DropDownForm).Crs =_parameterContext.CrsDataSet;

@@ -618,7 +618,6 @@ namespace EvdaNor.Forms.CsForms
             // row needs the projection ID it ends up with. For a new system that ID starts as
             // null.
             saveData.SaveTransformation(ref trDbItem, true);
-			var transformationId = trDbItem.TransformationId;
 			// A new system gets a null ID and an empty zone. The visible name and zone are saved
 			// as localized names in the current language.
 			var csDbItem = new CsDbItem
@@ -630,7 +629,7 @@ namespace EvdaNor.Forms.CsForms
 				EllipsoidId = null,
 				Editable = true,
 				CoordinateSystemType = "GRID",
-				ProjectionId = transformationId,
+				ProjectionId = trDbItem.TransformationId,
 				GroupId = ((SelectCsGroupControl)_cbxGroup.DropDownForm).CoordinateSystemGroup.GroupID,
 				Remarks = _txtComments.Text,
 				RevisionDate = null,
@@ -677,18 +676,18 @@ namespace EvdaNor.Forms.CsForms
 			{
 				modelId = ((CRSDataSet.TransformationModelsRow)_cbxProjType.SelectedItem.Value).TransformationModelID;
 			}
-			CRSDataSet.TransformationsRow trR = null;
+			CRSDataSet.TransformationsRow projectionRow = null;
 			if (_formMode == FormMode.EEdit)
 			{
-				trR = _parameterContext.CrsDataSet.Transformations.FindByTransformationID(_csRow.ProjectionID);
+				projectionRow = _parameterContext.CrsDataSet.Transformations.FindByTransformationID(_csRow.ProjectionID);
 			}
 			// In edit mode, a type different from the stored projection's model clears the values,
 			// and the matching type restores them. With no row being edited, any type change
 			// clears them.
 			if (_csRow != null)
 			{
-				if (trR != null)
-					if (modelId != trR.TransformationModelID)
+				if (projectionRow != null)
+					if (modelId != projectionRow.TransformationModelID)
 						ResetTransValues();
 					else
 						RestoreTransValues();

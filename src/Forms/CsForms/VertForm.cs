@@ -261,14 +261,13 @@ namespace EvdaNor.Forms.CsForms
 			// DataTable filter expression instead of ending it early.
 			string select = string.Format("LocalizedName = '{0}' AND LanguageID = '{1}'", this._txtName.Text.Replace("'", "''"), this._languageId);
 			DataRow[] localizedNames = this._parameterContext.CrsDataSet.LocalizedNames.Select(select);
-			DataRow[] array = localizedNames;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < localizedNames.Length; i++)
 			{
-				CRSDataSet.LocalizedNamesRow names = (CRSDataSet.LocalizedNamesRow)array[i];
+				CRSDataSet.LocalizedNamesRow localizedName = (CRSDataSet.LocalizedNamesRow)localizedNames[i];
 				// Only zone-less rows (empty ZN) are looked up, so a localized name match counts
 				// as a clash only for a system stored with an empty zone, which is how
 				// SaveVertCommand stores vertical systems.
-				CRSDataSet.CoordinateSystemsRow csRow = this._parameterContext.CrsDataSet.CoordinateSystems.FindByCoordinateSystemIDCoordinateSystemZN(names.ObjectID, string.Empty);
+				CRSDataSet.CoordinateSystemsRow csRow = this._parameterContext.CrsDataSet.CoordinateSystems.FindByCoordinateSystemIDCoordinateSystemZN(localizedName.ObjectID, string.Empty);
 				if (csRow != null && csRow.CoordinateSystemType == "VERTICAL")
 				{
 					// A locked system with the same name blocks the save outright, even when it is
@@ -304,24 +303,24 @@ namespace EvdaNor.Forms.CsForms
 		private void SaveVertCommand()
 		{
 			SaveDbObjects saver = new SaveDbObjects(this._parameterContext.CrsDataSet);
-			CsDbItem tmpData = default(CsDbItem);
+			CsDbItem csDbItem = default(CsDbItem);
 			// A null ID marks a new system; an existing ID makes SaveCs update that row.
-			tmpData.CoordinateSystemId = ((this._csRow != null) ? this._csRow.CoordinateSystemID : null);
-			tmpData.CoordinateSystemZn = string.Empty;
-			tmpData.BaseSystemId = null;
-			tmpData.BaseSystemZn = null;
-			tmpData.EllipsoidId = null;
-			tmpData.Editable = true;
-			tmpData.CoordinateSystemType = "VERTICAL";
-			tmpData.GroupId = ((SelectCsGroupControl)this._cbxGroup.DropDownForm).CoordinateSystemGroup.GroupID;
-			tmpData.Remarks = this._txtComments.Text;
-			tmpData.RevisionDate = null;
-			tmpData.InformationSource = this._infoSrc;
-			tmpData.AreaId = this._areaId;
-			tmpData.PrimeMeridianId = null;
-			tmpData.LanguageId = this._languageId;
-			tmpData.LocalizedName = this._txtName.Text;
-			saver.SaveCs(tmpData);
+			csDbItem.CoordinateSystemId = ((this._csRow != null) ? this._csRow.CoordinateSystemID : null);
+			csDbItem.CoordinateSystemZn = string.Empty;
+			csDbItem.BaseSystemId = null;
+			csDbItem.BaseSystemZn = null;
+			csDbItem.EllipsoidId = null;
+			csDbItem.Editable = true;
+			csDbItem.CoordinateSystemType = "VERTICAL";
+			csDbItem.GroupId = ((SelectCsGroupControl)this._cbxGroup.DropDownForm).CoordinateSystemGroup.GroupID;
+			csDbItem.Remarks = this._txtComments.Text;
+			csDbItem.RevisionDate = null;
+			csDbItem.InformationSource = this._infoSrc;
+			csDbItem.AreaId = this._areaId;
+			csDbItem.PrimeMeridianId = null;
+			csDbItem.LanguageId = this._languageId;
+			csDbItem.LocalizedName = this._txtName.Text;
+			saver.SaveCs(csDbItem);
 		}
 
 		private void _btnAdvanced_Click(object sender, EventArgs e)

@@ -88,9 +88,9 @@ namespace EvdaNor.Forms.GeoidForms
             }));
             var acCsList = new AutoCompleteStringCollection();
 
-            foreach (var chsCs in _parameterContext.LoadDbObjects.GetVertCs())
+            foreach (var vertCs in _parameterContext.LoadDbObjects.GetVertCs())
             {
-                acCsList.Add(chsCs.CsName);
+                acCsList.Add(vertCs.CsName);
             }
             cbxCsList.AutoCompleteDataSource = acCsList;
         }
@@ -303,8 +303,8 @@ namespace EvdaNor.Forms.GeoidForms
             // Files already in the data folder are not copied onto themselves. Otherwise the copy
             // first refuses to overwrite; if the target exists the user is asked before replacing
             // it. Copy failures are only logged and the save still goes ahead.
-            var tmpFilePath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtGeoidFile.Text);
-            if (_geoidFilePath != tmpFilePath)
+            var targetFilePath = Path.Combine(EvdaNorPaths.BinFilesPath, _txtGeoidFile.Text);
+            if (_geoidFilePath != targetFilePath)
             {
                 try
                 {
@@ -313,17 +313,17 @@ namespace EvdaNor.Forms.GeoidForms
                 catch (IOException ex)
                 {
                     Logger.Error(ex.Message, ex);
-                    if (File.Exists(tmpFilePath))
+                    if (File.Exists(targetFilePath))
                     {
                         if (
                             EvdaNorMessageBox.Show(
-                                string.Format(Dict.GetStr("GeoidForm.MB11"), tmpFilePath),
+                                string.Format(Dict.GetStr("GeoidForm.MB11"), targetFilePath),
                                 Dict.GetStr("MB.Caption"), MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             try
                             {
-                                File.Copy(_geoidFilePath, tmpFilePath, true);
+                                File.Copy(_geoidFilePath, targetFilePath, true);
                             }
                             catch (IOException ex1)
                             {
@@ -420,13 +420,13 @@ namespace EvdaNor.Forms.GeoidForms
                     {
                         // Matching the edited transformation's own ID is not a clash, so
                         // renaming-in-place and saving unchanged names pass.
-                        var exist1 = (_transRow != null) && (transRow.TransformationID != _transRow.TransformationID);
-                        var exist2 = (_transRow == null);
-                        var exist3 = (transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxBaseCs.SelectedItem.Value).CoordinateSystemID) &&
+                        var isOtherGeoid = (_transRow != null) && (transRow.TransformationID != _transRow.TransformationID);
+                        var isNew = (_transRow == null);
+                        var sameSystems = (transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxBaseCs.SelectedItem.Value).CoordinateSystemID) &&
                                      (transRow.SourceCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxBaseCs.SelectedItem.Value).CoordinateSystemZN) &&
                                      (transRow.TargetVerticalSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxTargetVertCs.SelectedItem.Value).CoordinateSystemID) &&
                                      (transRow.TargetVerticalSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxTargetVertCs.SelectedItem.Value).CoordinateSystemZN);
-                        var exist4 = (transRow.TargetCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxBaseCs.SelectedItem.Value).CoordinateSystemID) &&
+                        var swappedSystems = (transRow.TargetCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxBaseCs.SelectedItem.Value).CoordinateSystemID) &&
                                      (transRow.TargetCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxBaseCs.SelectedItem.Value).CoordinateSystemZN) &&
                                      (transRow.SourceCoordinateSystemID == ((CRSDataSet.CoordinateSystemsRow)_cbxTargetVertCs.SelectedItem.Value).CoordinateSystemID) &&
                                      (transRow.SourceCoordinateSystemZN == ((CRSDataSet.CoordinateSystemsRow)_cbxTargetVertCs.SelectedItem.Value).CoordinateSystemZN);
@@ -434,7 +434,7 @@ namespace EvdaNor.Forms.GeoidForms
                         // editable geoid with this name is a clash. When creating, it clashes only
                         // if it links the same pair of systems in either direction. A clash is
                         // resolved by deleting the existing transformation once the user agrees.
-                        if (exist1 || (exist2 && (exist3 || exist4)))
+                        if (isOtherGeoid || (isNew && (sameSystems || swappedSystems)))
                         {
                             if (EvdaNorMessageBox.Show(
                                     Dict.GetStr("GeoidForm.MB7"),

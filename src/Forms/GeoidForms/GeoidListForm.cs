@@ -53,9 +53,9 @@ namespace EvdaNor.Forms.GeoidForms {
                 _btnEditGeoid.Enabled = false;
                 _btnDeleteGeoid.Enabled = false;
             } else {
-                foreach (TransProjItemData transformationRow in geoidsList) {
+                foreach (TransProjItemData geoid in geoidsList) {
                     DataItem item = new DataItem {
-                                                     Id = transformationRow.TransRow.TransformationID,
+                                                     Id = geoid.TransRow.TransformationID,
                                                      ItemType = EvdaNorForm.ItemTypes.Geoid
                                                  };
                     // DataItem lookups depend on its equality over Id and ItemType. A removed
@@ -63,8 +63,8 @@ namespace EvdaNor.Forms.GeoidForms {
                     if (_removedItems.Contains(item)) {
                         continue;
                     }
-                    var lstTransformItem = new RadListDataItem(transformationRow.TransName) {
-                                                                                                Value = transformationRow.TransRow,
+                    var lstTransformItem = new RadListDataItem(geoid.TransName) {
+                                                                                                Value = geoid.TransRow,
                                                                                                 Image =
                                                                                                     Image.FromStream(Assembly.GetExecutingAssembly().
                                                                                                                          GetManifestResourceStream(
@@ -78,7 +78,7 @@ namespace EvdaNor.Forms.GeoidForms {
             }
         }
 
-        private void RaiseOnTransformationCreated() {
+        private void RaiseOnReload() {
             EventHandler<EventArgs> handler = OnReload;
             // OnReload is passed null event args, so a handler must not read them.
             if (handler != null) handler(this, null);
@@ -97,13 +97,13 @@ namespace EvdaNor.Forms.GeoidForms {
         }
 
         private void UpdateInfoForSelectedItem() {
-            var currentRow = _lstTransform.SelectedItem;
-            if (currentRow == null)
+            var selectedItem = _lstTransform.SelectedItem;
+            if (selectedItem == null)
                 return;
 
             // A null row still enables the edit and delete buttons. The detail fields then keep
             // the previous geoid's text.
-            var transRow = currentRow.Value as CRSDataSet.TransformationsRow;
+            var transRow = selectedItem.Value as CRSDataSet.TransformationsRow;
             _btnEditGeoid.Enabled = true;
             _btnDeleteGeoid.Enabled = true;
             if (transRow != null) {
@@ -154,19 +154,19 @@ namespace EvdaNor.Forms.GeoidForms {
             var frmGeoid = new GeoidForm(_parameterContext, _csRow, null);
             if (frmGeoid.ShowDialog() == DialogResult.OK) {
                 LoadGeoids();
-                RaiseOnTransformationCreated();
+                RaiseOnReload();
             }
         }
 
         private void _btnEditGeoid_Click(object sender, System.EventArgs e) {
-            var transRow = _lstTransform.SelectedItem;
-            if (transRow == null)
+            var selectedItem = _lstTransform.SelectedItem;
+            if (selectedItem == null)
                 return;
 
-            var curTransRow = transRow.Value as CRSDataSet.TransformationsRow;
+            var transRow = selectedItem.Value as CRSDataSet.TransformationsRow;
            // Changes are kept only when the dialog returns OK. Any other result leaves the list
            // untouched.
-           var frmGeoid = new GeoidForm(_parameterContext, _csRow, curTransRow) {Text = Dict.GetStr("GeoidListForm.EditGeoid") };
+           var frmGeoid = new GeoidForm(_parameterContext, _csRow, transRow) {Text = Dict.GetStr("GeoidListForm.EditGeoid") };
            if (frmGeoid.ShowDialog() == DialogResult.OK) {
                 // The index is taken before the reload because LoadGeoids clears the selection.
                 // Setting it again refreshes the details through SelectedIndexChanged, assuming
@@ -218,7 +218,7 @@ namespace EvdaNor.Forms.GeoidForms {
             // This runs even when the user cancels, so the list reloads and listeners are notified
             // either way.
             LoadGeoids();
-            RaiseOnTransformationCreated();
+            RaiseOnReload();
         }
 
         private CRSDataSet.TransformationsRow GetSelectedTransformationRow() {
@@ -237,7 +237,7 @@ namespace EvdaNor.Forms.GeoidForms {
                 return;
             new CommonCommand(RemoveTransformCommand).Execute();
             LoadGeoids();
-            RaiseOnTransformationCreated();
+            RaiseOnReload();
         }
 
         private void _btnRestoreGeoid_Click(object sender, EventArgs e) {

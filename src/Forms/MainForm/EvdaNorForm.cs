@@ -200,12 +200,12 @@ namespace EvdaNor.Forms.MainForm
             var selected = SelectedObject;
             var csRow = selected as CRSDataSet.CoordinateSystemsRow;
             var elRow = selected as CRSDataSet.EllipsoidsRow;
-            bool item = csRow != null || elRow != null;
+            bool hasSelection = csRow != null || elRow != null;
             bool editable = (csRow != null && csRow.Editable) || (elRow != null && elRow.Editable) || Settings.Instance().AdvancedMode;
 
-            _btnEdit.Enabled = item && editable;
-            _btnDelete.Enabled = item && editable;
-            _btnRemove.Enabled = item;
+            _btnEdit.Enabled = hasSelection && editable;
+            _btnDelete.Enabled = hasSelection && editable;
+            _btnRemove.Enabled = hasSelection;
             _btnTransformations.Enabled = csRow != null;
             _btnTransformations.Visible = CurrentType != ItemTypes.Ellipsoid;
             _btnGeoids.Visible = CurrentType == ItemTypes.Vertical;

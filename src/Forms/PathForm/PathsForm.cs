@@ -52,22 +52,22 @@ namespace EvdaNor.Forms.PathForm
             if (key == null)
                 return false;
 
-            var m_path = (string)key.GetValue(CRS_VALUE_NAME);
-            if (m_path == null || !File.Exists(m_path))
+            var path = (string)key.GetValue(CRS_VALUE_NAME);
+            if (path == null || !File.Exists(path))
                 return false;
 
-            CrsDbPath = m_path;
+            CrsDbPath = path;
 
-            m_path = (string)key.GetValue(BIN_VALUE_NAME);
+            path = (string)key.GetValue(BIN_VALUE_NAME);
             DirectoryInfo diBin = null;
-            if (m_path != null)
+            if (path != null)
             {
-                diBin = new DirectoryInfo(m_path);
+                diBin = new DirectoryInfo(path);
             }
             // The null test comes first, so diBin is never read while it is null.
-            if (m_path != null && diBin.Exists)
+            if (path != null && diBin.Exists)
             {
-                BinFilesPath = m_path;
+                BinFilesPath = path;
             }
             else
                 return false;
@@ -109,18 +109,18 @@ namespace EvdaNor.Forms.PathForm
             HashSet<string> fileTableNames = new HashSet<string>();
 
             var connectionStringBuilder = new SQLiteConnectionStringBuilder { DataSource = _txtFilePathCrs.Text };
-            SQLiteConnection myConnect = new SQLiteConnection(connectionStringBuilder.ToString());
-            myConnect.Open();
+            SQLiteConnection connection = new SQLiteConnection(connectionStringBuilder.ToString());
+            connection.Open();
 
-            SQLiteCommand LoTablesCMD = new SQLiteCommand("SELECT name FROM sqlite_master WHERE type='table' ORDER BY name;", myConnect);
-            SQLiteDataReader LoTablesRDR = LoTablesCMD.ExecuteReader();
-            foreach (DbDataRecord LoTablesRow in LoTablesRDR)
+            SQLiteCommand command = new SQLiteCommand("SELECT name FROM sqlite_master WHERE type='table' ORDER BY name;", connection);
+            SQLiteDataReader reader = command.ExecuteReader();
+            foreach (DbDataRecord record in reader)
             {
-                var tableName = (string) LoTablesRow["name"];
+                var tableName = (string) record["name"];
                 fileTableNames.Add(tableName);
             }
 
-            myConnect.Close();
+            connection.Close();
 
             return fileTableNames.IsSupersetOf(originalTableNames);
         }

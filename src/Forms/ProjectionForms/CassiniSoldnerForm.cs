@@ -194,8 +194,7 @@ namespace EvdaNor.Forms.ProjectionForms
                     TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(4);
                     foreach (CRSDataSet.TransformationValuesRow transformationValuesRow in _transRow.GetTransformationValuesRows())
                     {
-                        CRSDataSet.TransformationValuesRow tmpValuesRow = transformationValuesRow;
-                        TransformationValuesRows.Add(tmpValuesRow);
+                        TransformationValuesRows.Add(transformationValuesRow);
                     }
                 }
             }
@@ -239,9 +238,8 @@ namespace EvdaNor.Forms.ProjectionForms
                 // before Close, so the dialog stays open and rows handled earlier in the loop keep
                 // their new values.
                 if (TransformationValuesRows != null)
-                    foreach (CRSDataSet.TransformationValuesRow row in TransformationValuesRows)
+                    foreach (CRSDataSet.TransformationValuesRow trVals in TransformationValuesRows)
                     {
-                        CRSDataSet.TransformationValuesRow trVals = row;
                         switch (trVals.TransformationParameterID)
                         {
                             case PAR_LATITUDE_OF_NATURAL_ORIGIN:

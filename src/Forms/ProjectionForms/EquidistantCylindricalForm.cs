@@ -171,8 +171,7 @@ namespace EvdaNor.Forms.ProjectionForms
                     TransformationValuesRow[] trvRows = _transRow.GetTransformationValuesRows();
                     for (int i = 0; i < trvRows.Length; i++)
                     {
-                        trvRow = trvRows[i];
-                        TransformationValuesRows.Add(trvRow);
+                        TransformationValuesRows.Add(trvRows[i]);
                     }
                 }
             }

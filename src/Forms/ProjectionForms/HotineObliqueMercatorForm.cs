@@ -371,15 +371,15 @@ namespace EvdaNor.Forms.ProjectionForms
         /// Backing field for TransformationValuesRows. It stays null until OK is accepted in new or
         /// edit mode.
         /// </summary>
-        private List<CRSDataSet.TransformationValuesRow> al;
+        private List<CRSDataSet.TransformationValuesRow> _transformationValuesRows;
 
         /// <summary>
         /// Gets Transformation values rows.
         /// </summary>
         public List<CRSDataSet.TransformationValuesRow> TransformationValuesRows
         {
-            get { return al; }
-            private set { al = value; }
+            get { return _transformationValuesRows; }
+            private set { _transformationValuesRows = value; }
         }
 
 
@@ -608,8 +608,7 @@ namespace EvdaNor.Forms.ProjectionForms
                         TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(7);
                         foreach (CRSDataSet.TransformationValuesRow row in _transRow.GetTransformationValuesRows())
                         {
-                            CRSDataSet.TransformationValuesRow newRow = row;
-                            TransformationValuesRows.Add(newRow);
+                            TransformationValuesRows.Add(row);
                         }
                     }
                 }

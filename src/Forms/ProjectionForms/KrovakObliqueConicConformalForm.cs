@@ -78,7 +78,7 @@ namespace EvdaNor.Forms.ProjectionForms
 
 
 
-        private List<CRSDataSet.TransformationValuesRow> dw;
+        private List<CRSDataSet.TransformationValuesRow> _transformationValuesRows;
 
 
 
@@ -122,9 +122,9 @@ namespace EvdaNor.Forms.ProjectionForms
 
         {
 
-            get { return this.dw; }
+            get { return this._transformationValuesRows; }
 
-            private set { dw = value; }
+            private set { _transformationValuesRows = value; }
 
         }
 
@@ -391,10 +391,9 @@ namespace EvdaNor.Forms.ProjectionForms
                     // Writing DoubleValue in the loop below therefore changes the rows in the
                     // dataset directly, before any save step runs.
                     this.TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(7);
-                    foreach (CRSDataSet.TransformationValuesRow transRow in this._transRow.GetTransformationValuesRows())
+                    foreach (CRSDataSet.TransformationValuesRow valuesRow in this._transRow.GetTransformationValuesRows())
                     {
-                        CRSDataSet.TransformationValuesRow dr = transRow;
-                        this.TransformationValuesRows.Add(dr);
+                        this.TransformationValuesRows.Add(valuesRow);
                     }
                 }
             }
@@ -463,9 +462,8 @@ namespace EvdaNor.Forms.ProjectionForms
                 // OK button is hidden in that mode anyway.
                 if (this.TransformationValuesRows != null)
                 {
-                    foreach (CRSDataSet.TransformationValuesRow transValuesRow in this.TransformationValuesRows)
+                    foreach (CRSDataSet.TransformationValuesRow row in this.TransformationValuesRows)
                     {
-                        CRSDataSet.TransformationValuesRow row = transValuesRow;
                         // Only these seven parameter IDs are accepted. Any other row in the list
                         // throws, and rows earlier in the list keep the values already written to
                         // them.

@@ -370,24 +370,24 @@ namespace EvdaNor.Forms.ProjectionForms
                 // edit parameters
                 if (TransformationValuesRows != null)
                 {
-                    foreach (CRSDataSet.TransformationValuesRow tvRow2 in TransformationValuesRows)
+                    foreach (CRSDataSet.TransformationValuesRow tvRow in TransformationValuesRows)
                     {
-                        switch (tvRow2.TransformationParameterID)
+                        switch (tvRow.TransformationParameterID)
                         {
                             case PAR_LATITUDE_OF_NATURAL_ORIGIN:
-                                tvRow2.DoubleValue = (double)_txtLatOrigin.FieldValue;
+                                tvRow.DoubleValue = (double)_txtLatOrigin.FieldValue;
                                 break;
                             case PAR_LONGITUDE_OF_NATURAL_ORIGIN:
-                                tvRow2.DoubleValue = (double)_txtLonOrigin.FieldValue;
+                                tvRow.DoubleValue = (double)_txtLonOrigin.FieldValue;
                                 break;
                             case PAR_SCALE_FACTOR_AT_NATURAL_ORIGIN:
-                                tvRow2.DoubleValue = (double)_txtScale.FieldValue;
+                                tvRow.DoubleValue = (double)_txtScale.FieldValue;
                                 break;
                             case PAR_FALSE_EASTING:
-                                tvRow2.DoubleValue = (double)_txtFalseEasting.FieldValue;
+                                tvRow.DoubleValue = (double)_txtFalseEasting.FieldValue;
                                 break;
                             case PAR_FALSE_NORTHING:
-                                tvRow2.DoubleValue = (double)_txtFalseNorthing.FieldValue;
+                                tvRow.DoubleValue = (double)_txtFalseNorthing.FieldValue;
                                 break;
                             default:
                                 // An unknown parameter ID among the existing rows throws here as

@@ -22,13 +22,12 @@ namespace EvdaNor.Forms.ProjectionForms {
         CRSDataSet.UnitOfMeasureRow _uomAngle;
         readonly string _transModelId;
         /// <summary>
-        /// The string values are stored parameter IDs that must match the database exactly. The 1ST
-        /// and 2ND spellings differ from the constant names.
+        /// The string values are stored parameter IDs that must match the database exactly.
         /// </summary>
         private const string PAR_LATITUDE_OF_FALSE_ORIGIN = "PAR_LATITUDE_OF_FALSE_ORIGIN";
         private const string PAR_LONGITUDE_OF_FALSE_ORIGIN = "PAR_LONGITUDE_OF_FALSE_ORIGIN";
-        private const string PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL = "PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL";
-        private const string PAR_LATITUDE_OF2_ND_STANDARD_PARALLEL = "PAR_LATITUDE_OF_2ND_STANDARD_PARALLEL";
+        private const string PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL = "PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL";
+        private const string PAR_LATITUDE_OF_2ND_STANDARD_PARALLEL = "PAR_LATITUDE_OF_2ND_STANDARD_PARALLEL";
         private const string PAR_EASTING_AT_FALSE_ORIGIN = "PAR_EASTING_AT_FALSE_ORIGIN";
         private const string PAR_NORTHING_AT_FALSE_ORIGIN = "PAR_NORTHING_AT_FALSE_ORIGIN";
 
@@ -139,10 +138,10 @@ namespace EvdaNor.Forms.ProjectionForms {
                             case PAR_LONGITUDE_OF_FALSE_ORIGIN:
                                 _txtLonFalseOrigin.FieldValue = r.DoubleValue;
                                 break;
-                            case PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL:
+                            case PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL:
                                 _txtLat1st.FieldValue = r.DoubleValue;
                                 break;
-                            case PAR_LATITUDE_OF2_ND_STANDARD_PARALLEL:
+                            case PAR_LATITUDE_OF_2ND_STANDARD_PARALLEL:
                                 _txtLat2nd.FieldValue = r.DoubleValue;
                                 break;
                             case PAR_EASTING_AT_FALSE_ORIGIN:
@@ -271,14 +270,14 @@ namespace EvdaNor.Forms.ProjectionForms {
 
                 tvR = _parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();
                 tvR.TransformationModelID = _transModelId;
-                tvR.TransformationParameterID = PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL;
+                tvR.TransformationParameterID = PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL;
                 tvR.DoubleValue = (double)_txtLat1st.FieldValue;
                 tvR.Editable = true;
                 TransformationValuesRows.Add(tvR);
 
                 tvR = _parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();
                 tvR.TransformationModelID = _transModelId;
-                tvR.TransformationParameterID = PAR_LATITUDE_OF2_ND_STANDARD_PARALLEL;
+                tvR.TransformationParameterID = PAR_LATITUDE_OF_2ND_STANDARD_PARALLEL;
                 tvR.DoubleValue = (double)_txtLat2nd.FieldValue;
                 tvR.Editable = true;
                 TransformationValuesRows.Add(tvR);
@@ -309,10 +308,10 @@ namespace EvdaNor.Forms.ProjectionForms {
                             case PAR_LONGITUDE_OF_FALSE_ORIGIN:
                                 tvR.DoubleValue = (double)_txtLonFalseOrigin.FieldValue;
                                 break;
-                            case PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL:
+                            case PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL:
                                 tvR.DoubleValue = (double)_txtLat1st.FieldValue;
                                 break;
-                            case PAR_LATITUDE_OF2_ND_STANDARD_PARALLEL:
+                            case PAR_LATITUDE_OF_2ND_STANDARD_PARALLEL:
                                 tvR.DoubleValue = (double)_txtLat2nd.FieldValue;
                                 break;
                             case PAR_EASTING_AT_FALSE_ORIGIN:

@@ -32,7 +32,7 @@ namespace EvdaNor.Forms.ProjectionForms
         /// </summary>
         private const string TRANS_MODEL_ID = "MPR_LAMBERT_CYLINDRICAL_EQUAL_AREA_SPHERICAL";
 
-        private const string PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL = "PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL";
+        private const string PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL = "PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL";
 
         private const string PAR_LONGITUDE_OF_NATURAL_ORIGIN = "PAR_LONGITUDE_OF_NATURAL_ORIGIN";
 
@@ -139,7 +139,7 @@ namespace EvdaNor.Forms.ProjectionForms
                     {
                         switch(transValRow.TransformationParameterID)
                         {
-                            case PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL:
+                            case PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL:
                                 _txtLat1st.FieldValue = transValRow.DoubleValue;
                                 break;
                             case PAR_LONGITUDE_OF_NATURAL_ORIGIN:
@@ -234,7 +234,7 @@ namespace EvdaNor.Forms.ProjectionForms
                 // setting their transformation ID, is left to the caller.
                 transValRow = _parameterContext.CrsDataSet.TransformationValues.NewTransformationValuesRow();
                 transValRow.TransformationModelID = TRANS_MODEL_ID;
-                transValRow.TransformationParameterID = PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL;
+                transValRow.TransformationParameterID = PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL;
                 transValRow.DoubleValue = (double)_txtLat1st.FieldValue;
                 transValRow.Editable = true;
                 _transformationValuesRows.Add(transValRow);
@@ -269,7 +269,7 @@ namespace EvdaNor.Forms.ProjectionForms
                     {
                         switch(transValRow.TransformationParameterID)
                         {
-                            case PAR_LATITUDE_OF1_ST_STANDARD_PARALLEL:
+                            case PAR_LATITUDE_OF_1ST_STANDARD_PARALLEL:
                                 transValRow.DoubleValue = (double)_txtLat1st.FieldValue;
                                 break;
                             case PAR_LONGITUDE_OF_NATURAL_ORIGIN:

@@ -211,13 +211,13 @@ namespace EvdaNor.Forms.ProjectionForms
             {
                 // True means eight fresh rows are built from the fields. False means the rows
                 // already in the list are overwritten in place.
-                bool isDifferentModel = false;
+                bool createNewRows = false;
 
                 if (_formMode == FormMode.ENew)
                 {
                     //---------- new projection
                     TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(8);
-                    isDifferentModel = true;
+                    createNewRows = true;
                 }
 
                 if (_formMode == FormMode.EEdit)
@@ -226,7 +226,7 @@ namespace EvdaNor.Forms.ProjectionForms
                     if (_transRow.TransformationModelID != TRANS_MODEL_ID)
                     {
                         TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(8);
-                        isDifferentModel = true;
+                        createNewRows = true;
                     }
                     else
                     {
@@ -241,7 +241,7 @@ namespace EvdaNor.Forms.ProjectionForms
                     }
                 }
 
-                if (isDifferentModel)
+                if (createNewRows)
                 {
                     // New rows are created from the table but never added to it here. The caller
                     // receives them through TransformationValuesRows and decides where they go.

@@ -374,8 +374,7 @@ namespace EvdaNor.Forms.ProjectionForms
 
       foreach (CRSDataSet.TransformationValuesRow tvRow in this._transRow.GetTransformationValuesRows())
       {
-       CRSDataSet.TransformationValuesRow newValue = tvRow;
-       this.TransformationValuesRows.Add(newValue);
+       this.TransformationValuesRows.Add(tvRow);
       }
      }
     }
@@ -446,10 +445,8 @@ namespace EvdaNor.Forms.ProjectionForms
      // OK button also stops this path from being reached.
      if (this.TransformationValuesRows != null)
      {
-      foreach (CRSDataSet.TransformationValuesRow trRow in this.TransformationValuesRows)
+      foreach (CRSDataSet.TransformationValuesRow newValue in this.TransformationValuesRows)
       {
-       CRSDataSet.TransformationValuesRow newValue = trRow;
-
        switch (newValue.TransformationParameterID)
        {
         case PAR_LATITUDE_OF_PROJECTION_CENTRE:

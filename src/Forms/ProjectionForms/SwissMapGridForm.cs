@@ -95,16 +95,14 @@ namespace EvdaNor.Forms.ProjectionForms
                 _txtNorthingProjCenter.FieldValue = 0.0;
             }
 
-            CRSDataSet.TransformationValuesRow r;
             // Rows are loaded only when the existing transformation already uses this model; a row
             // of another model resets all four fields to zero instead.
             if (_transRow != null)
                 if (_transRow.TransformationModelID == TRANS_MODEL_ID)
                 {
-                    CRSDataSet.TransformationValuesRow[] rs = _transRow.GetTransformationValuesRows();
-                    foreach (CRSDataSet.TransformationValuesRow x in rs)
+                    CRSDataSet.TransformationValuesRow[] valueRows = _transRow.GetTransformationValuesRows();
+                    foreach (CRSDataSet.TransformationValuesRow r in valueRows)
                     {
-                        r = x;
                         switch (r.TransformationParameterID)
                         {
                             case PAR_LATITUDE_OF_NATURAL_ORIGIN:
@@ -168,12 +166,12 @@ namespace EvdaNor.Forms.ProjectionForms
         /// </summary>
         private void _btnOk_Click(object sender, EventArgs e)
         {
-            bool isCreateTable = false;
+            bool createNewRows = false;
 
             if (_formMode == FormMode.ENew)
             {
                 TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(4);
-                isCreateTable = true;   
+                createNewRows = true;   
             }
 
             CRSDataSet.TransformationValuesRow r;
@@ -183,7 +181,7 @@ namespace EvdaNor.Forms.ProjectionForms
                 if (_transRow.TransformationModelID != TRANS_MODEL_ID) 
                 {
                      TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(4);
-                    isCreateTable = true;   
+                    createNewRows = true;   
                 }
                 else
                 {
@@ -192,12 +190,11 @@ namespace EvdaNor.Forms.ProjectionForms
                     TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(4);
                     foreach (var x in _transRow.GetTransformationValuesRows())
                     {
-                        r = x;
-                        TransformationValuesRows.Add(r);
+                        TransformationValuesRows.Add(x);
                     }
                 }
 
-            if (isCreateTable)
+            if (createNewRows)
             {
                 // New rows are created but not added to the table here, and their owning
                 // transformation is not set; the caller takes them from TransformationValuesRows.

@@ -232,8 +232,7 @@ namespace EvdaNor.Forms.ProjectionForms
           TransformationValuesRows = new List<CRSDataSet.TransformationValuesRow>(7);
           foreach (CRSDataSet.TransformationValuesRow transformationValuesRow in _transRow.GetTransformationValuesRows())
           {
-            CRSDataSet.TransformationValuesRow transValRow = transformationValuesRow;
-            TransformationValuesRows.Add(transValRow);
+            TransformationValuesRows.Add(transformationValuesRow);
           }
         }
       }
@@ -298,9 +297,8 @@ namespace EvdaNor.Forms.ProjectionForms
         // Guards the EView case, where no list was prepared and nothing should be written back.
         if (TransformationValuesRows != null)
         {
-          foreach (CRSDataSet.TransformationValuesRow transformationValuesRow in TransformationValuesRows)
+          foreach (CRSDataSet.TransformationValuesRow transValRow in TransformationValuesRows)
           {
-            CRSDataSet.TransformationValuesRow transValRow = transformationValuesRow;
             switch (transValRow.TransformationParameterID)
             {
               case PAR_LATITUDE_OF_NATURAL_ORIGIN:

@@ -149,8 +149,7 @@ namespace EvdaNor.Forms.ProjectionForms
                             // An unknown parameter aborts the load with a localized error rather
                             // than being silently ignored.
                             default:
-                                String msg = Dict.GetStr("CassiniSoldnerForm.ProjParNotSupported");
-                                throw new EvdaNorUIException(msg);
+                                throw new EvdaNorUIException(Dict.GetStr("CassiniSoldnerForm.ProjParNotSupported"));
                         }
                     }
                 }
@@ -222,8 +221,7 @@ namespace EvdaNor.Forms.ProjectionForms
 
                     foreach (CRSDataSet.TransformationValuesRow row in _transRow.GetTransformationValuesRows())
                     {
-                        CRSDataSet.TransformationValuesRow localTvRow = row;
-                        TransformationValuesRows.Add(localTvRow);
+                        TransformationValuesRows.Add(row);
                     }
                 }
             }
@@ -266,10 +264,8 @@ namespace EvdaNor.Forms.ProjectionForms
                 if (TransformationValuesRows != null)
                 {
                     // fill TransformationValuesRows with values presented in form fields
-                    foreach (CRSDataSet.TransformationValuesRow row in TransformationValuesRows)
+                    foreach (CRSDataSet.TransformationValuesRow tvRow in TransformationValuesRows)
                     {
-                        CRSDataSet.TransformationValuesRow tvRow = row;
-
                         switch (tvRow.TransformationParameterID)
                         {
                             case PAR_LATITUDE_OF_FALSE_ORIGIN:
@@ -287,8 +283,7 @@ namespace EvdaNor.Forms.ProjectionForms
                             // Same rule as in Load: a row with a parameter this form does not know
                             // stops the save with an error.
                             default:
-                                String msg = Dict.GetStr("CassiniSoldnerForm.ProjParNotSupported");
-                                throw new EvdaNorUIException(msg);
+                                throw new EvdaNorUIException(Dict.GetStr("CassiniSoldnerForm.ProjParNotSupported"));
                         }
                     }
                 }

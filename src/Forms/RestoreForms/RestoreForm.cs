@@ -78,14 +78,14 @@ namespace EvdaNor.Forms.RestoreForms
             if (_csId != null)
                 RestoreFormsHelpers.LoadRemovedItems(
                     _parameterContext.LoadDbObjects, _lstLocal, _imageResourceName, _itemType,
-                    _removedItems.Select(x => new { x, tmp = _parameterContext.CrsDataSet.Transformations.FindByTransformationID(x.Id) })
+                    _removedItems.Select(x => new { x, transformation = _parameterContext.CrsDataSet.Transformations.FindByTransformationID(x.Id) })
                         .Where(
                             d =>
-                                d.tmp != null &&
-                                (d.tmp.SourceCoordinateSystemID == _csId ||
-                                    d.tmp.SourceVerticalSystemID == _csId ||
-                                        d.tmp.TargetCoordinateSystemID == _csId ||
-                                            d.tmp.TargetVerticalSystemID == _csId))
+                                d.transformation != null &&
+                                (d.transformation.SourceCoordinateSystemID == _csId ||
+                                    d.transformation.SourceVerticalSystemID == _csId ||
+                                        d.transformation.TargetCoordinateSystemID == _csId ||
+                                            d.transformation.TargetVerticalSystemID == _csId))
                         .Select(d => d.x));
             else
                 RestoreFormsHelpers.LoadRemovedItems(_parameterContext.LoadDbObjects, _lstLocal, _imageResourceName, _itemType);
@@ -124,7 +124,7 @@ namespace EvdaNor.Forms.RestoreForms
                             return;
                         foreach (TransProjItemData transformation in transformations)
                         {
-                            DataItem tmp = new DataItem()
+                            DataItem transformationItem = new DataItem()
                             {
                                 Id = transformation.TransRow.TransformationID, 
                                 ItemType = EvdaNorForm.ItemTypes.Transformation
@@ -133,7 +133,7 @@ namespace EvdaNor.Forms.RestoreForms
                             // carry only Id and the Transformation type, with no ZoneId, so a
                             // removed transformation entry holding a different ZoneId would not be
                             // removed here.
-                            RemoveDbObjects.Instance().RemovedItems.Remove(tmp);
+                            RemoveDbObjects.Instance().RemovedItems.Remove(transformationItem);
                         }
                     }
                 }
@@ -200,25 +200,25 @@ namespace EvdaNor.Forms.RestoreForms
                 // Captured before the removal and the list reload below, because reloading
                 // replaces the list items and the selection; UpdateView needs the restored item's
                 // type afterwards.
-                DataItem idx = (DataItem)_lstLocal.SelectedItem.Value;
+                DataItem restoredItem = (DataItem)_lstLocal.SelectedItem.Value;
                 RemoveDbObjects.Instance().RemovedItems.Remove((DataItem)_lstLocal.SelectedItem.Value);
                 // The list is rebuilt with the same filter used on load, so the restored item
                 // disappears and the remaining items stay consistent.
                 if (_csId != null)
                     RestoreFormsHelpers.LoadRemovedItems(
                         _parameterContext.LoadDbObjects, _lstLocal, _imageResourceName, _itemType,
-                        _removedItems.Select(x => new { x, tmp = _parameterContext.CrsDataSet.Transformations.FindByTransformationID(x.Id) })
+                        _removedItems.Select(x => new { x, transformation = _parameterContext.CrsDataSet.Transformations.FindByTransformationID(x.Id) })
                             .Where(
                                 d =>
-                                    d.tmp != null &&
-                                    (d.tmp.SourceCoordinateSystemID == _csId ||
-                                        d.tmp.SourceVerticalSystemID == _csId ||
-                                            d.tmp.TargetCoordinateSystemID == _csId ||
-                                                d.tmp.TargetVerticalSystemID == _csId))
+                                    d.transformation != null &&
+                                    (d.transformation.SourceCoordinateSystemID == _csId ||
+                                        d.transformation.SourceVerticalSystemID == _csId ||
+                                            d.transformation.TargetCoordinateSystemID == _csId ||
+                                                d.transformation.TargetVerticalSystemID == _csId))
                             .Select(d => d.x));
                 else
                     RestoreFormsHelpers.LoadRemovedItems(_parameterContext.LoadDbObjects, _lstLocal, _imageResourceName, _itemType);
-                UpdateView(idx.ItemType);
+                UpdateView(restoredItem.ItemType);
             }
         }
     }
