@@ -77,42 +77,42 @@ namespace EvdaNor.Forms.ProjectionForms
   #region Constants
 
   /// <summary>
-  /// The trans_ model_ id.
+  /// The model id of the oblique Mercator projection.
   /// </summary>
   private const string TRANS_MODEL_ID = "MPR_OBLIQUE_MERCATOR";
 
   /// <summary>
-  /// The par_ latitud e_ o f_ projectio n_ centre.
+  /// Parameter id of the latitude of the projection centre.
   /// </summary>
   private const string PAR_LATITUDE_OF_PROJECTION_CENTRE = "PAR_LATITUDE_OF_PROJECTION_CENTRE";
 
   /// <summary>
-  /// The par_ longitud e_ o f_ projectio n_ centre.
+  /// Parameter id of the longitude of the projection centre.
   /// </summary>
   private const string PAR_LONGITUDE_OF_PROJECTION_CENTRE = "PAR_LONGITUDE_OF_PROJECTION_CENTRE";
 
   /// <summary>
-  /// The par_ a z i m u t h_ o f_ initia l_ line.
+  /// Parameter id of the azimuth of the initial line.
   /// </summary>
   private const string PAR_AZIMUTH_OF_INITIAL_LINE = "PAR_AZIMUTH_OF_INITIAL_LINE";
 
   /// <summary>
-  /// The par_ angl e_ fro m_ rectifie d_ t o_ skew_ grid.
+  /// Parameter id of the angle from the rectified to the skew grid.
   /// </summary>
   private const string PAR_ANGLE_FROM_RECTIFIED_TO_SKEW_GRID = "PAR_ANGLE_FROM_RECTIFIED_TO_SKEW_GRID";
 
   /// <summary>
-  /// The par_ scal e_ facto r_ o n_ initia l_ line.
+  /// Parameter id of the scale factor on the initial line.
   /// </summary>
   private const string PAR_SCALE_FACTOR_ON_INITIAL_LINE = "PAR_SCALE_FACTOR_ON_INITIAL_LINE";
 
   /// <summary>
-  /// The par_ eastin g_ a t_ projectio n_ centre.
+  /// Parameter id of the easting at the projection centre.
   /// </summary>
   private const string PAR_EASTING_AT_PROJECTION_CENTRE = "PAR_EASTING_AT_PROJECTION_CENTRE";
 
   /// <summary>
-  /// The par_ northin g_ a t_ projectio n_ centre.
+  /// Parameter id of the northing at the projection centre.
   /// </summary>
   private const string PAR_NORTHING_AT_PROJECTION_CENTRE = "PAR_NORTHING_AT_PROJECTION_CENTRE";
 

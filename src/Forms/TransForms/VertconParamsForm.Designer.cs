@@ -4,7 +4,6 @@ namespace EvdaNor.Forms.TransForms
 {
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Telerik.WinControls;
 
     public sealed partial class VertconParamsForm
     {
