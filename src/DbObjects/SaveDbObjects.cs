@@ -627,11 +627,14 @@ namespace EvdaNor.DbObjects
 
                 if (updateValues)
                 {
-                    // Rows in the dataset are marked deleted as well, so that the in-memory table
-                    // matches the database before the new values are added.
-                    foreach (var item in transformationRow.GetTransformationValuesRows())
+                    // The old model's rows leave the dataset as well, so that the in-memory table
+                    // matches the database before the new values are added. They are found by the
+                    // model the row had before this save, and their deletion is accepted at once,
+                    // as the database no longer holds them.
+                    foreach (var item in transformationRow.GetChildRows("Transformations_TransformationValues", DataRowVersion.Original))
                     {
                         item.Delete();
+                        item.AcceptChanges();
                     }
 
                     // Here TrValuesRows must not be null when the model changes. Unlike the

@@ -177,13 +177,25 @@ namespace EvdaNor.Tests
 
                     Assert.Equal("Zone 1", shownZone);
                     Assert.Contains("New name / Zone 2", Ui.TreeNames(form, Grid));
+                    var crs = db.Read();
+                    Assert.Equal("New name", db.LocalizedName("CSP_T1"));
+                    Assert.Equal("Projection of Old name", db.LocalizedName("PRJ_T1"));
+                    Assert.Equal("MPR_LAMBERT_CONIC_CONFORMAL_2SP", crs.Transformations.FindByTransformationID("PRJ_T1").TransformationModelID);
+                    Assert.Equal(entered.OrderBy(v => v), Values(crs, "PRJ_T1"), new DoubleComparer());
+
+                    // Back to the first model in the same session: its values are replaced again.
+                    Ui.Select(form, Grid, "New name / Zone 2");
+                    Ui.When<GridForm>(grid =>
+                    {
+                        FillGrid(grid, "New name", "Zone 2", "MPR_TRANSVERSE_MERCATOR", p => entered = Enter(p));
+                        Ui.Click(grid, "_btnOk");
+                    });
+                    Ui.Click(form, "_btnEdit");
                     form.Close();
                 }
-                var crs = db.Read();
-                Assert.Equal("New name", db.LocalizedName("CSP_T1"));
-                Assert.Equal("Projection of Old name", db.LocalizedName("PRJ_T1"));
-                Assert.Equal("MPR_LAMBERT_CONIC_CONFORMAL_2SP", crs.Transformations.FindByTransformationID("PRJ_T1").TransformationModelID);
-                Assert.Equal(entered.OrderBy(v => v), Values(crs, "PRJ_T1"), new DoubleComparer());
+                var reread = db.Read();
+                Assert.Equal("MPR_TRANSVERSE_MERCATOR", reread.Transformations.FindByTransformationID("PRJ_T1").TransformationModelID);
+                Assert.Equal(entered.OrderBy(v => v), Values(reread, "PRJ_T1"), new DoubleComparer());
             }
         }
 
