@@ -191,11 +191,17 @@ namespace EvdaNor.Tests
                     Ui.Type(geoid, "_txtName", "Geoid A");
                     Ui.AnswerMessageBox(DialogResult.No, messages);
                     Ui.Click(geoid, "_btnOk");
+                    // The same name with a file that fails the check: the file is refused before
+                    // the replacement is offered.
+                    files.Browse(geoid, "grid.las", refused: true);
+                    Ui.Type(geoid, "_txtGeoidFile", "grid.las");
+                    Ui.AnswerMessageBox(DialogResult.OK, messages);
+                    Ui.Click(geoid, "_btnOk");
                     Ui.Click(geoid, "_btnCancel");
                 });
                 Ui.Click(list, "_btnNewGeoid");
 
-                Assert.Equal(new[] { "GeoidForm.MB1", "GeoidForm.MB9", "GeoidForm.MB10", "GeoidForm.MB7" }.Select(Dict.GetStr), messages);
+                Assert.Equal(new[] { "GeoidForm.MB1", "GeoidForm.MB9", "GeoidForm.MB10", "GeoidForm.MB7", "GeoidForm.MB9" }.Select(Dict.GetStr), messages);
                 Assert.Equal(existingId, db.Transformation("Geoid A").TransformationID);
                 Assert.Single(db.Read().Transformations.Cast<CRSDataSet.TransformationsRow>(), t => t.TransformationModelID.StartsWith("MDL_"));
                 main.Close();

@@ -231,10 +231,6 @@ namespace EvdaNor.Forms.GeoidForms
                 DialogResult = DialogResult.None;
                 return;
             }
-            if (!CheckUniqueName())
-            {
-                return;
-            }
             var baseCrsRow = (CRSDataSet.CoordinateSystemsRow)_cbxBaseCs.SelectedItem.Value;
             // Any base system type other than GRID is treated as geodetic.
             VerificationFile.TypeSyst csType = (baseCrsRow.CoordinateSystemType == "GRID" ? VerificationFile.TypeSyst.Grid : VerificationFile.TypeSyst.Geodetic);
@@ -271,6 +267,11 @@ namespace EvdaNor.Forms.GeoidForms
             {
                 EvdaNorMessageBox.Show(Dict.GetStr("GeoidForm.MB10"), Dict.GetStr("MB.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 DialogResult = DialogResult.None;
+                return;
+            }
+            // The name check may delete a same-named geoid, so it runs only once the file has passed.
+            if (!CheckUniqueName())
+            {
                 return;
             }
             // The saved model ID is derived from the file: a Dravirix file gives a geographic or
