@@ -30,6 +30,26 @@ namespace EvdaNor.Tests
             Assert.False(SqLiteHelper.ReadSqLite3(new CRSDataSet(), "/nonexistent/CoordinateSystemDB.db3"));
         }
 
+        /// <summary>
+        /// A table without a key is reported and skipped; the other tables are still read.
+        /// </summary>
+        [Fact]
+        public void ReadSqLite3SkipsATableWithoutAKey()
+        {
+            using (var db = new TestDatabase())
+            {
+                db.Execute("DROP TABLE LocalizedAbbreviations");
+                db.Execute("CREATE TABLE LocalizedAbbreviations (ObjectID TEXT, LanguageID TEXT, LocalizedAbbreviation TEXT)");
+                var seen = new System.Collections.Generic.List<string>();
+                var crs = new CRSDataSet();
+                using (Ui.AnswerMessageBox(System.Windows.Forms.DialogResult.OK, seen))
+                    Assert.True(SqLiteHelper.ReadSqLite3(crs, db.Path));
+
+                Assert.Single(seen);
+                Assert.Contains("WGS 84 geographic", new LoadDbObjects(crs).GetGeodeticCs().Select(x => x.CsName));
+            }
+        }
+
         [Fact]
         public void DeleteCsRemovesTheSystemAndItsNameFromTheFile()
         {

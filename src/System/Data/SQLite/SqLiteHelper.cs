@@ -63,16 +63,16 @@ namespace System.Data.SQLite
 
                                 dcb.DataAdapter = dap;
 
-                                // The builder derives these commands from the select command, so
-                                // that command must be set first.
-                                dap.UpdateCommand = dcb.GetUpdateCommand();
-                                dap.InsertCommand = dcb.GetInsertCommand();
-                                dap.DeleteCommand = dcb.GetDeleteCommand();
-
                                 try
                                 {
-                                    // A table that fails to load is reported and skipped, and the
-                                    // remaining tables still load.
+                                    // The builder derives these commands from the select command, so
+                                    // that command must be set first.
+                                    dap.UpdateCommand = dcb.GetUpdateCommand();
+                                    dap.InsertCommand = dcb.GetInsertCommand();
+                                    dap.DeleteCommand = dcb.GetDeleteCommand();
+
+                                    // A table that fails to load, or that is missing or has no key,
+                                    // is reported and skipped, and the remaining tables still load.
                                     dap.Fill(ds, tblName);
                                 }
                                 catch (Exception ex)
