@@ -159,8 +159,19 @@ namespace EvdaNor.Tests
                 pv = db.Transformation("PV to B, edited");
                 Assert.Equal(20.0, pv.DoubleValue("PAR_X_AXIS_TRANSLATION"));
                 Ui.SelectTransformation(list, "Helmert to B");
-                Ui.SaveTransformation<TransEcefForm, Vector7ParamsForm>(list, "_btnEditTrans", f => { }, p => Ui.Find<UniEditBox>(p, "_txtDx").FieldValue = -4.0);
+                var epochMessages = new System.Collections.Generic.List<string>();
+                Ui.SaveTransformation<TransEcefForm, Vector7ParamsForm>(list, "_btnEditTrans", f => { }, p =>
+                {
+                    Ui.Find<UniEditBox>(p, "_txtDx").FieldValue = -4.0;
+                    // An epoch out of range is refused, as for a new transformation.
+                    Ui.Find<UniEditBox>(p, "_txtDxEpoch").FieldValue = 2150.0;
+                    using (Ui.AnswerMessageBox(DialogResult.OK, epochMessages))
+                        Ui.Click(p, "_btnOk");
+                    Ui.Find<UniEditBox>(p, "_txtDxEpoch").FieldValue = 2010.0;
+                });
+                Assert.Single(epochMessages);
                 Assert.Equal(-4.0, db.Transformation("Helmert to B").DoubleValue("PAR_X_AXIS_TRANSLATION"));
+                Assert.Equal(2010.0, db.Transformation("Helmert to B").GetTransformationValuesRows().Single(v => v.TransformationParameterID == "PAR_X_AXIS_TRANSLATION").EpochYear);
                 // Saved without opening the advanced dialog, the edit keeps the information source.
                 Assert.Equal("EPSG", db.Transformation("Helmert to B").InformationSource);
 
@@ -178,7 +189,7 @@ namespace EvdaNor.Tests
         }
 
         [Fact]
-        public void GeodeticLocalizationAndIdenticalAreAddedEditedViewedAndDeleted()
+        public void GeodeticLocalizationHeightOffsetsAndIdenticalAreAddedEditedViewedAndDeleted()
         {
             using (var db = new TestDatabase())
             using (var main = new EvdaNorForm())
@@ -195,7 +206,15 @@ namespace EvdaNor.Tests
                 Ui.Click(list, "_btnNewTrans");
                 FillGeodetic("MDL_IDENTICAL", "Same as B", "Geodetic B", null);
                 Ui.Click(list, "_btnNewTrans");
+                FillGeodetic("MDL_GEOGRAPHIC2D_WITH_HEIGHT_OFFSETS", "Offsets to B", "Geodetic B", p =>
+                {
+                    Ui.Find<UniEditBox>(p, "_txtGeoidUndulation").FieldValue = 2.5;
+                    Ui.Click(p, "_btnOk");
+                }, f => Ui.Choose(f, "_cbxSrcVertCs", "Height A"));
+                Ui.Click(list, "_btnNewTrans");
                 Assert.Equal(4.5, db.Transformation("Local to B").DoubleValue("PAR_VERTICAL_OFFSET"));
+                Assert.Equal(2.5, db.Transformation("Offsets to B").DoubleValue("PAR_GEOID_UNDULATION"));
+                Assert.Equal("Height A", db.LocalizedName(db.Transformation("Offsets to B").SourceVerticalSystemID));
                 Assert.Equal("MDL_IDENTICAL", db.Transformation("Same as B").TransformationModelID);
 
                 Edit(list, "Local to B", p =>
@@ -207,6 +226,23 @@ namespace EvdaNor.Tests
                 var view = Ui.ViewTransformation<GeodeticLocalizationParamsForm>(list, "Local to B");
                 Assert.Equal(7.0, (double)Ui.Find<UniEditBox>(view, "_txtVertOffset").FieldValue);
                 view.Close();
+
+                // Through two other models and back: the stored values come back with the model.
+                var seen = new System.Collections.Generic.List<string>();
+                Ui.SelectTransformation(list, "Local to B");
+                Ui.When<TransGeodeticForm>(f =>
+                {
+                    foreach (var model in new[] { "MDL_HELMERT", "MDL_NADCON", "MDL_GEODETIC_LOCALIZATION" })
+                        Ui.Choose(f, "_cbxTransType", Dict.GetStr(model));
+                    Ui.Type(f, "_txtName", "Local to B, kept");
+                    using (Ui.AnswerMessageBox(DialogResult.OK, seen))
+                        Ui.Click(f, "_btnOk");
+                    if (f.DialogResult == DialogResult.None)
+                        f.Close();
+                });
+                Ui.Click(list, "_btnEditTrans");
+                Assert.Empty(seen);
+                Assert.Equal(7.0, db.Transformation("Local to B, kept").DoubleValue("PAR_VERTICAL_OFFSET"));
 
                 Ui.DeleteTransformation(list, "Same as B");
                 Assert.Null(db.Transformation("Same as B"));
@@ -328,6 +364,9 @@ namespace EvdaNor.Tests
 
                 Ui.When<TransGeodeticForm>(f =>
                 {
+                    // OK before a type is chosen.
+                    Ui.AnswerMessageBox(DialogResult.OK, seen);
+                    Ui.Click(f, "_btnOk");
                     Ui.Choose(f, "_cbxTransType", Dict.GetStr("MDL_IDENTICAL"));
                     Ui.Type(f, "_txtName", "Taken");
                     Ui.Choose(f, "_cbxTarget", "WGS 84 geographic");
@@ -388,7 +427,7 @@ namespace EvdaNor.Tests
                 });
                 Ui.Click(list, "_btnNewTrans");
 
-                Assert.Equal(new[] { "TransFormErrorChecking.MB2", "TransEcefForm.MB1", "NadconParamsForm.MB6", "TransFormErrorChecking.MB3", "Geodetic2DDigitalParamsForm.MB1", "TransFormErrorChecking.MB4" }.Select(Dict.GetStr), seen);
+                Assert.Equal(new[] { "TransFormErrorChecking.MB1", "TransFormErrorChecking.MB2", "TransEcefForm.MB1", "NadconParamsForm.MB6", "TransFormErrorChecking.MB3", "Geodetic2DDigitalParamsForm.MB1", "TransFormErrorChecking.MB4" }.Select(Dict.GetStr), seen);
                 Assert.True(refused);
                 Assert.Equal(Dict.GetStr("MyOpenFileDialogControl.UnknownFormat"), panel);
                 Assert.Equal(count, db.Read().Transformations.Count);

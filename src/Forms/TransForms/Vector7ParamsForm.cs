@@ -491,6 +491,16 @@ namespace EvdaNor.Forms.TransForms
             }
             else
             {
+                // The same epoch rule as for a new transformation, checked before any stored row
+                // is changed.
+                if (!IsEpochValid(_txtDxEpoch) || !IsEpochValid(_txtDyEpoch) || !IsEpochValid(_txtDzEpoch) || !IsEpochValid(_txtRxEpoch) ||
+                    !IsEpochValid(_txtRyEpoch) || !IsEpochValid(_txtRzEpoch) || !IsEpochValid(_txtScaleEpoch))
+                {
+                    EvdaNorMessageBox.Show("You should enter a valid epoch (later or equal to 1900)!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    DialogResult = DialogResult.None;
+                    return;
+                }
+
                 // The list is null when the form mode is neither new nor edit.
                 if (TransformationValuesRows != null)
                     foreach (CRSDataSet.TransformationValuesRow transValRow in TransformationValuesRows)
@@ -500,10 +510,9 @@ namespace EvdaNor.Forms.TransForms
                         {
                             case PAR_X_AXIS_TRANSLATION:
                                 valuesRow.DoubleValue = (double)_txtDx.FieldValue;
-                                // In this branch only the lower bound is checked. An epoch of
-                                // zero, or below 1900, leaves the stored epoch and rate untouched,
-                                // while the value itself is always overwritten.
-                                if ((double)_txtDxEpoch.FieldValue >= 1900)
+                                // An epoch of zero is stored as well, with the rate ZeroRate has
+                                // set to zero.
+                                if (IsEpochValid(_txtDxEpoch))
                                 {
                                     valuesRow.EpochYear = (double) _txtDxEpoch.FieldValue;
                                     valuesRow.RatePerYear = (double) _txtDxRate.FieldValue;
@@ -511,7 +520,7 @@ namespace EvdaNor.Forms.TransForms
                                 break;
                             case PAR_Y_AXIS_TRANSLATION:
                                 valuesRow.DoubleValue = (double)_txtDy.FieldValue;
-                                if ((double)_txtDyEpoch.FieldValue >= 1900)
+                                if (IsEpochValid(_txtDyEpoch))
                                 {
                                     valuesRow.EpochYear = (double)_txtDyEpoch.FieldValue;
                                     valuesRow.RatePerYear = (double)_txtDyRate.FieldValue;
@@ -519,7 +528,7 @@ namespace EvdaNor.Forms.TransForms
                                 break;
                             case PAR_Z_AXIS_TRANSLATION:
                                 valuesRow.DoubleValue = (double)_txtDz.FieldValue;
-                                if ((double)_txtDzEpoch.FieldValue >= 1900)
+                                if (IsEpochValid(_txtDzEpoch))
                                 {
                                     valuesRow.EpochYear = (double)_txtDzEpoch.FieldValue;
                                     valuesRow.RatePerYear = (double)_txtDzRate.FieldValue;
@@ -527,7 +536,7 @@ namespace EvdaNor.Forms.TransForms
                                 break;
                             case PAR_X_AXIS_ROTATION:
                                 valuesRow.DoubleValue = (double)_txtRx.FieldValue;
-                                if ((double)_txtRxEpoch.FieldValue >= 1900)
+                                if (IsEpochValid(_txtRxEpoch))
                                 {
                                     valuesRow.EpochYear = (double)_txtRxEpoch.FieldValue;
                                     valuesRow.RatePerYear = (double)_txtRxRate.FieldValue;
@@ -535,7 +544,7 @@ namespace EvdaNor.Forms.TransForms
                                 break;
                             case PAR_Y_AXIS_ROTATION:
                                 valuesRow.DoubleValue = (double)_txtRy.FieldValue;
-                                if ((double)_txtRyEpoch.FieldValue >= 1900)
+                                if (IsEpochValid(_txtRyEpoch))
                                 {
                                     valuesRow.EpochYear = (double)_txtRyEpoch.FieldValue;
                                     valuesRow.RatePerYear = (double)_txtRyRate.FieldValue;
@@ -543,7 +552,7 @@ namespace EvdaNor.Forms.TransForms
                                 break;
                             case PAR_Z_AXIS_ROTATION:
                                 valuesRow.DoubleValue = (double)_txtRz.FieldValue;
-                                if ((double)_txtRzEpoch.FieldValue >= 1900)
+                                if (IsEpochValid(_txtRzEpoch))
                                 {
                                     valuesRow.EpochYear = (double)_txtRzEpoch.FieldValue;
                                     valuesRow.RatePerYear = (double)_txtRzRate.FieldValue;
@@ -551,7 +560,7 @@ namespace EvdaNor.Forms.TransForms
                                 break;
                             case PAR_SCALE_DIFFERENCE:
                                 valuesRow.DoubleValue = (double)_txtScale.FieldValue;
-                                if ((double)_txtScaleEpoch.FieldValue >= 1900)
+                                if (IsEpochValid(_txtScaleEpoch))
                                 {
                                     valuesRow.EpochYear = (double)_txtScaleEpoch.FieldValue;
                                     valuesRow.RatePerYear = (double)_txtScaleRate.FieldValue;

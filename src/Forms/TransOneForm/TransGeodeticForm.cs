@@ -112,6 +112,7 @@ namespace EvdaNor.Forms.TransOneForm
             {
                 new ListItemInfo("MDL_GEODETIC_2D_DIGITAL_MODEL", Dict.GetStr("MDL_GEODETIC_2D_DIGITAL_MODEL")),
                 new ListItemInfo("MDL_GEODETIC_LOCALIZATION", Dict.GetStr("MDL_GEODETIC_LOCALIZATION")),
+                new ListItemInfo("MDL_GEOGRAPHIC2D_WITH_HEIGHT_OFFSETS", Dict.GetStr("MDL_GEOGRAPHIC2D_WITH_HEIGHT_OFFSETS")),
                 new ListItemInfo("MDL_NADCON", Dict.GetStr("MDL_NADCON")),
                 new ListItemInfo("MDL_POSITION_VECTOR_7_PARAM_TRANSFORMATION",
                     Dict.GetStr("MDL_POSITION_VECTOR_7_PARAM_TRANSFORMATION")),
@@ -158,12 +159,13 @@ namespace EvdaNor.Forms.TransOneForm
         }
 
         /// <summary>
-        /// The current list is parked in _trValuesRowsOld so RestoreTransValues can bring it back
-        /// if the user returns to the original model.
+        /// The first list set aside, the stored model's, is parked in _trValuesRowsOld so
+        /// RestoreTransValues can bring it back if the user returns to the original model, also
+        /// after passing through other models.
         /// </summary>
         private void ResetTransValues()
         {
-            _trValuesRowsOld = _trValuesRows;
+            _trValuesRowsOld = _trValuesRowsOld ?? _trValuesRows;
             _trValuesRows = null;
         }
 
@@ -373,7 +375,7 @@ namespace EvdaNor.Forms.TransOneForm
         /// </summary>
         private void _btnOk_Click(object sender, EventArgs e)
         {
-            if (!TransListForms.TransFormHelpers.TransFormErrorChecking.InputErrorChecking((string)_cbxTransType.SelectedItem.
+            if (!TransListForms.TransFormHelpers.TransFormErrorChecking.InputErrorChecking((string)_cbxTransType.SelectedItem?.
                                                                             Value, _cbxSrc, _cbxTarget, _txtName, 
                                                                             _trValuesRows))
             {
