@@ -150,6 +150,13 @@ namespace EvdaNor.Tests
                 Assert.Equal("0.5", Ui.Find<Control>(view, "_txtVertOffset").Text);
                 view.Close();
 
+                // The offset-and-slope model is offered too; changing to it replaces the values.
+                Ui.SelectTransformation(list, "A to B");
+                Ui.SaveTransformation<TransVertForm, VerticalOffsetSlopeParamsForm>(list, "_btnEditTrans",
+                    trans => Ui.Choose(trans, "_cbxTransType", Dict.GetStr("MDL_VERTICAL_OFFSET_AND_SLOPE")), p => Ui.Type(p, "_txtVertOffset", "0.75"));
+                Assert.Equal("MDL_VERTICAL_OFFSET_AND_SLOPE", db.Transformation("A to B").TransformationModelID);
+                Assert.Equal(0.75, db.Transformation("A to B").DoubleValue("PAR_VERTICAL_OFFSET"));
+
                 Ui.DeleteTransformation(list, "A to B");
                 Assert.Empty(Ui.ListedTransformations(list));
                 Assert.Null(db.Transformation("A to B"));

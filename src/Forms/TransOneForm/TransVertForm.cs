@@ -122,7 +122,8 @@ namespace EvdaNor.Forms.TransOneForm
 		{
 			var names = new ListItemInfo[] {
 				new ListItemInfo("MDL_VERTCON", Dict.GetStr("MDL_VERTCON")),
-				new ListItemInfo("MDL_VERTICAL_OFFSET", Dict.GetStr("MDL_VERTICAL_OFFSET"))
+				new ListItemInfo("MDL_VERTICAL_OFFSET", Dict.GetStr("MDL_VERTICAL_OFFSET")),
+				new ListItemInfo("MDL_VERTICAL_OFFSET_AND_SLOPE", Dict.GetStr("MDL_VERTICAL_OFFSET_AND_SLOPE"))
 			};
 			for (var i = 0; i < names.Length; i++) {
 				var item = new RadListDataItem(names[i].Name) { Value = names[i].Id };
@@ -146,9 +147,9 @@ namespace EvdaNor.Forms.TransOneForm
 		
 		private void ResetTransValues()
 		{
-			// The current values are kept in _trValuesRowsOld, so a later RestoreTransValues can
-			// bring them back.
-			_trValuesRowsOld = _trValuesRows;
+			// The first values set aside, the stored model's, are kept in _trValuesRowsOld, so a
+			// later RestoreTransValues can bring them back, also after passing through other models.
+			_trValuesRowsOld = _trValuesRowsOld ?? _trValuesRows;
 			_trValuesRows = null;
 		}
 		
