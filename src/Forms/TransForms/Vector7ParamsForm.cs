@@ -510,61 +510,40 @@ namespace EvdaNor.Forms.TransForms
                         {
                             case PAR_X_AXIS_TRANSLATION:
                                 valuesRow.DoubleValue = (double)_txtDx.FieldValue;
-                                // An epoch of zero is stored as well, with the rate ZeroRate has
-                                // set to zero.
-                                if (IsEpochValid(_txtDxEpoch))
-                                {
-                                    valuesRow.EpochYear = (double) _txtDxEpoch.FieldValue;
-                                    valuesRow.RatePerYear = (double) _txtDxRate.FieldValue;
-                                }
+                                // Every epoch has passed the check above; an epoch of zero is
+                                // stored with the rate ZeroRate has set to zero.
+                                valuesRow.EpochYear = (double) _txtDxEpoch.FieldValue;
+                                valuesRow.RatePerYear = (double) _txtDxRate.FieldValue;
                                 break;
                             case PAR_Y_AXIS_TRANSLATION:
                                 valuesRow.DoubleValue = (double)_txtDy.FieldValue;
-                                if (IsEpochValid(_txtDyEpoch))
-                                {
-                                    valuesRow.EpochYear = (double)_txtDyEpoch.FieldValue;
-                                    valuesRow.RatePerYear = (double)_txtDyRate.FieldValue;
-                                }
+                                valuesRow.EpochYear = (double)_txtDyEpoch.FieldValue;
+                                valuesRow.RatePerYear = (double)_txtDyRate.FieldValue;
                                 break;
                             case PAR_Z_AXIS_TRANSLATION:
                                 valuesRow.DoubleValue = (double)_txtDz.FieldValue;
-                                if (IsEpochValid(_txtDzEpoch))
-                                {
-                                    valuesRow.EpochYear = (double)_txtDzEpoch.FieldValue;
-                                    valuesRow.RatePerYear = (double)_txtDzRate.FieldValue;
-                                }
+                                valuesRow.EpochYear = (double)_txtDzEpoch.FieldValue;
+                                valuesRow.RatePerYear = (double)_txtDzRate.FieldValue;
                                 break;
                             case PAR_X_AXIS_ROTATION:
                                 valuesRow.DoubleValue = (double)_txtRx.FieldValue;
-                                if (IsEpochValid(_txtRxEpoch))
-                                {
-                                    valuesRow.EpochYear = (double)_txtRxEpoch.FieldValue;
-                                    valuesRow.RatePerYear = (double)_txtRxRate.FieldValue;
-                                }
+                                valuesRow.EpochYear = (double)_txtRxEpoch.FieldValue;
+                                valuesRow.RatePerYear = (double)_txtRxRate.FieldValue;
                                 break;
                             case PAR_Y_AXIS_ROTATION:
                                 valuesRow.DoubleValue = (double)_txtRy.FieldValue;
-                                if (IsEpochValid(_txtRyEpoch))
-                                {
-                                    valuesRow.EpochYear = (double)_txtRyEpoch.FieldValue;
-                                    valuesRow.RatePerYear = (double)_txtRyRate.FieldValue;
-                                }
+                                valuesRow.EpochYear = (double)_txtRyEpoch.FieldValue;
+                                valuesRow.RatePerYear = (double)_txtRyRate.FieldValue;
                                 break;
                             case PAR_Z_AXIS_ROTATION:
                                 valuesRow.DoubleValue = (double)_txtRz.FieldValue;
-                                if (IsEpochValid(_txtRzEpoch))
-                                {
-                                    valuesRow.EpochYear = (double)_txtRzEpoch.FieldValue;
-                                    valuesRow.RatePerYear = (double)_txtRzRate.FieldValue;
-                                }
+                                valuesRow.EpochYear = (double)_txtRzEpoch.FieldValue;
+                                valuesRow.RatePerYear = (double)_txtRzRate.FieldValue;
                                 break;
                             case PAR_SCALE_DIFFERENCE:
                                 valuesRow.DoubleValue = (double)_txtScale.FieldValue;
-                                if (IsEpochValid(_txtScaleEpoch))
-                                {
-                                    valuesRow.EpochYear = (double)_txtScaleEpoch.FieldValue;
-                                    valuesRow.RatePerYear = (double)_txtScaleRate.FieldValue;
-                                }
+                                valuesRow.EpochYear = (double)_txtScaleEpoch.FieldValue;
+                                valuesRow.RatePerYear = (double)_txtScaleRate.FieldValue;
                                 break;
                             default:
                                 // Existing rows with an unknown parameter id abort the update with
