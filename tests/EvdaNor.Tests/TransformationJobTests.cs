@@ -394,7 +394,10 @@ namespace EvdaNor.Tests
                     Ui.Choose(f, "_cbxTransType", Dict.GetStr("MDL_GEODETIC_2D_DIGITAL_MODEL"));
                     Ui.When<Geodetic2DDigitalParamsForm>(p =>
                     {
-                        Ui.When(d => d.GetType().Namespace == "System.Windows.Forms" && All(d).OfType<Button>().Any(b => b.Text.Contains("Open")), d =>
+                        // The program's panel shows beside the dialog once the UI is idle, so the
+                        // wait is for both.
+                        Ui.When(d => d.GetType().Namespace == "System.Windows.Forms" && All(d).OfType<Button>().Any(b => b.Text.Contains("Open")) &&
+                                     Application.OpenForms.Cast<Form>().Any(w => w.Visible && w.Controls.OfType<CustomOpenFileDialog.MyOpenFileDialogControl>().Any()), d =>
                         {
                             All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = gsb;
                             All(d).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
